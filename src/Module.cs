@@ -1,0 +1,2355 @@
+using System;
+
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Security;
+using Microsoft.VisualC;
+
+internal unsafe partial class Module
+{
+	/// <summary>
+	/// Native entry points. PreserveSig keeps each raw return value, so failures come back as
+	/// codes, not exceptions. SuppressUnmanagedCodeSecurity skips the runtime stack walk for the
+	/// unmanaged-code permission on each call.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void* a(void* p0, void* p1, UInt32 p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(int* p0, Int32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 ac();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(UInt32 p0, UInt32 p1, SByte* p2, Int32 p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 ab();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(a2* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(int p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void aa();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 b(cf* p0, b* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void* f(void* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void* a(cf* p0, b* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static b* a(cf* p0, SByte* p1, SByte* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int b(int* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(int* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void c(bn* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(UInt32 p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(bn* p0, di* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int pe(bn* p0, di* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int c(bn* p0, Int32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static byte* b(byte* p0, byte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void e(void* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void* d(UInt32 p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static eb* z();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int b(em* p0, UInt32 p1, UInt32 p2, Int32 p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(em* p0, UInt32 p1, UInt32 p2, Int32 p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int ov(bn* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static ds* a(cf* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 g(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static cf* c(UInt32 p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static d0* y();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int me(SByte* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static Int32 a(SByte* p0, SByte* p1, SByte* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static bn* a(bn* p0, Int32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void c(ay* p0, Int32 p1, Int32* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void b(aq* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(void* p0, Int32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(void* p0, t* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(void* p0, void* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int x();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int d(void* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(void* p0, void* p1, Int32 p2, void* p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void c(bq* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(em* p0, Int32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(aq* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void c(void* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(Int32 p0, SByte* p1, int* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static bq* a(bq* p0, UInt32 p1, bn* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(bn* p0, Int32 p1, SByte* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 w();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static cb a(Int32 p0, Int32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void b(bq* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(e p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int mw(e* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int e(Int32 p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(SByte p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int f(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int g(SByte* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(bn* p0, Int32 p1, bs* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int pi(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static Int32 v();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int u();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int b(bn* p0, Int32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int e(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int t();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(c0* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int pg(bn* p0, Int32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int s();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int r();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(bn* p0, SByte* p1, SByte* p2, UInt32 p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(bn* p0, bs* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int pc(bn* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(eh* p0, int* p1, SByte p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(dc* p0, Int32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(dc* p0, w* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static dc* a(dc* p0, SByte* p1, bn* p2, UInt32 p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(bn* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(bq* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 d(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static byte* b(byte* p0, UInt32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static byte* a(byte* p0, UInt32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(byte* p0, byte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int c(SByte p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(ck* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static ck* a(ck* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int b(z* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int q();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int d(int p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(bk* p0, UInt16 p1, UInt16 p2, UInt32 p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(z* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(cf* p0, bk* p1, SByte* p2, SByte* p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(SByte* p0, SByte p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void p();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static byte* a(byte* p0, byte* p1, UInt32 p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void* oh(UInt32 p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void b(void* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int o();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(UInt32 p0, UInt32 p1, SByte* p2, Int32 p3, UInt16* p4, Int32 p5);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 n();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void b(am* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(am* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 m();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int f(SByte* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int of(UInt16* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt16* nn(UInt16* p0, UInt16* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int c(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static SByte* pj(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static SByte* pk(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 a(UInt16* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(a8* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static a8* a(a8* p0, Int32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int l();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(SByte* p0, cf* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(UInt32 p0, UInt32 p1, SByte* p2, Int32 p3, SByte* p4, Int32 p5);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 a(SByte* p0, SByte* p1, UInt32 p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(UInt32 p0, UInt32 p1, SByte* p2, Int32 p3, UInt16* p4);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void* pd(UInt32 p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int od(eq* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(eq p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static SByte* pn(SByte* p0, SByte* p1, UInt32 p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int f(int* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int oc(da* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(da p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int e(int* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int c(Int32 p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int pl(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static Int32 b(SByte p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int b(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int po(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(s p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(ad p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(cy p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static Int32 a(d p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int k();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(void* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(bq* p0, void* p1, bn* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static SByte a(bs* p0, SByte p1, SByte p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int d(int* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int j();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int i();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int h();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(ao p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int mv(Int32 p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int g();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int f();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int c(int* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int pf(SByte* p0, SByte* p1, SByte* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(Double* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int mf(SByte* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int pa(int* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int pb(int* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int ob(@as* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(SByte* p0, int* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(Int32 p0, cq* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(bz* p0, Int32* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int pp(SByte* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(d6 p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(b0 p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int e(SByte* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int d(SByte* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int ph(SByte p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int c(SByte* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int ms(SByte* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int mg(SByte* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int oz(int p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int e();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void d();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void c();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static eo* a(eo* p0, bk* p1, cp* p2, Int32 p3, SByte* p4);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void ok(eo* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static dw* a(dw* p0, UInt32 p1, UInt32 p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(ay* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(bk* p0, SByte* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(cf* p0, bk* p1, UInt32 p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(dw* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void b();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void b(w* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void my(af* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static em* c(em* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static bn* b(em* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static bn* a(bn* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static w* a(w* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(ay* p0, Int32 p1, bn* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void b(br* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a();
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(br* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void b(ay* p0, Int32 p1, Int32* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(er* p0, Int32 p1, Int32 p2, Int32 p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(ay* p0, Int32 p1, Int32 p2, Int32 p3);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(ay* p0, Int32 p1, Int32* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static void a(ay* p0, Int32 p1, bs* p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static em* a(em* p0, UInt32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static em* a(em* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt32 pm(UInt16* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static UInt16* a(SByte* p0, UInt32 p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(az* p0, az* p1);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(em* p0, SByte* p1, Int32 p2);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int ow(bn* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int oy(bn* p0);
+	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public extern static int a(void* p0, UInt32 p1, void* p2);
+	public static void a(SByte* target, SByte* source)
+	{
+		*target = *source;
+	}
+	public static SByte* c(SByte* destination, SByte* source, UInt32 count)
+	{
+		return (SByte*)Module.a((void*)destination, (void*)source, count);
+	}
+	[SpecialName]
+	public static cw* a(cw* self, cw* other)
+	{
+		return self;
+	}
+	public static bs* c(by* self, bs* result)
+	{
+		Module.a((bs*)self, result, *(int*)((byte*)self + 4), *(int*)((byte*)self + 8));
+		return result;
+	}
+	public static bs* mh(by* self, bs* result)
+	{
+		Module.a((bs*)self, result, *(int*)((byte*)self + 12), *(int*)((byte*)self + 16));
+		return result;
+	}
+	public static bs* a(by* self, bs* result)
+	{
+		Module.a((bs*)self, result, *(int*)((byte*)self + 20), *(int*)((byte*)self + 24));
+		return result;
+	}
+	/// <summary>
+	/// Sends the speed to control 207 as speed * 10 + 30: 4.0 becomes 70 and 0.0 becomes 30. With
+	/// allowZero, a speed of 0 or less sends 0 instead.
+	/// </summary>
+	public static void b(d9* self, float speed, [MarshalAs(UnmanagedType.U1)] bool allowZero)
+	{
+		if (allowZero && speed <= 0.0)
+		{
+			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 207) + 28), 1026u, 0u, 0);
+		}
+		else
+		{
+			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 207) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
+		}
+	}
+	/// <summary>
+	/// Same mapping for control 206.
+	/// </summary>
+	public static void a(d9* self, float speed, [MarshalAs(UnmanagedType.U1)] bool allowZero)
+	{
+		if (allowZero && speed <= 0.0)
+		{
+			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 206) + 28), 1026u, 0u, 0);
+		}
+		else
+		{
+			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 206) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
+		}
+	}
+	public static void a(d9* self, ay* exchange)
+	{
+		Module.c(exchange, 202, (int*)((byte*)self + 120));
+	}
+	/// <summary>
+	/// Commands 32768 and 32772 are handled here and return 1. Any other command goes to ov.
+	/// </summary>
+	public static Int32 a(d9* self, UInt32 command, UInt32 parameter)
+	{
+		switch (command)
+		{
+			case 32768:
+				Module.b((em*)*(int*)((byte*)self + 28), Module.le, 0u, 0);
+				return 1;
+			case 32772:
+				Module.a((em*)*(int*)((byte*)self + 28), Module.le, 0u, 0);
+				return 1;
+		}
+		return Module.ov((bn*)self);
+	}
+	/// <summary>
+	/// Forwards code to a(UInt32), then calls c on the object embedded at offset 440.
+	/// </summary>
+	public static Int32 c(d9* self, UInt32 code, Int32 parameter)
+	{
+		Module.a(code);
+		Module.c((cx*)((byte*)self + 440));
+		return 0;
+	}
+	public static Int32 b(d9* self, UInt32 code, Int32 parameter)
+	{
+		Module.c(self);
+		return 0;
+	}
+	/// <summary>
+	/// Null text is taken as length 0, so g is never called with null.
+	/// </summary>
+	public static bs* d(bs* self, SByte* text)
+	{
+		Int32 length;
+		if (text == null)
+			length = 0;
+		else
+			length = (Int32)Module.g(text);
+		Module.b((bm*)self, text, length);
+		return self;
+	}
+	/// <summary>
+	/// Self is reset to an empty inline string (capacity 15, length 0, leading terminator) before
+	/// the copy, so the copy never reads whatever the memory held. Position 0 with UInt32.MaxValue
+	/// takes all of other.
+	/// </summary>
+	[SpecialName]
+	public static bj* c(bj* self, bj* other)
+	{
+		*(int*)((byte*)self + 24) = 15;
+		*(int*)((byte*)self + 20) = 0;
+		*(SByte*)((byte*)self + 4) = 0;
+		Module.a(self, other, 0u, UInt32.MaxValue);
+		return self;
+	}
+	[SpecialName]
+	public static bs* a(bs* self, SByte* text, Int32 length, d0* manager)
+	{
+		Module.a((bm*)self, text, length, manager);
+		return self;
+	}
+	public static bm* d(bm* self, SByte* text)
+	{
+		Int32 length;
+		if (text == null)
+			length = 0;
+		else
+			length = (Int32)Module.g(text);
+		Module.b(self, text, length);
+		return self;
+	}
+	public static SByte* i(SByte* text, SByte* search)
+	{
+		return (SByte*)Module.b((byte*)text, (byte*)search);
+	}
+	/// <summary>
+	/// A capacity of 16 or more at offset 24 means offset 4 holds a heap pointer. Up to 15, the
+	/// characters sit inline from offset 4, with room left for the terminator.
+	/// </summary>
+	public static SByte* f(bj* self)
+	{
+		void* data;
+		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
+			data = (void*)*(int*)((byte*)self + 4);
+		else
+			data = (byte*)self + 4;
+		return (SByte*)data;
+	}
+	[SpecialName]
+	public static b7* a(b7* self, y* other)
+	{
+		return self;
+	}
+	[SpecialName]
+	public static y* a(y* self, y* other)
+	{
+		return self;
+	}
+	public static void c(bm* self, SByte* text)
+	{
+		Int32 length;
+		if (text == null)
+			length = 0;
+		else
+			length = (Int32)Module.g(text);
+		Module.b(self, text, length);
+	}
+	public static UInt32 e(bj* self)
+	{
+		return (UInt32)(*(int*)((byte*)self + 20));
+	}
+	public static SByte* c(bj* self)
+	{
+		void* data;
+		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
+			data = (void*)*(int*)((byte*)self + 4);
+		else
+			data = (byte*)self + 4;
+		return (SByte*)data;
+	}
+	public static void a(y* self, SByte* buffer, UInt32 count)
+	{
+		Module.e((void*)buffer);
+	}
+	public static UInt32 d(bj* self)
+	{
+		return 4294967294u;
+	}
+	public static SByte* a(y* self, UInt32 count)
+	{
+		return (SByte*)Module.d(count);
+	}
+	public static UInt32 mq(y* self)
+	{
+		return UInt32.MaxValue;
+	}
+	public static SByte* a(UInt32 count, SByte* hint)
+	{
+		return (SByte*)Module.d(count);
+	}
+	public static void f(bn* self)
+	{
+		Module.a((em*)*(int*)((byte*)self + 28), 1);
+	}
+	public static void e(bn* self)
+	{
+		Module.a((em*)*(int*)((byte*)self + 28), 0);
+	}
+	public static void a(a6* self, eg* other)
+	{
+	}
+	/// <summary>
+	/// Stores the address just past the 16-byte header, which is where every accessor here expects
+	/// the characters.
+	/// </summary>
+	public static void a(bm* self, c3* data)
+	{
+		*(int*)self = (int)((byte*)data + 16);
+	}
+	public static void* c(c3* self)
+	{
+		return (byte*)self + 16;
+	}
+	/// <summary>
+	/// Reports out of memory (0x8007000E) through b(int).
+	/// </summary>
+	public static void au()
+	{
+		Module.b(-2147024882);
+	}
+	/// <summary>
+	/// The text pointer sits 16 bytes past its header, so subtracting 16 recovers it. In the
+	/// header, data length is at +4, allocated length at +8 and reference count at +12.
+	/// </summary>
+	public static c3* d(bm* self)
+	{
+		return (c3*)(*(int*)self - 16);
+	}
+	public static Int32 b(SByte* buffer, SByte* format, SByte* arguments)
+	{
+		return Module.a(buffer, format, arguments);
+	}
+	public static Int32 b(SByte* first, SByte* second)
+	{
+		return Module.me(first, second);
+	}
+	/// <summary>
+	/// 0x8007000E (E_OUTOFMEMORY) calls aa first. a(result) is then called for every code.
+	/// </summary>
+	public static void b(int result)
+	{
+		if (result == -2147024882)
+			Module.aa();
+		Module.a(result);
+	}
+	public static Int32 j(SByte* text)
+	{
+		if (text == null)
+			return 0;
+		return (Int32)Module.g(text);
+	}
+	public static SByte* c(bm* self)
+	{
+		return (SByte*)*(int*)self;
+	}
+	/// <summary>
+	/// Null self gives a null handle instead of reading offset 28.
+	/// </summary>
+	public static em* mr(bn* self)
+	{
+		Int32 handle;
+		if (self == null)
+			handle = 0;
+		else
+			handle = *(int*)((byte*)self + 28);
+		return (em*)handle;
+	}
+	public static Int32 a(bn* self, UInt32 message, UInt32 parameter)
+	{
+		return Module.ov(self);
+	}
+	public static Int32 b(bn* self, UInt32 message, UInt32 wParam, Int32 lParam)
+	{
+		return Module.b((em*)*(int*)((byte*)self + 28), message, wParam, lParam);
+	}
+	[SpecialName]
+	public static e* b(e* self)
+	{
+		Module.a(self);
+		return self;
+	}
+	public static Int32 a(af* self, Int32 index)
+	{
+		return Module.b((em*)*(int*)((byte*)self + 28), 334u, (UInt32)index, 0);
+	}
+	public static Int32 a(af* self)
+	{
+		return Module.b((em*)*(int*)((byte*)self + 28), 327u, 0u, 0);
+	}
+	public static Int32 b(af* self, Int32 index, SByte* text)
+	{
+		return Module.b((em*)*(int*)((byte*)self + 28), 333u, (UInt32)index, (int)text);
+	}
+	public static d0* at()
+	{
+		return Module.y();
+	}
+	public static UInt32 aq()
+	{
+		return 3u;
+	}
+	public static void* a(void** target, void* value)
+	{
+		return (void*)Module.a((int*)target, value);
+	}
+	public static Int32 a(af* self, SByte* text)
+	{
+		return Module.b((em*)*(int*)((byte*)self + 28), 323u, 0u, (int)text);
+	}
+	public static void* g(UInt32 size)
+	{
+		return Module.d(size);
+	}
+	public static SByte* e(bm* self, Int32 minLength)
+	{
+		c3* data = (c3*)(*(int*)self - 16);
+		// The OR of two ints is negative when either one is. So this reallocates when the
+		// reference count at offset 12 is above 1 (1 - 2 = -1), or when the allocated length at
+		// offset 8 is below minLength (10 - 20 = -10). Otherwise the existing text pointer is
+		// returned as it is.
+		if ((1 - *(int*)((byte*)data + 12) | *(int*)((byte*)data + 8) - minLength) < 0)
+			Module.c(self, minLength);
+		return (SByte*)*(int*)self;
+	}
+	public static SByte* d(bm* self, Int32 minLength)
+	{
+		c3* data = (c3*)(*(int*)self - 16);
+		// Same test as e(bm*, Int32). A shared buffer, or one allocated shorter than minLength,
+		// goes through c before the pointer is handed out for writing.
+		if ((1 - *(int*)((byte*)data + 12) | *(int*)((byte*)data + 8) - minLength) < 0)
+			Module.c(self, minLength);
+		return (SByte*)*(int*)self;
+	}
+	/// <summary>
+	/// Grows the buffer behind a text object to hold at least length characters. The target is
+	/// never below the current data length at offset 4.
+	/// </summary>
+	public static void c(bm* self, Int32 length)
+	{
+		Int32 newLength;
+		c3* data = (c3*)(*(int*)self - 16);
+		Int32 allocLength;
+		Int32 dataLength = *(int*)((byte*)data + 4);
+		if (dataLength > length)
+			length = dataLength;
+		// A shared header (reference count above 1) goes to mo with the required length instead of
+		// being enlarged in place, because other holders still read it.
+		if (*(int*)((byte*)data + 12) > 1)
+			Module.mo(self, length);
+		else
+		{
+			allocLength = *(int*)((byte*)data + 8);
+			if (allocLength < length)
+			{
+				newLength = allocLength;
+				// Small buffers double and larger ones grow by 1024, then the request wins if it
+				// is bigger. With alloc 100 and need 150 the result is 200; alloc 2000, need 2100
+				// gives 3024; alloc 10, need 50 gives 50.
+				if (newLength > 1024)
+					newLength = newLength + 1024;
+				else
+					newLength = newLength << 1;
+				if (newLength < length)
+					newLength = length;
+				Module.a(self, newLength);
+			}
+		}
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static bool mu(c3* self)
+	{
+		// A reference count above 1 means the buffer is shared and must be copied before any
+		// write.
+		return *(int*)((byte*)self + 12) > 1;
+	}
+	public static void a(ba* self, short minimum, short maximum)
+	{
+		// Packs minimum into the low word and maximum into the high word of the last argument, so
+		// 0 and 100 give 0x00640000.
+		Module.b((em*)*(int*)((byte*)self + 28), 1025u, 0u, (UInt16)maximum << 16 | (UInt16)minimum);
+	}
+	public static ds* a(bn* self, ds* icon, Int32 big)
+	{
+		return (ds*)Module.b((em*)*(int*)((byte*)self + 28), 128u, (UInt32)big, (int)icon);
+	}
+	public static void a(bn* self, ay* exchange)
+	{
+	}
+	public static Int32 a(ba* self, Int32 position)
+	{
+		return Module.b((em*)*(int*)((byte*)self + 28), 1026u, (UInt32)position, 0);
+	}
+	public static void l(void* memory)
+	{
+		Module.e(memory);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static bool a(c3* self)
+	{
+		// A negative reference count is read as the locked state.
+		return *(int*)((byte*)self + 12) < 0;
+	}
+	/// <summary>
+	/// Offsets in z(): +4 is returned as ck, and +8 and +12 as module instances. a(cf*) replaces
+	/// +12, which an() and a(ck*, UInt32) then read.
+	/// </summary>
+	public static ck* ao()
+	{
+		return (ck*)*(int*)((byte*)Module.z() + 4);
+	}
+	public static ds* a(ck* self, UInt32 id)
+	{
+		return Module.a((cf*)*(int*)((byte*)Module.z() + 12), (UInt16)id);
+	}
+	public static cf* an()
+	{
+		return (cf*)*(int*)((byte*)Module.z() + 12);
+	}
+	public static SByte* nf(bm* self)
+	{
+		return (SByte*)*(int*)self;
+	}
+	public static Int32 a(bn* self, UInt32 message, UInt32 wParam, Int32 lParam)
+	{
+		return Module.a((em*)*(int*)((byte*)self + 28), message, wParam, lParam);
+	}
+	[SpecialName]
+	public static bs* b(bs* self, bs* other)
+	{
+		Module.b((bm*)self, (bm*)other);
+		return self;
+	}
+	public static void a(SByte* destination, SByte* source, Int32 count)
+	{
+		Module.a((void*)destination, (void*)source, (UInt32)count);
+	}
+	public static void nh(c3* self)
+	{
+		Module.b((int*)((byte*)self + 12));
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static bool a(bs* self, void* source)
+	{
+		cf* instance;
+		UInt32 id;
+		bool loaded = false;
+		// A value with the high 16 bits clear (mask 0xFFFF0000) is taken as an integer resource id
+		// rather than a string address. The method returns true for any such id, even when no
+		// module instance is found for it.
+		if (source != null && ((UInt32)source & 4294901760u) == 0)
+		{
+			id = (UInt32)source;
+			instance = Module.c(id);
+			if (instance != null)
+				Module.a(self, instance, id);
+			loaded = true;
+		}
+		return loaded;
+	}
+	/// <summary>
+	/// Returns 0 when no module instance holds the id.
+	/// </summary>
+	public static Int32 a(bs* self, UInt32 id)
+	{
+		cf* instance = Module.c(id);
+		if (instance == null)
+			return 0;
+		return Module.a(self, instance, id);
+	}
+	public static cf* f(UInt32 id)
+	{
+		return Module.c(id);
+	}
+	public static cs* a(cf* instance, UInt32 id)
+	{
+		// String resources are grouped 16 to a block, with block number id / 16 + 1 and resource
+		// type 6: id 35 lies in block 3. A missing block returns null.
+		b* resource = Module.a(instance, (UInt16)((id >> 4) + 1u), 6);
+		if (resource == null)
+			return null;
+		return Module.a(instance, resource, id);
+	}
+	/// <summary>
+	/// Null text counts as length 0, as in d(bs*, SByte*).
+	/// </summary>
+	[SpecialName]
+	public static bs* b(bs* self, SByte* text)
+	{
+		Int32 length;
+		if (text == null)
+			length = 0;
+		else
+			length = (Int32)Module.g(text);
+		Module.a((bm*)self, text, length);
+		return self;
+	}
+	[SpecialName]
+	public static bm* b(bm* self, SByte* text)
+	{
+		Int32 length;
+		if (text == null)
+			length = 0;
+		else
+			length = (Int32)Module.g(text);
+		Module.a(self, text, length);
+		return self;
+	}
+	public static void a(bm* self, SByte* text)
+	{
+		Int32 length;
+		if (text == null)
+			length = 0;
+		else
+			length = (Int32)Module.g(text);
+		Module.a(self, text, length);
+	}
+	[SpecialName]
+	public static bs* a(bs* self, bs* other)
+	{
+		// Self takes the header that ng returns for other's header and points 16 bytes past it,
+		// the same layout d(bm*) undoes.
+		c3* data = Module.ng((c3*)(*(int*)other - 16));
+		*(int*)self = (int)((byte*)data + 16);
+		return self;
+	}
+	[SpecialName]
+	public static bm* a(bm* self, bm* other)
+	{
+		c3* data = (c3*)(*(int*)other - 16);
+		*(int*)self = (int)((byte*)Module.ng(data) + 16);
+		return self;
+	}
+	/// <summary>
+	/// The cast through Byte keeps characters above 127 positive, so (SByte)-23 is searched as 233,
+	/// not 0xFFFFFFE9. The result is the byte offset from the start, or -1 when the character is
+	/// absent.
+	/// </summary>
+	public static Int32 a(bs* self, SByte character)
+	{
+		SByte* found = (SByte*)Module.a((byte*)*(int*)self, (UInt32)(Byte)character);
+		Int32 index;
+		if (found == null)
+			index = -1;
+		else
+			index = (Int32)((int)found - *(int*)self);
+		return index;
+	}
+	[SpecialName]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static bool a(bs* self, SByte* text)
+	{
+		return Module.a((byte*)*(int*)self, (byte*)text) == 0;
+	}
+	public static Int32 mz(bs* self, SByte* text)
+	{
+		return Module.a((byte*)*(int*)self, (byte*)text);
+	}
+	/// <summary>
+	/// Same Byte cast, so characters above 127 are matched correctly.
+	/// </summary>
+	public static SByte* c(SByte* text, SByte character)
+	{
+		return (SByte*)Module.b((byte*)text, (UInt32)(Byte)character);
+	}
+	public static SByte* b(SByte* text, SByte character)
+	{
+		return (SByte*)Module.a((byte*)text, (UInt32)(Byte)character);
+	}
+	public static Int32 h(SByte* first, SByte* second)
+	{
+		return Module.a((byte*)first, (byte*)second);
+	}
+	/// <summary>
+	/// Same mapping and zero rule for control 206 of this dialog type.
+	/// </summary>
+	public static void a(a* self, float speed, [MarshalAs(UnmanagedType.U1)] bool allowZero)
+	{
+		if (allowZero && speed <= 0.0)
+		{
+			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 206) + 28), 1026u, 0u, 0);
+		}
+		else
+		{
+			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 206) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
+		}
+	}
+	/// <summary>
+	/// The flag at offset 124 is cleared only after controls 201, 221, 223 and 2 each get b(...,
+	/// 1).
+	/// </summary>
+	public static void g(a* self)
+	{
+		Module.b(Module.a((bn*)self, 201), 1);
+		Module.b(Module.a((bn*)self, 221), 1);
+		Module.b(Module.a((bn*)self, 223), 1);
+		Module.b(Module.a((bn*)self, 2), 1);
+		*(int*)((byte*)self + 124) = 0;
+	}
+	public static void a(a* self, ay* exchange)
+	{
+	}
+	/// <summary>
+	/// Each pair is released and then zeroed, so a second call passes zeros. The base cleanup
+	/// through c(bn*) runs last.
+	/// </summary>
+	public static void e(a* self)
+	{
+		Module.a(Module.bi, Module.bh);
+		Module.bi = 0;
+		Module.bh = 0;
+		Module.a(Module.bg, Module.bf);
+		Module.bg = 0;
+		Module.bf = 0;
+		Module.c((bn*)self);
+	}
+	public static void nj(a* self)
+	{
+		Module.a(self, true);
+	}
+	public static void nk(a* self)
+	{
+		Module.a(self, false);
+	}
+	public static void f(d5* self)
+	{
+		Module.a((ck*)self);
+	}
+	public static void d(z* self)
+	{
+		Module.a((ck*)self);
+	}
+	public static Int32 d(d5* self)
+	{
+		return Module.b((z*)self);
+	}
+	/// <summary>
+	/// q is called only while the flag at offset 160 is set, and the flag is then cleared, so q
+	/// runs once per set. a(z*) runs in every case.
+	/// </summary>
+	public static Int32 c(d5* self)
+	{
+		if (*(int*)((byte*)self + 160) != 0)
+		{
+			Module.q();
+			*(int*)((byte*)self + 160) = 0;
+		}
+		return Module.a((z*)self);
+	}
+	/// <summary>
+	/// Returns q's result, or 0 when the flag was already clear.
+	/// </summary>
+	public static Int32 b(d5* self)
+	{
+		Int32 result = 0;
+		if (*(int*)((byte*)self + 160) != 0)
+		{
+			result = Module.q();
+			*(int*)((byte*)self + 160) = 0;
+		}
+		return result;
+	}
+	public static Int32 a(d5* self)
+	{
+		return *(int*)((byte*)self + 160);
+	}
+	public static cf* aj()
+	{
+		return (cf*)*(int*)((byte*)Module.z() + 8);
+	}
+	/// <summary>
+	/// Transfers ownership: other is cleared and self takes its pointer. Nothing self held before
+	/// is released.
+	/// </summary>
+	[SpecialName]
+	public static ae* a(ae* self, ae* other)
+	{
+		*(int*)self = 0;
+		void* pointer = (void*)*(int*)other;
+		*(int*)other = 0;
+		*(int*)self = (int)pointer;
+		return self;
+	}
+	public static void a(ae* self, void* pointer)
+	{
+		*(int*)self = (int)pointer;
+	}
+	/// <summary>
+	/// Hands the pointer to the caller and clears self, so the caller now owns it.
+	/// </summary>
+	public static void* a(ae* self)
+	{
+		Int32 pointer = *(int*)self;
+		*(int*)self = 0;
+		return (void*)pointer;
+	}
+	/// <summary>
+	/// Same reset for the array embedded at offset 32.
+	/// </summary>
+	public static void a(ap* self)
+	{
+		ap* array = (ap*)((byte*)self + 32);
+		UInt32 data = (UInt32)(*(int*)array);
+		if (data != 0u)
+		{
+			Module.b((void*)data);
+			*(int*)array = 0;
+		}
+		*(int*)((byte*)array + 4) = 0;
+		*(int*)((byte*)array + 8) = 0;
+	}
+	/// <summary>
+	/// Same transfer for b6 pointers: other ends up zero.
+	/// </summary>
+	[SpecialName]
+	public static c8* a(c8* self, c8* other)
+	{
+		*(int*)self = 0;
+		b6* pointer = (b6*)*(int*)other;
+		*(int*)other = 0;
+		*(int*)self = (int)pointer;
+		return self;
+	}
+	public static b6* a(c8* self)
+	{
+		Int32 pointer = *(int*)self;
+		*(int*)self = 0;
+		return (b6*)pointer;
+	}
+	public static void a(c8* self, b6* pointer)
+	{
+		*(int*)self = (int)pointer;
+	}
+	/// <summary>
+	/// The first word must equal 44. Null or any other value returns E_INVALIDARG (0x80070057)
+	/// without writing to the structure.
+	/// </summary>
+	public static Int32 nl(ap* self)
+	{
+		if (self == null)
+			return -2147024809;
+		if (*(int*)self != 44)
+			return -2147024809;
+		*(int*)((byte*)self + 28) = 0;
+		return Module.a((d1*)((byte*)self + 4));
+	}
+	/// <summary>
+	/// count is in UTF-16 units and the shift turns it into bytes, so 10 units copy 20 bytes.
+	/// </summary>
+	public static UInt16* c(UInt16* destination, UInt16* source, UInt32 count)
+	{
+		return (UInt16*)Module.a((void*)destination, (void*)source, count << 1);
+	}
+	public static void a(UInt16* target, UInt16* source)
+	{
+		*target = *source;
+	}
+	public static UInt32 c(UInt16* text)
+	{
+		return Module.a(text);
+	}
+	public static UInt16* a(UInt16* destination, UInt16* source, UInt32 count)
+	{
+		return (UInt16*)Module.a((void*)destination, (void*)source, count << 1);
+	}
+	public static UInt32 i(SByte* text)
+	{
+		return Module.g(text);
+	}
+	/// <summary>
+	/// Also a move: other's word is zeroed after the copy.
+	/// </summary>
+	[SpecialName]
+	public static ep* b(ep* self, ep* other)
+	{
+		*(int*)self = *(int*)other;
+		*(int*)other = 0;
+		return self;
+	}
+	[SpecialName]
+	public static ep* a(ep* self, ep* other)
+	{
+		*(int*)self = *(int*)other;
+		*(int*)other = 0;
+		return self;
+	}
+	/// <summary>
+	/// Unlike the moves above, the value stays in other and is also passed to a(int).
+	/// </summary>
+	[SpecialName]
+	public static dy* a(dy* self, dy* other)
+	{
+		Int32 value = *(int*)other;
+		*(int*)self = value;
+		Module.a(value);
+		return self;
+	}
+	/// <summary>
+	/// The length at offset 20 counts UTF-16 units, which is what PtrToStringUni takes. An empty
+	/// value returns "" without touching the buffer.
+	/// </summary>
+	public static System.String a(bf* self)
+	{
+		Int32 address;
+		string text = "";
+		if (*(int*)((byte*)self + 20) != 0)
+		{
+			UInt32 length;
+			IntPtr pointer;
+			if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
+				address = *(int*)((byte*)self + 4);
+			else
+				address = (int)((byte*)self + 4);
+			pointer = new IntPtr(address);
+			length = (UInt32)(*(int*)((byte*)self + 20));
+			text = Marshal.PtrToStringUni(pointer, (Int32)length);
+		}
+		return text;
+	}
+	/// <summary>
+	/// Any decoding failure yields "" instead of an exception. nr is reached only when the length
+	/// is nonzero.
+	/// </summary>
+	public static System.String a(bj* self)
+	{
+		string text = "";
+		try
+		{
+			if (Module.ns(self) != 0u)
+			{
+				byte[] bytes = Module.nr(self);
+				text = new System.Text.UTF8Encoding().GetString(bytes);
+			}
+		}
+		catch (System.Exception)
+		{
+			text = "";
+		}
+		return text;
+	}
+	/// <summary>
+	/// Called from native code, and context is never read. Each of these raises its event on the
+	/// Burner returned by GetClass(), which is also passed as sender.
+	/// </summary>
+	public static void a(float first, float second, float third, double fourth, double fifth, void* context)
+	{
+		MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
+		burner.Fire_ProcessEvent(burner, new MelmeTro.ProcessEventArgs(first, second, third, fourth, fifth));
+	}
+	public static void j(void* context)
+	{
+		MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
+		burner.Fire_FinalizeEvent(burner, System.EventArgs.Empty);
+	}
+	public static void i(void* context)
+	{
+		MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
+		burner.Fire_StartVerifyEvent(burner, System.EventArgs.Empty);
+	}
+	public static void a(Int32 result, void* context)
+	{
+		MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
+		burner.Fire_VerifyDoneEvent(burner, new MelmeTro.VerifyDoneEventArgs(result));
+	}
+	public static Int32 a(bs* self, Int32 id, em* window, cf* instance)
+	{
+		return 1;
+	}
+	[SpecialName]
+	public static d2* c(d2* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		return self;
+	}
+	/// <summary>
+	/// Frees the block at offset 0 if there is one and zeroes the words at 4 and 8. This leaves an
+	/// empty array that can be cleared again safely.
+	/// </summary>
+	public static void b(d2* self)
+	{
+		UInt32 data = (UInt32)(*(int*)self);
+		if (data != 0u)
+		{
+			Module.b((void*)data);
+			*(int*)self = 0;
+		}
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+	}
+	public static Int32 a(d2* self)
+	{
+		return *(int*)((byte*)self + 4);
+	}
+	public static void nx(d2* self)
+	{
+		UInt32 data = (UInt32)(*(int*)self);
+		if (data != 0u)
+		{
+			Module.b((void*)data);
+			*(int*)self = 0;
+		}
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+	}
+	/// <summary>
+	/// Elements are two bytes wide, and index must be in 0..count-1, with count at offset 4.
+	/// Otherwise 0xC000008C is raised with flag 1, and null is returned if control comes back.
+	/// </summary>
+	public static UInt16* a(d2* self, Int32 index)
+	{
+		if (index >= 0 && index < *(int*)((byte*)self + 4))
+			return (UInt16*)(index * 2 + *(int*)self);
+		Module.a(3221225612u, 1u, 0u, null);
+		return null;
+	}
+	[SpecialName]
+	public static bj* b(bj* self)
+	{
+		*(int*)((byte*)self + 24) = 15;
+		*(int*)((byte*)self + 20) = 0;
+		*(SByte*)((byte*)self + 4) = 0;
+		return self;
+	}
+	/// <summary>
+	/// Same empty inline state first. g requires text to be non-null here, unlike the helpers that
+	/// map null to length 0.
+	/// </summary>
+	[SpecialName]
+	public static bj* d(bj* self, SByte* text)
+	{
+		*(int*)((byte*)self + 24) = 15;
+		*(int*)((byte*)self + 20) = 0;
+		*(SByte*)((byte*)self + 4) = 0;
+		UInt32 length = Module.g(text);
+		Module.a(self, text, length);
+		return self;
+	}
+	/// <summary>
+	/// The heap block is freed only when the capacity shows one exists. The object then returns to
+	/// the empty inline state, so a second call frees nothing.
+	/// </summary>
+	public static void nv(bj* self)
+	{
+		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
+			Module.e((void*)*(int*)((byte*)self + 4));
+		*(int*)((byte*)self + 24) = 15;
+		*(int*)((byte*)self + 20) = 0;
+		*(SByte*)((byte*)self + 4) = 0;
+	}
+	[SpecialName]
+	public static bj* b(bj* self, bj* other)
+	{
+		return Module.a(self, other, 0u, UInt32.MaxValue);
+	}
+	[SpecialName]
+	public static bj* c(bj* self, SByte* text)
+	{
+		UInt32 length = Module.g(text);
+		return Module.a(self, text, length);
+	}
+	public static SByte* mp(bj* self)
+	{
+		void* data;
+		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
+			data = (void*)*(int*)((byte*)self + 4);
+		else
+			data = (byte*)self + 4;
+		return (SByte*)data;
+	}
+	public static UInt32 ns(bj* self)
+	{
+		return (UInt32)(*(int*)((byte*)self + 20));
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static bool nw(bj* self)
+	{
+		return *(int*)((byte*)self + 20) == 0;
+	}
+	/// <summary>
+	/// Wide text keeps 8 UInt16 inline in the same 16 bytes, so 7 is the largest inline capacity
+	/// and 8 or more means a heap pointer.
+	/// </summary>
+	[SpecialName]
+	public static bf* c(bf* self)
+	{
+		*(int*)((byte*)self + 24) = 7;
+		*(int*)((byte*)self + 20) = 0;
+		*(Int16*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[SpecialName]
+	public static bf* a(bf* self, bf* other)
+	{
+		*(int*)((byte*)self + 24) = 7;
+		*(int*)((byte*)self + 20) = 0;
+		*(Int16*)((byte*)self + 4) = 0;
+		Module.a(self, other, 0u, UInt32.MaxValue);
+		return self;
+	}
+	[SpecialName]
+	public static bf* d(bf* self, UInt16* text)
+	{
+		*(int*)((byte*)self + 24) = 7;
+		*(int*)((byte*)self + 20) = 0;
+		*(Int16*)((byte*)self + 4) = 0;
+		Module.a(self, text, Module.a(text));
+		return self;
+	}
+	public static void b(bf* self)
+	{
+		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
+			Module.e((void*)*(int*)((byte*)self + 4));
+		*(int*)((byte*)self + 24) = 7;
+		*(int*)((byte*)self + 20) = 0;
+		*(Int16*)((byte*)self + 4) = 0;
+	}
+	[SpecialName]
+	public static bf* c(bf* self, UInt16* text)
+	{
+		return Module.a(self, text, Module.a(text));
+	}
+	public static UInt16* e(bf* self)
+	{
+		void* data;
+		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
+			data = (void*)*(int*)((byte*)self + 4);
+		else
+			data = (byte*)self + 4;
+		return (UInt16*)data;
+	}
+	public static UInt32 d(bf* self)
+	{
+		return (UInt32)(*(int*)((byte*)self + 20));
+	}
+	public static bj* a(bj* self, bj* other)
+	{
+		return Module.a(self, other, 0u, UInt32.MaxValue);
+	}
+	public static bj* b(bj* self, SByte* text)
+	{
+		UInt32 length = Module.g(text);
+		return Module.a(self, text, length);
+	}
+	/// <summary>
+	/// True only when pointer lies in [start, start + length). With start 1000 and length 5, 1004
+	/// is inside and 1005 is not. Addresses are compared unsigned.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static bool a(bj* self, SByte* pointer)
+	{
+		bj* buffer;
+		Int32 end, start;
+		UInt32 capacity = (UInt32)(*(int*)((byte*)self + 24));
+		if (16u <= capacity)
+		{
+			buffer = (bj*)((byte*)self + 4);
+			start = *(int*)buffer;
+		}
+		else
+		{
+			buffer = (bj*)((byte*)self + 4);
+			start = (int)buffer;
+		}
+		if (!((UInt32)pointer < (UInt32)start))
+		{
+			if (16u <= capacity)
+				end = *(int*)buffer;
+			else
+				end = (int)buffer;
+			if (!((UInt32)(*(int*)((byte*)self + 20) + end) <= (UInt32)pointer))
+				return true;
+		}
+		return false;
+	}
+	[SpecialName]
+	public static y* a(y* self)
+	{
+		return self;
+	}
+	public static bf* b(bf* self, UInt16* text)
+	{
+		return Module.a(self, text, Module.a(text));
+	}
+	public static UInt16* ny(bf* self)
+	{
+		void* data;
+		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
+			data = (void*)*(int*)((byte*)self + 4);
+		else
+			data = (byte*)self + 4;
+		return (UInt16*)data;
+	}
+	[SpecialName]
+	public static bg* a(bg* self, h* other)
+	{
+		return self;
+	}
+	[SpecialName]
+	public static h* a(h* self)
+	{
+		return self;
+	}
+	[SpecialName]
+	public static h* a(h* self, h* other)
+	{
+		return self;
+	}
+	public static UInt32 nz(bf* self)
+	{
+		return (UInt32)(*(int*)((byte*)self + 20));
+	}
+	public static UInt16* nt(bf* self)
+	{
+		void* data;
+		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
+			data = (void*)*(int*)((byte*)self + 4);
+		else
+			data = (byte*)self + 4;
+		return (UInt16*)data;
+	}
+	public static void a(h* self, UInt16* buffer, UInt32 count)
+	{
+		Module.e((void*)buffer);
+	}
+	public static UInt32 nu(bf* self)
+	{
+		return 2147483646u;
+	}
+	/// <summary>
+	/// Same range test for wide text. The length counts UTF-16 units, so it is doubled into bytes:
+	/// length 5 at 1000 covers 1000 to 1009.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static bool a(bf* self, UInt16* pointer)
+	{
+		bf* buffer;
+		Int32 end, start;
+		UInt32 capacity = (UInt32)(*(int*)((byte*)self + 24));
+		if (8u <= capacity)
+		{
+			buffer = (bf*)((byte*)self + 4);
+			start = *(int*)buffer;
+		}
+		else
+		{
+			buffer = (bf*)((byte*)self + 4);
+			start = (int)buffer;
+		}
+		if (!((UInt32)pointer < (UInt32)start))
+		{
+			if (8u <= capacity)
+				end = *(int*)buffer;
+			else
+				end = (int)buffer;
+			if (!((UInt32)(*(int*)((byte*)self + 20) * 2 + end) <= (UInt32)pointer))
+				return true;
+		}
+		return false;
+	}
+	public static UInt16* a(h* self, UInt32 count)
+	{
+		// Allocates two bytes per unit: 50 units request 100 bytes.
+		return (UInt16*)Module.d(count << 1);
+	}
+	public static UInt32 oa(h* self)
+	{
+		return 2147483647u;
+	}
+	public static UInt16* a(UInt32 count, UInt16* hint)
+	{
+		return (UInt16*)Module.d(count << 1);
+	}
+	public static void* e(UInt32 size)
+	{
+		return Module.oh(size);
+	}
+	public static void h(void* memory)
+	{
+		Module.b(memory);
+	}
+	[SpecialName]
+	public static b0* a(b0* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[SpecialName]
+	public static d6* a(d6* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+	[SpecialName]
+	public static cq* a(cq* self)
+	{
+		*(Double*)self = -1.0;
+		*(SByte*)((byte*)self + 8) = -1;
+		*(int*)((byte*)self + 12) = -1;
+		return self;
+	}
+	[SpecialName]
+	public static ao* a(ao* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	public static Int32 g(void* context)
+	{
+		return 0;
+	}
+	/// <summary>
+	/// Later calls to an() and a(ck*, UInt32) use this instance.
+	/// </summary>
+	public static void a(cf* instance)
+	{
+		*(int*)((byte*)Module.z() + 12) = (int)instance;
+	}
+	[SpecialName]
+	public static d* a(d* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(SByte*)((byte*)self + 12) = 0;
+		*(int*)((byte*)self + 16) = 0;
+		return self;
+	}
+	[SpecialName]
+	public static cy* a(cy* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[SpecialName]
+	public static ad* a(ad* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[SpecialName]
+	public static s* a(s* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 63;
+		*(SByte*)((byte*)self + 16) = 1;
+		*(int*)((byte*)self + 20) = 2;
+		return self;
+	}
+	public static SByte* b(SByte* destination, SByte* source, UInt32 count)
+	{
+		return (SByte*)Module.a((byte*)destination, (byte*)source, count);
+	}
+	[SpecialName]
+	public static bz* a(bz* self)
+	{
+		*(float*)self = -1f;
+		*(int*)((byte*)self + 4) = -1;
+		return self;
+	}
+	/// <summary>
+	/// Stores whenSet or whenClear into target through a(int*, void*), chosen by the top bit of
+	/// m().
+	/// </summary>
+	public static void a(void** target, void* whenSet, void* whenClear)
+	{
+		// Bit 0 of d1 marks d2 as computed. After the first call, later changes in m() are not
+		// seen.
+		if ((Module.d1 & 1u) == 0u)
+		{
+			Module.d1 |= 1u;
+			Module.d2 = (Module.m() >> 31 & 1u) != 0u;
+		}
+		void* chosen;
+		if (Module.d2)
+			chosen = whenSet;
+		else
+			chosen = whenClear;
+		Module.a((int*)target, chosen);
+	}
+	[SpecialName]
+	public static ec* c(ec* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+	public static void b(ec* self)
+	{
+		// Only a heap pointer is freed, because the inline buffer is part of self.
+		if (*(int*)self != (int)((byte*)self + 4))
+			Module.a(self);
+	}
+	public static void a(ec* self)
+	{
+		Module.b((void*)*(int*)self);
+	}
+	/// <summary>
+	/// Requests up to 128 bytes use the inline buffer at offset 4. 129 or more go to the heap
+	/// through a(ec*, UInt32).
+	/// </summary>
+	public static SByte* c(ec* self, UInt32 size)
+	{
+		if (size > 128u)
+			Module.a(self, size);
+		else
+			*(int*)self = (int)((byte*)self + 4);
+		return (SByte*)*(int*)self;
+	}
+	public static SByte* b(ec* self, UInt32 size)
+	{
+		if (size > 128u)
+			Module.a(self, size);
+		else
+			*(int*)self = (int)((byte*)self + 4);
+		return (SByte*)*(int*)self;
+	}
+	/// <summary>
+	/// On a null allocation the out-of-memory code goes to b(int) before the pointer is stored.
+	/// </summary>
+	public static void a(ec* self, UInt32 size)
+	{
+		SByte* buffer = (SByte*)Module.oh(size);
+		if (buffer == null)
+			Module.b(-2147024882);
+		*(int*)self = (int)buffer;
+	}
+	public static SByte* oe(ec* self)
+	{
+		return (SByte*)*(int*)self;
+	}
+	public static void a(bo* self, UInt16* text, UInt32 codePage)
+	{
+		Int32 charCount;
+		Int32 byteCount;
+		Int32 buffer;
+		if (text == null)
+		{
+			*(int*)self = 0;
+		}
+		else
+		{
+			// The count includes the terminator, and output room is two bytes per unit: "abc"
+			// gives 4 units and 8 bytes.
+			charCount = Module.of(text) + 1;
+			byteCount = charCount << 1;
+			// Above 128 bytes a heap buffer is stored in self. Up to 128, the buffer self already
+			// points to is used.
+			if (byteCount > 128)
+			{
+				buffer = (int)Module.oh((UInt32)byteCount);
+				*(int*)self = buffer;
+				if (buffer == 0)
+					Module.b(-2147024882);
+			}
+			// A zero result from the conversion is turned into an HRESULT built from the last
+			// error by af.
+			if (Module.a(codePage, 0u, text, charCount, (SByte*)*(int*)self, byteCount, null, null) == 0)
+				Module.af();
+		}
+	}
+	/// <summary>
+	/// Maps the last Win32 error to an HRESULT. A positive code keeps its low 16 bits under
+	/// 0x80070000, so 5 becomes 0x80070005; zero or a negative value passes through unchanged.
+	/// </summary>
+	public static void af()
+	{
+		UInt32 error = Module.n();
+		UInt32 result;
+		if ((Int32)error <= 0)
+			result = error;
+		else
+			result = error & 65535u | 2147942400u;
+		Module.b((Int32)result);
+	}
+	public static void a(bo* self)
+	{
+		// Frees only when the pointer is not the buffer at offset 4.
+		UInt32 buffer = (UInt32)(*(int*)self);
+		if ((Int32)buffer != (int)((byte*)self + 4))
+			Module.b((void*)buffer);
+	}
+	public static SByte* og(bo* self)
+	{
+		return (SByte*)*(int*)self;
+	}
+	public static void a(UInt32 code, UInt32 flags)
+	{
+		Module.a(code, flags, 0u, null);
+	}
+	public static cf* a(p* self)
+	{
+		return (cf*)*(int*)((byte*)self + 4);
+	}
+	/// <summary>
+	/// Each block gets an 8-byte header whose first word links to the previous head, so every block
+	/// allocated through self forms one chain. The caller receives the address past the header. On
+	/// failure it gets null and the chain is unchanged.
+	/// </summary>
+	public static void* a(d4* self, UInt32 size)
+	{
+		d4.a* block = (d4.a*)Module.oh(size + 8u);
+		if (block == null)
+			return null;
+		*(int*)block = *(int*)self;
+		*(int*)self = (int)block;
+		return (byte*)block + 8;
+	}
+	public static void* a(d4.a* self)
+	{
+		return (byte*)self + 8;
+	}
+	[SpecialName]
+	public static d4* a(d4* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+	public static Int32 b(d1* self)
+	{
+		Module.a((am*)self);
+		return 0;
+	}
+	/// <summary>
+	/// Native failures arrive here as structured exceptions. 0xC0000017 becomes E_OUTOFMEMORY
+	/// (0x8007000E) and any other code becomes E_FAIL (0x80004005); success returns 0.
+	/// </summary>
+	public static Int32 a(d1* self)
+	{
+		Int32 result = 0;
+		try
+		{
+			Module.b((am*)self);
+		}
+		catch when (true)
+		{
+			Int32 code;
+			if (-1073741801 != Marshal.GetExceptionCode())
+				code = -2147467259;
+			else
+				code = -2147024882;
+			result = code;
+		}
+		return result;
+	}
+	public static void a(dq.a* self)
+	{
+		Module.ok((eo*)self);
+	}
+	/// <summary>
+	/// A nonzero register calls with the instance at z()+8, the object at offset 36 and flag 2.
+	/// Zero passes the same object with null.
+	/// </summary>
+	public static Int32 a(dq.a* self, Int32 register)
+	{
+		if (register != 0)
+			return Module.a((cf*)*(int*)((byte*)Module.z() + 8), (bk*)((byte*)self + 36), 2u);
+		return Module.a((bk*)((byte*)self + 36), null);
+	}
+	public static void oj(dq* self)
+	{
+		Module.a((dw*)self);
+	}
+	public static void a(dq* self, ay* exchange)
+	{
+		Module.a(exchange);
+	}
+	/// <summary>
+	/// Any nonzero word at offset 32 is reported as 1.
+	/// </summary>
+	public static Int32 a(eo* self)
+	{
+		Int32 result;
+		if (*(int*)((byte*)self + 32) == 0)
+			result = 0;
+		else
+			result = 1;
+		return result;
+	}
+	/// <summary>
+	/// Copies dialog values into options only when self exists and has a window handle at offset
+	/// 28. Otherwise options are left as they were.
+	/// </summary>
+	public static void a(cx* self, e* options)
+	{
+		if (self != null && *(int*)((byte*)self + 28) != 0)
+		{
+			Module.c((bn*)self, 1);
+			// Each option is written only when pc on its control returns nonzero. The byte stores
+			// keep just the low 8 bits of each int field.
+			if (Module.pc(Module.a((bn*)self, 207)) != 0)
+				*(SByte*)((byte*)options + 395) = (SByte)(*(int*)((byte*)self + 136));
+			if (Module.pc(Module.a((bn*)self, 203)) != 0)
+				*(SByte*)((byte*)options + 394) = (SByte)(*(int*)((byte*)self + 140));
+			if (Module.pc(Module.a((bn*)self, 204)) != 0)
+				*(SByte*)((byte*)options + 404) = (SByte)(*(int*)((byte*)self + 144));
+		}
+	}
+	/// <summary>
+	/// The control ids here match those read in a(cx*, e*): 207 to 136, 203 to 140 and 204 to 144.
+	/// </summary>
+	public static void a(cx* self, ay* exchange)
+	{
+		Module.c(exchange, 207, (int*)((byte*)self + 136));
+		Module.c(exchange, 203, (int*)((byte*)self + 140));
+		Module.c(exchange, 204, (int*)((byte*)self + 144));
+		Module.a(exchange, 208, (bn*)((byte*)self + 152));
+	}
+	/// <summary>
+	/// The result of message 327 is the index for message 336, and that result is passed on to e.
+	/// </summary>
+	public static void om(cx* self)
+	{
+		Int32 selection = Module.b((em*)*(int*)((byte*)self + 180), 327u, 0u, 0);
+		Module.e(Module.b((em*)*(int*)((byte*)self + 180), 336u, (UInt32)selection, 0));
+	}
+	public static UInt32 mx(af* self, Int32 index)
+	{
+		return (UInt32)Module.b((em*)*(int*)((byte*)self + 28), 336u, (UInt32)index, 0);
+	}
+	public static Int32 a(af* self, Int32 index, SByte* text)
+	{
+		return Module.b((em*)*(int*)((byte*)self + 28), 344u, (UInt32)index, (int)text);
+	}
+	public static Int32 oo(af* self, Int32 index, SByte* text)
+	{
+		return Module.b((em*)*(int*)((byte*)self + 28), 330u, (UInt32)index, (int)text);
+	}
+	public static Int32 a(af* self, Int32 index, UInt32 data)
+	{
+		return Module.b((em*)*(int*)((byte*)self + 28), 337u, (UInt32)index, (int)data);
+	}
+	public static void c(af* self)
+	{
+		Module.b((em*)*(int*)((byte*)self + 28), 331u, 0u, 0);
+	}
+	public static bn* d(bn* self)
+	{
+		return Module.b(Module.c((em*)*(int*)((byte*)self + 28)));
+	}
+	/// <summary>
+	/// Same rules as a(cx*, e*): nothing is written without a window handle, and each option
+	/// depends on pc for its control.
+	/// </summary>
+	public static void a(bu* self, e* options)
+	{
+		if (self != null && *(int*)((byte*)self + 28) != 0)
+		{
+			Module.c((bn*)self, 1);
+			if (Module.pc(Module.a((bn*)self, 209)) != 0)
+				*(SByte*)((byte*)options + 405) = (SByte)(*(int*)((byte*)self + 136));
+			if (Module.pc(Module.a((bn*)self, 210)) != 0)
+				*(SByte*)((byte*)options + 132) = (SByte)(*(int*)((byte*)self + 140));
+			if (Module.pc(Module.a((bn*)self, 1017)) != 0)
+				*(SByte*)((byte*)options + 397) = (SByte)(*(int*)((byte*)self + 144));
+			// The field at 148 is scaled by 524288 (512 KiB): 4 is stored as 2097152. Values above
+			// 4095 do not fit in an Int32.
+			if (Module.pc(Module.a((bn*)self, 212)) != 0)
+				*(int*)((byte*)options + 400) = *(int*)((byte*)self + 148) * 524288;
+		}
+	}
+	/// <summary>
+	/// The control ids match those read in a(bu*, e*): 209, 210, 1017 and 212 map to offsets 136
+	/// through 148.
+	/// </summary>
+	public static void a(bu* self, ay* exchange)
+	{
+		Module.c(exchange, 209, (int*)((byte*)self + 136));
+		Module.c(exchange, 210, (int*)((byte*)self + 140));
+		Module.c(exchange, 1017, (int*)((byte*)self + 144));
+		Module.b(exchange, 212, (int*)((byte*)self + 148));
+	}
+	public static void a(er* self, Int32 position)
+	{
+		Module.b((em*)*(int*)((byte*)self + 28), 1044u, (UInt32)position, 0);
+	}
+	public static void a(m* self, ay* exchange)
+	{
+		Module.a(exchange, 213, (bs*)((byte*)self + 136));
+		Module.c(exchange, 215, (int*)((byte*)self + 140));
+		m* count = (m*)((byte*)self + 144);
+		Module.a(exchange, 216, (int*)count);
+		// The count at offset 144 is checked against the range 1 to 99.
+		Module.a(exchange, *(int*)count, 1, 99);
+	}
+	public static void a(l* self, short lower, short upper)
+	{
+		// The opposite order from a(ba*): lower goes in the high word and upper in the low word.
+		Module.b((em*)*(int*)((byte*)self + 28), 1125u, 0u, (UInt16)lower << 16 | (UInt16)upper);
+	}
+	public static em* b(em* window, UInt32 command)
+	{
+		return Module.a(window, command);
+	}
+	[SpecialName]
+	public static bc* a(bc* self, bc* other)
+	{
+		*(Int64*)self = *(Int64*)other;
+		return self;
+	}
+	[SpecialName]
+	public static x* a(x* self, x* other)
+	{
+		return self;
+	}
+	public static bn* a(bn* self, UInt32 command)
+	{
+		return Module.b(Module.a((em*)*(int*)((byte*)self + 28), command));
+	}
+	public static bn* op(bn* self)
+	{
+		return Module.b(Module.a((em*)*(int*)((byte*)self + 28)));
+	}
+	/// <summary>
+	/// A null source copies as null. A non-null source whose copy comes back null raises out of
+	/// memory.
+	/// </summary>
+	[SpecialName]
+	public static a0* a(a0* self, a0* other)
+	{
+		Int32 copy;
+		UInt32 source = (UInt32)(*(int*)other);
+		if (source == 0u)
+			copy = 0;
+		else
+			copy = (int)Module.a((SByte*)*(int*)other, Module.pm((UInt16*)source));
+		*(int*)self = copy;
+		if (*(int*)other != 0 && copy == 0)
+			Module.b(-2147024882);
+		return self;
+	}
+	public static UInt16* b(a0* self)
+	{
+		UInt32 source = (UInt32)(*(int*)self);
+		if (source == 0u)
+			return null;
+		return Module.a((SByte*)*(int*)self, Module.pm((UInt16*)source));
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static bool a(a0* self)
+	{
+		return *(int*)self == 0;
+	}
+	/// <summary>
+	/// When the copy fails, the type word becomes 10 and the failing code is kept at offset 8. The
+	/// failure is recorded in self rather than returned.
+	/// </summary>
+	[SpecialName]
+	public static i* a(i* self, i* other)
+	{
+		*(Int16*)self = 0;
+		Int32 result = Module.a((az*)self, (az*)other);
+		if (result < 0)
+		{
+			*(Int16*)self = 10;
+			*(int*)((byte*)self + 8) = result;
+		}
+		return self;
+	}
+	public static Int32 b(i* self, az* source)
+	{
+		return Module.a((az*)self, source);
+	}
+	/// <summary>
+	/// Same failure recording as the copy above. b(i*, az*) returns the code instead.
+	/// </summary>
+	public static void a(i* self, az* source)
+	{
+		Int32 result = Module.a((az*)self, source);
+		if (result < 0)
+		{
+			*(Int16*)self = 10;
+			*(int*)((byte*)self + 8) = result;
+		}
+	}
+	/// <summary>
+	/// Applies b to self, then to its first child and each following one, until a(window, 2u)
+	/// yields null.
+	/// </summary>
+	public static void ox(bn* self)
+	{
+		Module.b(self);
+		bn* child = Module.b(Module.a((em*)*(int*)((byte*)self + 28)));
+		if (child != null)
+		{
+			do
+			{
+				Module.b(child);
+				child = Module.b(Module.a((em*)*(int*)((byte*)child + 28), 2u));
+			}
+			while (child != null);
+		}
+	}
+	public static SByte d(SByte value)
+	{
+		return value;
+	}
+	public static bs* mn(bs* self, SByte* text, Int32 length)
+	{
+		Module.c(self, text);
+		return self;
+	}
+	[SpecialName]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static bool a(SByte* text, bs* other)
+	{
+		return Module.a((byte*)*(int*)other, (byte*)text) == 0;
+	}
+}
