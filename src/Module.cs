@@ -14,7 +14,7 @@ internal unsafe partial class Module
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void* a(void* p0, void* p1, UInt32 p2);
+	public static partial void* a(void* p0, void* p1, UInt32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(int* p0, Int32 p1);
@@ -38,19 +38,19 @@ internal unsafe partial class Module
 	public extern static void aa();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static UInt32 b(cf* p0, b* p1);
+	public static partial UInt32 b(cf* p0, b* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void* f(void* p0);
+	public static partial void* f(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void* a(cf* p0, b* p1);
+	public static partial void* a(cf* p0, b* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static b* a(cf* p0, SByte* p1, SByte* p2);
+	public static partial b* a(cf* p0, SByte* p1, SByte* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int b(int* p0);
+	public static partial int b(int* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(int* p0);
@@ -71,16 +71,16 @@ internal unsafe partial class Module
 	public extern static int c(bn* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static byte* b(byte* p0, byte* p1);
+	public static partial byte* b(byte* p0, byte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void e(void* p0);
+	public static partial void e(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void* d(UInt32 p0);
+	public static partial void* d(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static eb* z();
+	public static partial eb* z();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int b(em* p0, UInt32 p1, UInt32 p2, Int32 p3);
@@ -92,25 +92,25 @@ internal unsafe partial class Module
 	public extern static int ov(bn* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static ds* a(cf* p0, SByte* p1);
+	public static partial ds* a(cf* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static UInt32 g(SByte* p0);
+	public static partial UInt32 g(SByte* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static cf* c(UInt32 p0);
+	public static partial cf* c(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static d0* y();
+	public static partial d0* y();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int me(SByte* p0, SByte* p1);
+	public static partial int me(SByte* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static Int32 a(SByte* p0, SByte* p1, SByte* p2);
+	public static partial Int32 a(SByte* p0, SByte* p1, SByte* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7);
+	public static partial int a(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static bn* a(bn* p0, Int32 p1);
@@ -128,7 +128,7 @@ internal unsafe partial class Module
 	public extern static void a(void* p0, t* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(void* p0, void* p1);
+	public static partial int a(void* p0, void* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int x();
@@ -253,13 +253,13 @@ internal unsafe partial class Module
 	public extern static UInt32 d(SByte* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static byte* b(byte* p0, UInt32 p1);
+	public static partial byte* b(byte* p0, UInt32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static byte* a(byte* p0, UInt32 p1);
+	public static partial byte* a(byte* p0, UInt32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(byte* p0, byte* p1);
+	public static partial int a(byte* p0, byte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int c(SByte p0);
@@ -296,13 +296,13 @@ internal unsafe partial class Module
 	public extern static void p();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static byte* a(byte* p0, byte* p1, UInt32 p2);
+	public static partial byte* a(byte* p0, byte* p1, UInt32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void* oh(UInt32 p0);
+	public static partial void* oh(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void b(void* p0);
+	public static partial void b(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int o();
@@ -314,7 +314,7 @@ internal unsafe partial class Module
 	public extern static void a(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static UInt32 n();
+	public static partial UInt32 n();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(am* p0);
@@ -329,7 +329,7 @@ internal unsafe partial class Module
 	public extern static int f(SByte* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int of(UInt16* p0);
+	public static partial int of(UInt16* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static UInt16* nn(UInt16* p0, UInt16* p1);
@@ -344,7 +344,7 @@ internal unsafe partial class Module
 	public extern static SByte* pk(SByte* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static UInt32 a(UInt16* p0);
+	public static partial UInt32 a(UInt16* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(a8* p0);
@@ -1051,7 +1051,7 @@ internal unsafe partial class Module
 	}
 	public static ds* a(ck* self, UInt32 id)
 	{
-		return Module.a((cf*)*(int*)((byte*)Module.z() + 12), (UInt16)id);
+		return Module.a((cf*)*(int*)((byte*)Module.z() + 12), (SByte*)(UInt16)id);
 	}
 	public static cf* an()
 	{
@@ -1116,7 +1116,7 @@ internal unsafe partial class Module
 	{
 		// String resources are grouped 16 to a block, with block number id / 16 + 1 and resource
 		// type 6: id 35 lies in block 3. A missing block returns null.
-		b* resource = Module.a(instance, (UInt16)((id >> 4) + 1u), 6);
+		b* resource = Module.a(instance, (SByte*)(UInt16)((id >> 4) + 1u), (SByte*)6);
 		if (resource == null)
 			return null;
 		return Module.a(instance, resource, id);
@@ -2343,7 +2343,7 @@ internal unsafe partial class Module
 	}
 	public static bs* mn(bs* self, SByte* text, Int32 length)
 	{
-		Module.c(self, text);
+		Module.c((bm*)self, text);
 		return self;
 	}
 	[SpecialName]

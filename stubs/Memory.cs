@@ -1,0 +1,78 @@
+// Stand-in for the C runtime heap: malloc, free, operator new and delete, and memmove. Every
+// block comes from one arena mapped below 2 GiB, since the library keeps pointers in 32-bit words.
+using System;
+
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module
+{
+	[DllImport("libc", EntryPoint = "mmap")]
+	private static extern IntPtr qd(IntPtr address, UIntPtr length, Int32 protection, Int32 flags, Int32 file, IntPtr offset);
+	/// <summary>
+	/// The next unused byte of the arena. The arena's first word heads the list of freed blocks;
+	/// each block has an 8-byte header: its size, then (while free) the next free block.
+	/// </summary>
+	private static Int32 qa;
+	private static readonly object qc = new object();
+	private const Int32 qb = 0x10000000, qe = 256 << 20;
+	public static partial void* oh(UInt32 p0)
+	{
+		lock (qc)
+		{
+			if (qa == 0)
+			{
+				if (Module.qd((IntPtr)qb, (UIntPtr)(UInt32)qe, 3, 0x22, -1, IntPtr.Zero) != (IntPtr)qb)
+					throw new OutOfMemoryException("the arena could not be mapped at 0x10000000");
+				*(int*)qb = 0;
+				qa = qb + 8;
+			}
+			UInt32 size = ((p0 == 0u ? 1u : p0) + 7u) & ~7u;
+			int* link = (int*)qb;
+			while (*link != 0)
+			{
+				byte* free = (byte*)*link;
+				if (*(UInt32*)free >= size)
+				{
+					*link = *(int*)(free + 4);
+					return free + 8;
+				}
+				link = (int*)(free + 4);
+			}
+			if ((UInt32)(qb + qe - qa) < size + 8u)
+				return null;
+			byte* block = (byte*)qa;
+			qa += (int)size + 8;
+			*(UInt32*)block = size;
+			return block + 8;
+		}
+	}
+	public static partial void b(void* p0)
+	{
+		if (p0 == null)
+			return;
+		lock (qc)
+		{
+			*(int*)((byte*)p0 - 4) = *(int*)qb;
+			*(int*)qb = (int)((byte*)p0 - 8);
+		}
+	}
+	public static partial void* d(UInt32 p0)
+	{
+		return Module.oh(p0);
+	}
+	public static partial void e(void* p0)
+	{
+		Module.b(p0);
+	}
+	public static partial void* a(void* p0, void* p1, UInt32 p2)
+	{
+		byte* target = (byte*)p0, source = (byte*)p1;
+		if (target < source)
+			for (UInt32 index = 0; index < p2; index++)
+				target[index] = source[index];
+		else
+			for (UInt32 index = p2; index-- > 0u;)
+				target[index] = source[index];
+		return p0;
+	}
+}

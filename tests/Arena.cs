@@ -1,0 +1,52 @@
+using System.Text;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Makes text and objects in the library's arena, through its own allocator.
+/// </summary>
+internal static unsafe class Arena
+{
+	public static T* New<T>() where T : unmanaged
+	{
+		byte* block = (byte*)Module.e((uint)sizeof(T));
+		for (int index = 0; index < sizeof(T); index++)
+			block[index] = 0;
+		return (T*)block;
+	}
+	public static sbyte* Text(string text)
+	{
+		byte[] bytes = Encoding.UTF8.GetBytes(text);
+		sbyte* block = (sbyte*)Module.e((uint)bytes.Length + 1u);
+		for (int index = 0; index < bytes.Length; index++)
+			block[index] = (sbyte)bytes[index];
+		block[bytes.Length] = 0;
+		return block;
+	}
+	public static ushort* Wide(string text)
+	{
+		ushort* block = (ushort*)Module.e((uint)text.Length * 2u + 2u);
+		for (int index = 0; index < text.Length; index++)
+			block[index] = text[index];
+		block[text.Length] = 0;
+		return block;
+	}
+	public static string Read(sbyte* text)
+	{
+		return new string(text, 0, (int)Module.g(text), Encoding.UTF8);
+	}
+	/// <summary>
+	/// A CString made the way the library makes one: from text with the string manager.
+	/// </summary>
+	public static bs* CString(string text)
+	{
+		bs* self = New<bs>();
+		sbyte* bytes = Text(text);
+		return Module.a(self, bytes, (int)Module.g(bytes), Module.y());
+	}
+	public static int Word(void* self, int offset)
+	{
+		return *(int*)((byte*)self + offset);
+	}
+}
