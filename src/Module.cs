@@ -56,10 +56,10 @@ internal unsafe partial class Module
 	public extern static int a(int* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void c(bn* p0);
+	public static partial void c(bn* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(UInt32 p0);
+	public static partial void a(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(bn* p0, di* p1);
@@ -68,7 +68,7 @@ internal unsafe partial class Module
 	public extern static int pe(bn* p0, di* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int c(bn* p0, Int32 p1);
+	public static partial int c(bn* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial byte* b(byte* p0, byte* p1);
@@ -83,13 +83,13 @@ internal unsafe partial class Module
 	public static partial eb* z();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int b(em* p0, UInt32 p1, UInt32 p2, Int32 p3);
+	public static partial int b(em* p0, UInt32 p1, UInt32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(em* p0, UInt32 p1, UInt32 p2, Int32 p3);
+	public static partial int a(em* p0, UInt32 p1, UInt32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int ov(bn* p0);
+	public static partial int ov(bn* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial ds* a(cf* p0, SByte* p1);
@@ -113,10 +113,10 @@ internal unsafe partial class Module
 	public static partial int a(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static bn* a(bn* p0, Int32 p1);
+	public static partial bn* a(bn* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void c(ay* p0, Int32 p1, Int32* p2);
+	public static partial void c(ay* p0, Int32 p1, Int32* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(aq* p0);
@@ -143,7 +143,7 @@ internal unsafe partial class Module
 	public extern static void c(bq* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(em* p0, Int32 p1);
+	public static partial int a(em* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(aq* p0);
@@ -156,7 +156,7 @@ internal unsafe partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static bq* a(bq* p0, UInt32 p1, bn* p2);
+	public static partial bq* a(bq* p0, UInt32 p1, bn* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(bn* p0, Int32 p1, SByte* p2);
@@ -165,7 +165,7 @@ internal unsafe partial class Module
 	public extern static UInt32 w();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static cb a(Int32 p0, Int32 p1);
+	public static partial cb a(Int32 p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(bq* p0);
@@ -177,7 +177,7 @@ internal unsafe partial class Module
 	public extern static int mw(e* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int e(Int32 p0);
+	public static partial int e(Int32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(SByte p0);
@@ -201,7 +201,7 @@ internal unsafe partial class Module
 	public extern static int u();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int b(bn* p0, Int32 p1);
+	public static partial int b(bn* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int e(SByte* p0);
@@ -228,7 +228,7 @@ internal unsafe partial class Module
 	public extern static void a(bn* p0, bs* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int pc(bn* p0);
+	public static partial int pc(bn* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(eh* p0, int* p1, SByte p2);
@@ -275,7 +275,7 @@ internal unsafe partial class Module
 	public extern static int b(z* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int q();
+	public static partial int q();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int d(int p0);
@@ -426,7 +426,7 @@ internal unsafe partial class Module
 	public extern static int a(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(bq* p0, void* p1, bn* p2);
+	public static partial int a(bq* p0, void* p1, bn* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static SByte a(bs* p0, SByte p1, SByte p2);
@@ -536,10 +536,10 @@ internal unsafe partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static dw* a(dw* p0, UInt32 p1, UInt32 p2);
+	public static partial dw* a(dw* p0, UInt32 p1, UInt32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(ay* p0);
+	public static partial void a(ay* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(bk* p0, SByte* p1);
@@ -560,21 +560,21 @@ internal unsafe partial class Module
 	public extern static void my(af* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static em* c(em* p0);
+	public static partial em* c(em* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static bn* b(em* p0);
+	public static partial bn* b(em* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static bn* a(bn* p0);
+	public static partial bn* a(bn* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static w* a(w* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(ay* p0, Int32 p1, bn* p2);
+	public static partial void a(ay* p0, Int32 p1, bn* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(br* p0);
@@ -586,25 +586,25 @@ internal unsafe partial class Module
 	public extern static void a(br* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void b(ay* p0, Int32 p1, Int32* p2);
+	public static partial void b(ay* p0, Int32 p1, Int32* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(er* p0, Int32 p1, Int32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(ay* p0, Int32 p1, Int32 p2, Int32 p3);
+	public static partial void a(ay* p0, Int32 p1, Int32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(ay* p0, Int32 p1, Int32* p2);
+	public static partial void a(ay* p0, Int32 p1, Int32* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(ay* p0, Int32 p1, bs* p2);
+	public static partial void a(ay* p0, Int32 p1, bs* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static em* a(em* p0, UInt32 p1);
+	public static partial em* a(em* p0, UInt32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static em* a(em* p0);
+	public static partial em* a(em* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static UInt32 pm(UInt16* p0);

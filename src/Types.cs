@@ -14,7 +14,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 44)] [NativeCppClass] internal struct ap { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct aq { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct @as { }
-[StructLayout(LayoutKind.Sequential, Size = 8)] [NativeCppClass] internal struct ay { }
+[StructLayout(LayoutKind.Sequential, Size = 12)] [NativeCppClass] internal struct ay { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] [NativeCppClass] internal struct az { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct b { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] [NativeCppClass] internal struct b0 { }
@@ -58,16 +58,16 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct da { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct dc { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct di { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct dq { [StructLayout(LayoutKind.Sequential, Size = 52)] [NativeCppClass] internal struct a { } }
+[StructLayout(LayoutKind.Sequential, Size = 72)] [NativeCppClass] internal struct dq { [StructLayout(LayoutKind.Sequential, Size = 52)] [NativeCppClass] internal struct a { } }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct ds { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct dw { }
+[StructLayout(LayoutKind.Sequential, Size = 72)] [NativeCppClass] internal struct dw { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct dy { }
 [StructLayout(LayoutKind.Sequential, Size = 408)] [NativeCppClass] internal struct e { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] [NativeCppClass] internal struct eb { }
 [StructLayout(LayoutKind.Sequential, Size = 132)] [NativeCppClass] internal struct ec { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct eg { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct eh { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct em { }
+[StructLayout(LayoutKind.Sequential, Size = 84)] [NativeCppClass] internal struct em { }
 [StructLayout(LayoutKind.Sequential, Size = 36)] [NativeCppClass] internal struct eo { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct ep { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct eq { }

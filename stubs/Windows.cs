@@ -1,0 +1,206 @@
+// Stand-in for Win32 windows (SendMessage, PostMessage, GetWindow, GetTopWindow, GetParent,
+// EnableWindow). A window (em) is an arena record that keeps what the code sends it: id 0, parent
+// 4, first child 8, next sibling 12, enabled 16, its CWnd 20, check state 24, text 28, progress
+// range 32, progress or slider position 36, tic frequency 40, up-down range 44, small and big icon
+// 48 and 52, combo items (count 56, array of text and data pairs 60, selection 64), the last other
+// message sent (message 68, wParam 72, lParam 76) and the queue of posted messages 80 (each entry:
+// next, message, wParam, lParam).
+using System;
+
+internal unsafe partial class Module
+{
+	/// <summary>
+	/// Creates an enabled window with id as the last child of parent.
+	/// </summary>
+	private static em* qv(em* parent, Int32 id)
+	{
+		byte* window = (byte*)Module.oh(84u);
+		for (Int32 offset = 0; offset < 84; offset += 4)
+			*(int*)(window + offset) = 0;
+		*(int*)window = id;
+		*(int*)(window + 4) = (int)parent;
+		*(int*)(window + 16) = 1;
+		*(int*)(window + 64) = -1;
+		if (parent != null)
+		{
+			int* link = (int*)((byte*)parent + 8);
+			while (*link != 0)
+				link = (int*)(*link + 12);
+			*link = (int)window;
+		}
+		return (em*)window;
+	}
+	/// <summary>
+	/// The combo item from start + 1 on (wrapping) whose text equals text, or with prefix only
+	/// starts with it, ignoring case; -1 when none does.
+	/// </summary>
+	private static Int32 qt(byte* window, Int32 start, SByte* text, bool prefix)
+	{
+		Int32 count = *(int*)(window + 56);
+		for (Int32 step = 1; step <= count; step++)
+		{
+			Int32 index = ((start < 0 ? -1 : start) + step) % count;
+			SByte* item = (SByte*)*(int*)(*(int*)(window + 60) + index * 8);
+			Int32 position = 0;
+			while (text[position] != 0 && Char.ToLowerInvariant((char)(byte)text[position]) == Char.ToLowerInvariant((char)(byte)item[position]))
+				position++;
+			if (text[position] == 0 && (prefix || item[position] == 0))
+				return index;
+		}
+		return -1;
+	}
+	/// <summary>
+	/// Inserts a copy of text as combo item index (-1: at the end) and returns its index.
+	/// </summary>
+	private static Int32 qu(byte* window, Int32 index, SByte* text)
+	{
+		Int32 count = *(int*)(window + 56);
+		if (index < 0 || index > count)
+			index = count;
+		int* items = (int*)Module.oh((UInt32)(count + 1) * 8u);
+		int* old = (int*)*(int*)(window + 60);
+		Module.a((void*)items, (void*)old, (UInt32)index * 8u);
+		Module.a((void*)(items + index * 2 + 2), (void*)(old + index * 2), (UInt32)(count - index) * 8u);
+		Module.b((void*)old);
+		items[index * 2] = (int)Module.oh(Module.g(text) + 1u);
+		Module.a((void*)items[index * 2], (void*)text, Module.g(text) + 1u);
+		items[index * 2 + 1] = 0;
+		*(int*)(window + 60) = (int)items;
+		*(int*)(window + 56) = count + 1;
+		return index;
+	}
+	public static partial int b(em* p0, UInt32 p1, UInt32 p2, Int32 p3)
+	{
+		byte* window = (byte*)p0;
+		Int32 previous;
+		Int32 count = *(int*)(window + 56);
+		int* items = (int*)*(int*)(window + 60);
+		switch (p1)
+		{
+			case 12u:
+				Module.b((void*)*(int*)(window + 28));
+				*(int*)(window + 28) = (int)Module.oh(Module.g((SByte*)p3) + 1u);
+				Module.a((void*)*(int*)(window + 28), (void*)p3, Module.g((SByte*)p3) + 1u);
+				return 1;
+			case 13u:
+				previous = Math.Min(Module.b(p0, 14u, 0u, 0), (Int32)p2 - 1);
+				Module.a((void*)p3, (void*)*(int*)(window + 28), (UInt32)previous);
+				*((SByte*)p3 + previous) = 0;
+				return previous;
+			case 14u:
+				return *(int*)(window + 28) == 0 ? 0 : (int)Module.g((SByte*)*(int*)(window + 28));
+			case 128u:
+				previous = *(int*)(window + 48 + (p2 == 0u ? 0 : 4));
+				*(int*)(window + 48 + (p2 == 0u ? 0 : 4)) = p3;
+				return previous;
+			case 240u:
+				return *(int*)(window + 24);
+			case 241u:
+				*(int*)(window + 24) = (int)p2;
+				return 0;
+			case 323u:
+				return Module.qu(window, -1, (SByte*)p3);
+			case 327u:
+				return *(int*)(window + 64);
+			case 330u:
+				return Module.qu(window, (Int32)p2, (SByte*)p3);
+			case 331u:
+				for (Int32 index = 0; index < count; index++)
+					Module.b((void*)items[index * 2]);
+				Module.b((void*)items);
+				*(int*)(window + 56) = 0;
+				*(int*)(window + 60) = 0;
+				*(int*)(window + 64) = -1;
+				return 0;
+			case 333u:
+				previous = Module.qt(window, (Int32)p2, (SByte*)p3, true);
+				if (previous >= 0)
+					*(int*)(window + 64) = previous;
+				return previous;
+			case 334u:
+				*(int*)(window + 64) = p2 < (UInt32)count ? (int)p2 : -1;
+				return *(int*)(window + 64);
+			case 336u:
+				return p2 < (UInt32)count ? items[p2 * 2 + 1] : -1;
+			case 337u:
+				if (p2 >= (UInt32)count)
+					return -1;
+				items[p2 * 2 + 1] = p3;
+				return 0;
+			case 344u:
+				return Module.qt(window, (Int32)p2, (SByte*)p3, false);
+			case 1024u:
+				return *(int*)(window + 36);
+			case 1025u:
+				previous = *(int*)(window + 32);
+				*(int*)(window + 32) = p3;
+				return previous;
+			case 1026u:
+				previous = *(int*)(window + 36);
+				*(int*)(window + 36) = (int)p2;
+				return previous;
+			case 1029u:
+				*(int*)(window + 36) = p3;
+				return 0;
+			case 1044u:
+				*(int*)(window + 40) = (int)p2;
+				return 0;
+			case 1125u:
+				*(int*)(window + 44) = p3;
+				return 0;
+		}
+		*(int*)(window + 68) = (int)p1;
+		*(int*)(window + 72) = (int)p2;
+		*(int*)(window + 76) = p3;
+		return 0;
+	}
+	public static partial int a(em* p0, UInt32 p1, UInt32 p2, Int32 p3)
+	{
+		int* message = (int*)Module.oh(16u);
+		message[0] = 0;
+		message[1] = (int)p1;
+		message[2] = (int)p2;
+		message[3] = p3;
+		int* link = (int*)((byte*)p0 + 80);
+		while (*link != 0)
+			link = (int*)*link;
+		*link = (int)message;
+		return 1;
+	}
+	/// <summary>
+	/// Returns nonzero when the window was disabled before.
+	/// </summary>
+	public static partial int a(em* p0, Int32 p1)
+	{
+		Int32 wasDisabled = *(int*)((byte*)p0 + 16) == 0 ? 1 : 0;
+		*(int*)((byte*)p0 + 16) = p1 != 0 ? 1 : 0;
+		return wasDisabled;
+	}
+	/// <summary>
+	/// GW_HWNDFIRST 0, GW_HWNDLAST 1, GW_HWNDNEXT 2, GW_HWNDPREV 3 and GW_CHILD 5; a window has no
+	/// owner (4).
+	/// </summary>
+	public static partial em* a(em* p0, UInt32 p1)
+	{
+		if (p1 == 5u)
+			return Module.a(p0);
+		if (p1 == 2u)
+			return (em*)*(int*)((byte*)p0 + 12);
+		if (p1 > 3u)
+			return null;
+		em* sibling = Module.a(Module.c(p0));
+		em* found = null;
+		for (; sibling != null && (p1 != 3u || sibling != p0); sibling = Module.a(sibling, 2u))
+			if (p1 != 0u || found == null)
+				found = sibling;
+		return found;
+	}
+	public static partial em* a(em* p0)
+	{
+		return (em*)*(int*)((byte*)p0 + 8);
+	}
+	public static partial em* c(em* p0)
+	{
+		return (em*)*(int*)((byte*)p0 + 4);
+	}
+}
