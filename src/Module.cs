@@ -32,10 +32,10 @@ internal unsafe partial class Module
 	public extern static int a(a2* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(int p0);
+	public static partial void a(int p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void aa();
+	public static partial void aa();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial UInt32 b(cf* p0, b* p1);
@@ -265,14 +265,14 @@ internal unsafe partial class Module
 	public extern static int c(SByte p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(ck* p0);
+	public static partial void a(ck* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static ck* a(ck* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int b(z* p0);
+	public static partial int b(z* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial int q();
@@ -284,7 +284,7 @@ internal unsafe partial class Module
 	public extern static int a(bk* p0, UInt16 p1, UInt16 p2, UInt32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(z* p0);
+	public static partial int a(z* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(cf* p0, bk* p1, SByte* p2, SByte* p3);
@@ -311,19 +311,19 @@ internal unsafe partial class Module
 	public extern static int a(UInt32 p0, UInt32 p1, SByte* p2, Int32 p3, UInt16* p4, Int32 p5);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3);
+	public static partial void a(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial UInt32 n();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void b(am* p0);
+	public static partial void b(am* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(am* p0);
+	public static partial void a(am* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static UInt32 m();
+	public static partial UInt32 m();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int f(SByte* p0, SByte* p1);
@@ -532,7 +532,7 @@ internal unsafe partial class Module
 	public extern static eo* a(eo* p0, bk* p1, cp* p2, Int32 p3, SByte* p4);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void ok(eo* p0);
+	public static partial void ok(eo* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
@@ -542,13 +542,13 @@ internal unsafe partial class Module
 	public static partial void a(ay* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(bk* p0, SByte* p1);
+	public static partial int a(bk* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(cf* p0, bk* p1, UInt32 p2);
+	public static partial int a(cf* p0, bk* p1, UInt32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(dw* p0);
+	public static partial void a(dw* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b();
@@ -607,13 +607,13 @@ internal unsafe partial class Module
 	public static partial em* a(em* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static UInt32 pm(UInt16* p0);
+	public static partial UInt32 pm(UInt16* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static UInt16* a(SByte* p0, UInt32 p1);
+	public static partial UInt16* a(SByte* p0, UInt32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(az* p0, az* p1);
+	public static partial int a(az* p0, az* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(em* p0, SByte* p1, Int32 p2);

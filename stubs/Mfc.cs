@@ -1,11 +1,14 @@
 // Stand-in for the MFC window classes: CWnd (FromHandle, GetDlgItem, EnableWindow,
 // IsWindowEnabled, UpdateData, Default, OnDestroy), the CWnd, CDialog and COlePropertyPage
-// constructors, CDialog::Create (the window and its controls from the template), and DDX/DDV. A
+// constructors and the page's destructor, CDialog::Create (the window and its controls from the
+// template), DDX/DDV, the CWinApp base (InitInstance, ExitInstance, destructor) and the
+// AfxThrow calls (out of memory; an OLE error as a COMException that carries its code). A
 // CDataExchange (ay) holds: saving 0, the dialog 4, a failed DDV 8. In place of a vtable, qw keeps
 // each dialog object's DoDataExchange, as its constructor hands it over through qr.
 using System;
 
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 
 internal unsafe partial class Module
 {
@@ -191,5 +194,40 @@ internal unsafe partial class Module
 	/// </summary>
 	public static partial void a(ay* p0)
 	{
+	}
+	/// <summary>
+	/// The page forgets its window and its DoDataExchange.
+	/// </summary>
+	public static partial void a(dw* p0)
+	{
+		Module.qw.Remove((int)p0);
+		*(int*)((byte*)p0 + 28) = 0;
+	}
+	public static partial int b(z* p0)
+	{
+		return 1;
+	}
+	/// <summary>
+	/// The exit code: there is no message loop whose last message could give another.
+	/// </summary>
+	public static partial int a(z* p0)
+	{
+		return 0;
+	}
+	/// <summary>
+	/// The application leaves the module state (+4) when it is the one there.
+	/// </summary>
+	public static partial void a(ck* p0)
+	{
+		if (*(int*)((byte*)Module.z() + 4) == (int)p0)
+			*(int*)((byte*)Module.z() + 4) = 0;
+	}
+	public static partial void aa()
+	{
+		throw new OutOfMemoryException();
+	}
+	public static partial void a(int p0)
+	{
+		throw new COMException("OLE error", p0);
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for the C runtime's text functions (strncpy, strchr, strrchr, strstr, strcmp, _stricmp,
 // strlen, wcslen, vsprintf) and for the Win32 calls lstrlenW, InterlockedExchange,
-// InterlockedIncrement, WideCharToMultiByte and GetLastError. The ANSI code page (0) is UTF-8 here.
+// InterlockedIncrement, WideCharToMultiByte, GetLastError, GetVersion (NT 6.1, build 7601) and
+// RaiseException (an ExternalException that carries the code). The ANSI code page (0) is UTF-8 here.
 using System;
 
 using System.Runtime.InteropServices;
@@ -164,5 +165,13 @@ internal unsafe partial class Module
 	public static partial UInt32 n()
 	{
 		return Module.qg;
+	}
+	public static partial UInt32 m()
+	{
+		return 7601u << 16 | 1u << 8 | 6u;
+	}
+	public static partial void a(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3)
+	{
+		throw new ExternalException("RaiseException", (Int32)p0);
 	}
 }

@@ -1,0 +1,223 @@
+using System;
+using System.Runtime.InteropServices;
+using Xunit;
+
+public unsafe class NativeTests
+{
+	const int E_INVALIDARG = unchecked((int)0x80070057), E_OUTOFMEMORY = unchecked((int)0x8007000E);
+
+	[Fact]
+	public void WindowModuleRecordNeedsItsSize()
+	{
+		ap* record = Arena.New<ap>();
+		*(int*)((byte*)record + 28) = 9;
+		Assert.Equal(E_INVALIDARG, Module.nl(record));
+		Assert.Equal(E_INVALIDARG, Module.nl(null));
+		Assert.Equal(9, Arena.Word(record, 28));
+		*(int*)record = 44;
+		Assert.Equal(0, Module.nl(record));
+		Assert.Equal(new[] { 0, -1 }, new[] { Arena.Word(record, 28), Arena.Word(record, 8) });
+		Assert.Equal(0, Module.b((d1*)((byte*)record + 4)));
+		Assert.Equal(0, Arena.Word(record, 8));
+		*(int*)((byte*)record + 32) = (int)Module.e(8u);
+		*(int*)((byte*)record + 36) = 2;
+		Module.a(record);
+		Assert.Equal(new[] { 0, 0, 0 }, new[] { Arena.Word(record, 32), Arena.Word(record, 36), Arena.Word(record, 40) });
+	}
+
+	[Fact]
+	public void AtomArrayChecksItsIndex()
+	{
+		d2* array = Module.c(Arena.New<d2>());
+		*(int*)array = (int)Module.e(6u);
+		*(int*)((byte*)array + 4) = 3;
+		Assert.Equal(3, Module.a(array));
+		Assert.True(Module.a(array, 2) == (ushort*)Arena.Word(array, 0) + 2);
+		Assert.Equal(unchecked((int)0xC000008C), Assert.Throws<ExternalException>(() => Module.a(array, 3)).ErrorCode);
+		Assert.Throws<ExternalException>(() => Module.a(array, -1));
+		Module.b(array);
+		Module.nx(array);
+		Assert.Equal(0, Module.a(array));
+	}
+
+	[Fact]
+	public void PropertyPageClassIsRegisteredAndDestroyed()
+	{
+		dq.a* factory = Arena.New<dq.a>();
+		Guid clsid = Guid.NewGuid();
+		*(Guid*)((byte*)factory + 36) = clsid;
+		Assert.Equal(1, Module.a(factory, 1));
+		Assert.True(Module.qy.ContainsKey(clsid));
+		Assert.Equal(1, Module.a(factory, 0));
+		Assert.False(Module.qy.ContainsKey(clsid));
+		*(int*)((byte*)factory + 32) = 5;
+		Assert.Equal(1, Module.a((eo*)factory));
+		Module.a(factory);
+		Assert.Equal(0, Module.a((eo*)factory));
+		dq* page = Module.a(Arena.New<dq>());
+		Assert.Equal(1, Module.a((bq*)page, null, null));
+		Assert.Equal(1, Module.c((bn*)page, 1));
+		Module.oj(page);
+		Assert.Equal(0, Arena.Word(page, 28));
+	}
+
+	[Fact]
+	public void ApplicationShutsTheEngineDownOnce()
+	{
+		d5* application = Arena.New<d5>();
+		*(int*)((byte*)Module.z() + 4) = (int)application;
+		Assert.True(Module.ao() == (ck*)application);
+		Assert.Equal(1, Module.d(application));
+		int shutdowns = Module.qn;
+		*(int*)((byte*)application + 160) = 1;
+		Assert.Equal(0, Module.c(application));
+		Assert.Equal(0, Module.c(application));
+		Assert.Equal(shutdowns + 1, Module.qn);
+		*(int*)((byte*)application + 160) = 1;
+		Assert.Equal(shutdowns + 2, Module.b(application));
+		Assert.Equal(0, Module.b(application));
+		Assert.Equal(0, Module.a(application));
+		Module.f(application);
+		Assert.True(Module.ao() == null);
+	}
+
+	[Fact]
+	public void ComValuesAreCopiedOrFailWithTheirCode()
+	{
+		a0* text = Arena.New<a0>(), copy = Arena.New<a0>();
+		Module.a(copy, text);
+		Assert.True(Module.a(copy));
+		*(int*)text = (int)Module.a(Arena.Text("bstr"), 4u);
+		Module.a(copy, text);
+		Assert.Equal("bstr", Arena.Read((sbyte*)Arena.Word(copy, 0)));
+		Assert.False(Arena.Word(copy, 0) == Arena.Word(text, 0));
+		Assert.Equal(4u, Module.pm(Module.b(copy)));
+		*((int*)Arena.Word(text, 0) - 1) = 0x7FFFFFF0;
+		Assert.Throws<OutOfMemoryException>(() => Module.a(Arena.New<a0>(), text));
+		i* value = Arena.New<i>(), target = Arena.New<i>();
+		*(short*)value = 3;
+		*(int*)((byte*)value + 8) = 42;
+		Assert.Equal(42, Arena.Word(Module.a(target, value), 8));
+		*(short*)value = 8;
+		*(int*)((byte*)value + 8) = (int)Module.a(Arena.Text("ab"), 2u);
+		Module.a(target, (az*)value);
+		Assert.Equal(new[] { 8, 2 }, new[] { (int)*(short*)target, (int)Module.pm((ushort*)Arena.Word(target, 8)) });
+		*(short*)value = 5;
+		Assert.Equal(unchecked((int)0x80020008), Module.b(target, (az*)value));
+		Module.a(target, (az*)value);
+		Assert.Equal(new[] { 10, unchecked((int)0x80020008) }, new[] { (int)*(short*)target, Arena.Word(target, 8) });
+		Module.a(target, value);
+		Assert.Equal(10, *(short*)target);
+	}
+
+	[Fact]
+	public void WideTextBecomesMultibyteInlineOrOnTheHeap()
+	{
+		bo* text = Arena.New<bo>();
+		*(int*)text = (int)((byte*)text + 4);
+		Module.a(text, Arena.Wide("Grüße"), 0u);
+		Assert.Equal("Grüße", Arena.Read(Module.og(text)));
+		Assert.True(Module.og(text) == (sbyte*)((byte*)text + 4));
+		Module.a(text, Arena.Wide(new string('x', 64)), 0u);
+		Assert.False(Module.og(text) == (sbyte*)((byte*)text + 4));
+		Assert.Equal(new string('x', 64), Arena.Read(Module.og(text)));
+		Module.a(text);
+		Module.a(text, null, 0u);
+		Assert.True(Module.og(text) == null);
+		*(int*)text = (int)((byte*)text + 4);
+		Assert.Equal(unchecked((int)0x8007007A), Assert.Throws<COMException>(() => Module.a(text, Arena.Wide("中中中"), 0u)).ErrorCode);
+	}
+
+	[Fact]
+	public void ErrorsRaiseOutOfMemoryOrTheOleCode()
+	{
+		Assert.Throws<OutOfMemoryException>(() => Module.b(E_OUTOFMEMORY));
+		Assert.Throws<OutOfMemoryException>(() => Module.au());
+		Assert.Equal(unchecked((int)0x80004005), Assert.Throws<COMException>(() => Module.b(unchecked((int)0x80004005))).ErrorCode);
+		dy* source = Arena.New<dy>(), target = Arena.New<dy>();
+		*(int*)source = 17;
+		Assert.Equal(17, Assert.Throws<COMException>(() => Module.a(target, source)).ErrorCode);
+		Assert.Equal(new[] { 17, 17 }, new[] { Arena.Word(source, 0), Arena.Word(target, 0) });
+	}
+
+	[Fact]
+	public void BuffersAreInlineUpTo128BytesAndBlocksChain()
+	{
+		ec* buffer = Module.c(Arena.New<ec>());
+		Assert.True(Module.c(buffer, 128u) == (sbyte*)((byte*)buffer + 4));
+		Module.b(buffer);
+		sbyte* heap = Module.b(buffer, 129u);
+		Assert.False(heap == (sbyte*)((byte*)buffer + 4));
+		Module.b(buffer);
+		Assert.True(Module.e(129u) == heap);
+		d4* chain = Module.a(Arena.New<d4>());
+		byte* first = (byte*)Module.a(chain, 10u), second = (byte*)Module.a(chain, 10u);
+		Assert.Equal((int)(first - 8), Arena.Word(second - 8, 0));
+		Assert.True(Module.a((d4.a*)Arena.Word(chain, 0)) == second);
+	}
+
+	[Fact]
+	public void PlatformChoiceIsComputedOnce()
+	{
+		void* target = null;
+		Module.d1 = 0;
+		Module.a(&target, (void*)1, (void*)2);
+		Assert.True(target == (void*)2);
+		Assert.Equal(1u, Module.d1 & 1u);
+		Module.d2 = true;
+		Module.a(&target, (void*)1, (void*)2);
+		Assert.True(target == (void*)1);
+		Assert.True(Module.a(&target, (void*)3) == (void*)1);
+		Module.d1 = 0;
+	}
+
+	[Fact]
+	public void ResourceHandleServesIconsAndStrings()
+	{
+		cf* own = Module.aj();
+		Assert.True(Module.a(own, (sbyte*)101, (sbyte*)5) != null);
+		cf* icons = Module.a("7 ICON \"burn.ico\"\nSTRINGTABLE\nBEGIN\n    300 \"t\"\nEND\n");
+		Module.a(icons);
+		Assert.True(Module.an() == icons);
+		Assert.True(Module.a(Module.ao(), 7u) != null);
+		Assert.True(Module.a(Module.ao(), 8u) == null);
+		Assert.True(Module.f(300u) == icons);
+		Module.a(own);
+		Assert.True(Module.at() == Module.y());
+	}
+
+	[Fact]
+	public void RuntimeWrappersFormatCompareAndSearch()
+	{
+		sbyte* output = (sbyte*)Module.e(64u);
+		int* arguments = (int*)Module.e(16u);
+		arguments[0] = -5;
+		arguments[1] = (int)Arena.Text("disc");
+		arguments[2] = arguments[3] = 255;
+		Assert.Equal(16, Module.b(output, Arena.Text("%03d %s %x%%%4X"), (sbyte*)arguments));
+		Assert.Equal("-05 disc ff%  FF", Arena.Read(output));
+		Assert.Equal(0, Module.b(Arena.Text("Disc"), Arena.Text("dISC")));
+		Assert.True(Module.b(Arena.Text("a"), Arena.Text("B")) < 0);
+		sbyte* text = Arena.Text("a/b/c");
+		Assert.True(Module.i(text, Arena.Text("b/")) == text + 2);
+		Assert.True(Module.i(text, Arena.Text("x")) == null);
+		Assert.True(Module.c(text, (sbyte)'/') == text + 3);
+		Assert.True(Module.b(text, (sbyte)'/') == text + 1);
+	}
+
+	[Fact]
+	public void OwnershipMovesLeaveTheSourceEmpty()
+	{
+		int* source = Arena.New<int>(), target = Arena.New<int>();
+		*source = 11;
+		Module.a((ae*)target, (ae*)source);
+		Assert.Equal(new[] { 11, 0 }, new[] { *target, *source });
+		Assert.True(Module.a((ae*)target) == (void*)11 && *target == 0);
+		*source = 12;
+		Module.a((c8*)target, (c8*)source);
+		Assert.True(Module.a((c8*)target) == (b6*)12 && *source == 0);
+		*source = 13;
+		Module.b((ep*)target, (ep*)source);
+		Assert.Equal(new[] { 13, 0 }, new[] { *target, *source });
+	}
+}
