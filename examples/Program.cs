@@ -1,0 +1,32 @@
+using System;
+using MelmeTro;
+
+/// <summary>
+/// The host's part: subscribes to the Burner, fills burn options from the options dialog, then
+/// calls the engine's callbacks as the native engine would during a burn.
+/// </summary>
+internal static unsafe class Program
+{
+	private static void Main()
+	{
+		Burner burner = Burner.GetClass();
+		burner.ProcessEvent += (sender, e) => Console.WriteLine($"progress: {e.First} {e.Second} {e.Third} {e.Fourth} {e.Fifth}");
+		burner.StartVerifyEvent += (sender, e) => Console.WriteLine("verify started");
+		burner.VerifyDoneEvent += (sender, e) => Console.WriteLine($"verify done: {e.Result}");
+		burner.FinalizeEvent += (sender, e) => Console.WriteLine("finished");
+
+		cx* dialog = Module.a((cx*)Module.e((UInt32)sizeof(cx)), (bn*)null);
+		Module.a((bq*)dialog, null, null);
+		foreach (Int32 id in new[] { 207, 204 })
+			Module.b((em*)*(int*)((byte*)Module.a((bn*)dialog, id) + 28), 241u, 1u, 0);
+		e* options = Module.b((e*)Module.e((UInt32)sizeof(e)));
+		Module.a(dialog, options);
+		Console.WriteLine($"options: 395={*((sbyte*)options + 395)} 394={*((sbyte*)options + 394)} 404={*((sbyte*)options + 404)}");
+
+		Module.a(25f, 100f, 4f, 120.5, 360.0, null);
+		Module.a(100f, 100f, 4f, 481.25, 0.0, null);
+		Module.i((void*)null);
+		Module.a(0, (void*)null);
+		Module.j((void*)null);
+	}
+}
