@@ -38,7 +38,7 @@ internal unsafe partial class Module
 	public static partial void aa();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt32 b(cf* p0, b* p1);
+	public extern static UInt32 b(cf* p0, b* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial void* f(void* p0);

@@ -28,7 +28,7 @@ internal unsafe partial class Module
 	/// </summary>
 	public static partial int a(az* p0, az* p1)
 	{
-		if (*(UInt16*)p0 == 8)
+		if (*(UInt16*)p0 == 8 && *(int*)((byte*)p0 + 8) != 0)
 			Module.b((void*)(*(int*)((byte*)p0 + 8) - 4));
 		*(UInt16*)p0 = 0;
 		UInt16 type = *(UInt16*)p1;

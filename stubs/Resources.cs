@@ -131,10 +131,6 @@ internal unsafe partial class Module
 	{
 		return (void*)*(int*)((byte*)p1 + 12);
 	}
-	public static partial UInt32 b(cf* p0, b* p1)
-	{
-		return *(UInt32*)((byte*)p1 + 8);
-	}
 	public static partial void* f(void* p0)
 	{
 		return p0;
