@@ -2343,7 +2343,7 @@ internal unsafe partial class Module
 	}
 	public static bs* mn(bs* self, SByte* text, Int32 length)
 	{
-		Module.c((bm*)self, text);
+		Module.b((bm*)self, text, length);
 		return self;
 	}
 	[SpecialName]

@@ -12,7 +12,7 @@ public unsafe class TextTests
 		Assert.Equal("abc", Text(text));
 		Module.b(text, Arena.Text("xyz"));
 		Module.d(text, Arena.Text("12"));
-		Module.mn(text, Arena.Text("!"), 1);
+		Module.mn(text, Arena.Text("!?"), 1);
 		Assert.Equal("xyz12!", Text(text));
 		Assert.Equal(6, Arena.Word(Module.d((bm*)text), 4));
 	}
