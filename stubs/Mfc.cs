@@ -140,7 +140,8 @@ internal unsafe partial class Module
 			Module.b(Module.qx(p0, p1), 1029u, 1u, *p2);
 	}
 	/// <summary>
-	/// Text that is not a whole number fails the exchange, as a DDV would.
+	/// Text that is not a whole number fails the exchange, as a DDV would, and leaves the field as it
+	/// was.
 	/// </summary>
 	public static partial void a(ay* p0, Int32 p1, Int32* p2)
 	{
@@ -148,8 +149,11 @@ internal unsafe partial class Module
 		SByte* text = (SByte*)Module.oh(16u);
 		if (*(int*)p0 != 0)
 		{
+			Int32 value;
 			Module.b(control, 13u, 16u, (int)text);
-			if (!Int32.TryParse(new String(text), out *p2))
+			if (Int32.TryParse(new String(text), out value))
+				*p2 = value;
+			else
 				*(int*)((byte*)p0 + 8) = 1;
 		}
 		else

@@ -64,7 +64,7 @@ public unsafe class DialogTests
 		Assert.Equal("0", Text(dialog, 216));
 		Send(dialog, 213, 12, 0, (int)Arena.Text("disc"));
 		Send(dialog, 215, 241, 1);
-		foreach ((string count, int result) in new[] { ("0", 0), ("100", 0), ("x", 0), ("1", 1), ("99", 1) })
+		foreach ((string count, int result) in new[] { ("0", 0), ("100", 0), ("1", 1), ("99", 1), ("x", 0) })
 		{
 			Send(dialog, 216, 12, 0, (int)Arena.Text(count));
 			Assert.Equal(result, Module.c((bn*)dialog, 1));
