@@ -1,7 +1,8 @@
 // Stand-in for the C runtime's text functions (strncpy, strchr, strrchr, strstr, strcmp, _stricmp,
 // strlen, wcslen, vsprintf) and for the Win32 calls lstrlenW, InterlockedExchange,
 // InterlockedIncrement, WideCharToMultiByte, GetLastError, GetVersion (NT 6.1, build 7601) and
-// RaiseException (an ExternalException that carries the code). The ANSI code page (0) is UTF-8 here.
+// RaiseException (an ExternalException that carries the code). The ANSI code page (0, or the
+// thread's, 3) is UTF-8 here.
 using System;
 
 using System.Runtime.InteropServices;
@@ -151,7 +152,7 @@ internal unsafe partial class Module
 	public static partial int a(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7)
 	{
 		Int32 count = p3 < 0 ? Module.of(p2) + 1 : p3;
-		byte[] bytes = (p0 == 0u ? Encoding.UTF8 : Encoding.GetEncoding((Int32)p0)).GetBytes(new String((char*)p2, 0, count));
+		byte[] bytes = (p0 == 0u || p0 == 3u ? Encoding.UTF8 : Encoding.GetEncoding((Int32)p0)).GetBytes(new String((char*)p2, 0, count));
 		if (p5 == 0)
 			return bytes.Length;
 		if (bytes.Length > p5)

@@ -115,7 +115,7 @@ public unsafe class NativeTests
 	{
 		bo* text = Arena.New<bo>();
 		*(int*)text = (int)((byte*)text + 4);
-		Module.a(text, Arena.Wide("Grüße"), 0u);
+		Module.a(text, Arena.Wide("Grüße"), 3u);
 		Assert.Equal("Grüße", Arena.Read(Module.og(text)));
 		Assert.True(Module.og(text) == (sbyte*)((byte*)text + 4));
 		Module.a(text, Arena.Wide(new string('x', 64)), 0u);
