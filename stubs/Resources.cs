@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 internal unsafe partial class Module
 {
@@ -47,8 +48,8 @@ internal unsafe partial class Module
 				List<Int32> dialog = new List<Int32> { Int32.Parse(words[0]) };
 				while (lines[index].Trim() != "BEGIN")
 					index++;
-				while ((words = lines[++index].Trim().Split(new char[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries))[0] != "END")
-					dialog.Add(Int32.Parse(words[words[1].StartsWith("\"") ? 2 : 1]));
+				while ((words = Regex.Replace(lines[++index], "\"([^\"]|\"\")*\"", "").Trim().Split(new char[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries))[0] != "END")
+					dialog.Add(Int32.Parse(words[1]));
 				dialogs.Add(dialog.ToArray());
 			}
 			else if (words.Length >= 2 && words[1] == "ICON")
@@ -59,7 +60,7 @@ internal unsafe partial class Module
 					index++;
 				for (String line = lines[++index].Trim(); line != "END"; line = lines[++index].Trim())
 				{
-					Int32 id = Int32.Parse(line.Substring(0, line.IndexOf(' ')));
+					Int32 id = Int32.Parse(line.Substring(0, line.IndexOf('"')).Trim(' ', '\t', ','));
 					if (!blocks.ContainsKey(id / 16 + 1))
 						blocks[id / 16 + 1] = new String[16];
 					blocks[id / 16 + 1][id % 16] = line.Substring(line.IndexOf('"') + 1, line.LastIndexOf('"') - line.IndexOf('"') - 1).Replace("\"\"", "\"");

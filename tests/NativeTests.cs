@@ -176,12 +176,14 @@ public unsafe class NativeTests
 	{
 		cf* own = Module.aj();
 		Assert.True(Module.a(own, (sbyte*)101, (sbyte*)5) != null);
-		cf* icons = Module.a("7 ICON \"burn.ico\"\nSTRINGTABLE\nBEGIN\n    300 \"t\"\nEND\n");
+		cf* icons = Module.a("7 ICON \"burn.ico\"\n300 DIALOGEX 0, 0, 90, 20\nBEGIN\n    PUSHBUTTON \"Burn, then verify\", 201, 7, 3, 75, 14\nEND\nSTRINGTABLE\nBEGIN\n    300 \"t\"\nEND\n");
 		Module.a(icons);
 		Assert.True(Module.an() == icons);
 		Assert.True(Module.a(Module.ao(), 7u) != null);
 		Assert.True(Module.a(Module.ao(), 8u) == null);
 		Assert.True(Module.f(300u) == icons);
+		int* controls = (int*)Module.a(icons, Module.a(icons, (sbyte*)300, (sbyte*)5));
+		Assert.Equal(new[] { 1, 201 }, new[] { controls[0], controls[1] });
 		Module.a(own);
 		Assert.True(Module.at() == Module.y());
 	}

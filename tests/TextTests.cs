@@ -94,7 +94,7 @@ public unsafe class TextTests
 	[Fact]
 	public void StringResourcesAreFoundInTheModuleThatHoldsThem()
 	{
-		cf* instance = Module.a("STRINGTABLE\nBEGIN\n    35 \"Grüße \"\"x\"\"\"\nEND\n");
+		cf* instance = Module.a("STRINGTABLE\nBEGIN\n    35,\t\"Grüße \"\"x\"\"\"\nEND\n");
 		bs* text = Arena.CString("");
 		Assert.Equal(1, Module.a(text, 35u));
 		Assert.Equal("Grüße \"x\"", Text(text));
