@@ -178,7 +178,7 @@ internal unsafe partial class Module
 	}
 	/// <summary>
 	/// GW_HWNDFIRST 0, GW_HWNDLAST 1, GW_HWNDNEXT 2, GW_HWNDPREV 3 and GW_CHILD 5; a window has no
-	/// owner (4).
+	/// owner (4). A window without a parent is the only one at its level.
 	/// </summary>
 	public static partial em* a(em* p0, UInt32 p1)
 	{
@@ -188,7 +188,7 @@ internal unsafe partial class Module
 			return (em*)*(int*)((byte*)p0 + 12);
 		if (p1 > 3u)
 			return null;
-		em* sibling = Module.a(Module.c(p0));
+		em* sibling = Module.c(p0) == null ? p0 : Module.a(Module.c(p0));
 		em* found = null;
 		for (; sibling != null && (p1 != 3u || sibling != p0); sibling = Module.a(sibling, 2u))
 			if (p1 != 0u || found == null)

@@ -163,7 +163,7 @@ public unsafe class DialogTests
 		Assert.True(Module.b(Control(dialog, 207), 2u) == (em*)Arena.Word(options, 28));
 		Assert.True(Module.a(first, 1u) == (bn*)options);
 		Assert.True(Module.a(first, 3u) == null && Module.a((bn*)options, 0u) == first);
-		Assert.True(Module.d(first) == (bn*)dialog);
+		Assert.True(Module.d(first) == (bn*)dialog && Module.a((bn*)dialog, 1u) == (bn*)dialog);
 		Assert.True(Module.mr(null) == null);
 		foreach (bn* window in new[] { (bn*)dialog, first, (bn*)options, Module.a((bn*)options, 207) })
 			Module.e(window);
