@@ -15,11 +15,11 @@ internal static unsafe class Program
 		burner.VerifyDoneEvent += (sender, e) => Console.WriteLine($"verify done: {e.Result}");
 		burner.FinalizeEvent += (sender, e) => Console.WriteLine("finished");
 
-		cx* dialog = Module.a((cx*)Module.e((UInt32)sizeof(cx)), (bn*)null);
-		Module.a((bq*)dialog, null, null);
+		OptionsDialog* dialog = Module.a((OptionsDialog*)Module.e((UInt32)sizeof(OptionsDialog)), (CWnd*)null);
+		Module.a((CDialog*)dialog, null, null);
 		foreach (Int32 id in new[] { 207, 204 })
-			Module.b((em*)*(int*)((byte*)Module.a((bn*)dialog, id) + 28), 241u, 1u, 0);
-		e* options = Module.b((e*)Module.e((UInt32)sizeof(e)));
+			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)dialog, id) + 28), 241u, 1u, 0);
+		BurnOptions* options = Module.b((BurnOptions*)Module.e((UInt32)sizeof(BurnOptions)));
 		Module.a(dialog, options);
 		Console.WriteLine($"options: 395={*((sbyte*)options + 395)} 394={*((sbyte*)options + 394)} 404={*((sbyte*)options + 404)}");
 

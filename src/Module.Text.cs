@@ -12,21 +12,21 @@ internal unsafe partial class Module
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial c3* a(d0* p0, Int32 p1, Int32 p2);
+	public static partial CStringData* a(IAtlStringMgr* p0, Int32 p1, Int32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(d0* p0, c3* p1);
+	public static partial void a(IAtlStringMgr* p0, CStringData* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial c3* a(d0* p0, c3* p1, Int32 p2, Int32 p3);
+	public static partial CStringData* a(IAtlStringMgr* p0, CStringData* p1, Int32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial c3* b(d0* p0);
+	public static partial CStringData* b(IAtlStringMgr* p0);
 	/// <summary>
-	/// A locked block (see a(c3*)) is copied into a new block of its manager; any other gains a
+	/// A locked block (see a(CStringData*)) is copied into a new block of its manager; any other gains a
 	/// reference and is shared.
 	/// </summary>
-	public static c3* ng(c3* self)
+	public static CStringData* ng(CStringData* self)
 	{
 		if (!Module.a(self))
 		{
@@ -34,7 +34,7 @@ internal unsafe partial class Module
 			return self;
 		}
 		Int32 length = *(int*)((byte*)self + 4);
-		c3* data = Module.a((d0*)*(int*)self, length, 1);
+		CStringData* data = Module.a((IAtlStringMgr*)*(int*)self, length, 1);
 		Module.a(Module.c(data), Module.c(self), (UInt32)(length + 1));
 		*(int*)((byte*)data + 4) = length;
 		return data;
@@ -43,34 +43,34 @@ internal unsafe partial class Module
 	/// Moves the text of a shared block into a private block of at least length characters and
 	/// drops this holder's reference to the shared one.
 	/// </summary>
-	public static void mo(bm* self, Int32 length)
+	public static void mo(CSimpleString* self, Int32 length)
 	{
-		c3* old = Module.d(self);
+		CStringData* old = Module.d(self);
 		Int32 dataLength = *(int*)((byte*)old + 4);
-		c3* data = Module.a((d0*)*(int*)old, length, 1);
+		CStringData* data = Module.a((IAtlStringMgr*)*(int*)old, length, 1);
 		Module.a(Module.c(data), Module.c(old), (UInt32)(dataLength + 1));
 		*(int*)((byte*)data + 4) = dataLength;
 		if (--*(int*)((byte*)old + 12) <= 0)
-			Module.a((d0*)*(int*)old, old);
+			Module.a((IAtlStringMgr*)*(int*)old, old);
 		Module.a(self, data);
 	}
-	public static void a(bm* self, Int32 length)
+	public static void a(CSimpleString* self, Int32 length)
 	{
-		c3* old = Module.d(self);
-		Module.a(self, Module.a((d0*)*(int*)old, old, length, 1));
+		CStringData* old = Module.d(self);
+		Module.a(self, Module.a((IAtlStringMgr*)*(int*)old, old, length, 1));
 	}
 	/// <summary>
 	/// Length 0 empties the string. Text that points into the string's own characters is found
 	/// again after the buffer moves.
 	/// </summary>
-	public static void a(bm* self, SByte* text, Int32 length)
+	public static void a(CSimpleString* self, SByte* text, Int32 length)
 	{
-		c3* old = Module.d(self);
+		CStringData* old = Module.d(self);
 		if (length == 0)
 		{
 			if (--*(int*)((byte*)old + 12) <= 0)
-				Module.a((d0*)*(int*)old, old);
-			Module.a(self, Module.b((d0*)*(int*)old));
+				Module.a((IAtlStringMgr*)*(int*)old, old);
+			Module.a(self, Module.b((IAtlStringMgr*)*(int*)old));
 			return;
 		}
 		UInt32 offset = (UInt32)(text - Module.c(self));
@@ -85,7 +85,7 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Appends length characters; the text may point into the string's own characters.
 	/// </summary>
-	public static void b(bm* self, SByte* text, Int32 length)
+	public static void b(CSimpleString* self, SByte* text, Int32 length)
 	{
 		Int32 oldLength = *(int*)((byte*)Module.d(self) + 4);
 		UInt32 offset = (UInt32)(text - Module.c(self));
@@ -96,15 +96,15 @@ internal unsafe partial class Module
 		*(int*)((byte*)Module.d(self) + 4) = oldLength + length;
 		buffer[oldLength + length] = 0;
 	}
-	public static void b(bm* self, bm* other)
+	public static void b(CSimpleString* self, CSimpleString* other)
 	{
-		c3* old = Module.d(self);
-		c3* data = Module.ng(Module.d(other));
+		CStringData* old = Module.d(self);
+		CStringData* data = Module.ng(Module.d(other));
 		if (--*(int*)((byte*)old + 12) <= 0)
-			Module.a((d0*)*(int*)old, old);
+			Module.a((IAtlStringMgr*)*(int*)old, old);
 		Module.a(self, data);
 	}
-	public static void a(bm* self, SByte* text, Int32 length, d0* manager)
+	public static void a(CSimpleString* self, SByte* text, Int32 length, IAtlStringMgr* manager)
 	{
 		Module.a(self, Module.b(manager));
 		Module.a(self, text, length);
@@ -112,43 +112,43 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Builds result from count characters of self, starting at start.
 	/// </summary>
-	public static void a(bs* self, bs* result, Int32 start, Int32 count)
+	public static void a(CString* self, CString* result, Int32 start, Int32 count)
 	{
-		c3* data = Module.d((bm*)self);
-		Module.a((bm*)result, Module.c((bm*)self) + start, count, (d0*)*(int*)data);
+		CStringData* data = Module.d((CSimpleString*)self);
+		Module.a((CSimpleString*)result, Module.c((CSimpleString*)self) + start, count, (IAtlStringMgr*)*(int*)data);
 	}
 	/// <summary>
 	/// Loads string id of instance, converting its UTF-16 characters to multibyte. Returns 0 when
 	/// the string is absent or empty.
 	/// </summary>
-	public static Int32 a(bs* self, cf* instance, UInt32 id)
+	public static Int32 a(CString* self, HINSTANCE__* instance, UInt32 id)
 	{
-		cs* entry = Module.a(instance, id);
+		ATLSTRINGRESOURCEIMAGE* entry = Module.a(instance, id);
 		if (entry == null || *(UInt16*)entry == 0)
 			return 0;
 		Int32 length = Module.a(0u, 0u, (UInt16*)entry + 1, *(UInt16*)entry, null, 0, null, null);
-		SByte* buffer = Module.e((bm*)self, length);
+		SByte* buffer = Module.e((CSimpleString*)self, length);
 		Module.a(0u, 0u, (UInt16*)entry + 1, *(UInt16*)entry, buffer, length, null, null);
-		*(int*)((byte*)Module.d((bm*)self) + 4) = length;
+		*(int*)((byte*)Module.d((CSimpleString*)self) + 4) = length;
 		buffer[length] = 0;
 		return 1;
 	}
 	/// <summary>
 	/// A string block holds 16 entries, each a UInt16 length followed by that many characters.
 	/// </summary>
-	public static cs* a(cf* instance, b* resource, UInt32 id)
+	public static ATLSTRINGRESOURCEIMAGE* a(HINSTANCE__* instance, HRSRC__* resource, UInt32 id)
 	{
 		UInt16* entry = (UInt16*)Module.f(Module.a(instance, resource));
 		if (entry == null)
 			return null;
 		for (UInt32 index = id & 15u; index != 0u; index--)
 			entry += *entry + 1;
-		return (cs*)entry;
+		return (ATLSTRINGRESOURCEIMAGE*)entry;
 	}
 	/// <summary>
 	/// Takes count characters from position on (fewer when other is shorter). Self may be other.
 	/// </summary>
-	public static bj* a(bj* self, bj* other, UInt32 position, UInt32 count)
+	public static StdString* a(StdString* self, StdString* other, UInt32 position, UInt32 count)
 	{
 		UInt32 length = Module.ns(other) - position;
 		if (count < length)
@@ -165,16 +165,16 @@ internal unsafe partial class Module
 	/// Up to the capacity the current buffer is reused; past it a block of count + 1 comes from the
 	/// allocator and a heap block held before is freed.
 	/// </summary>
-	public static bj* a(bj* self, SByte* text, UInt32 count)
+	public static StdString* a(StdString* self, SByte* text, UInt32 count)
 	{
 		if (Module.a(self, text))
 			return Module.a(self, self, (UInt32)(text - Module.c(self)), count);
 		UInt32 capacity = (UInt32)(*(int*)((byte*)self + 24));
 		if (count > capacity)
 		{
-			SByte* block = Module.a((y*)self, count + 1u);
+			SByte* block = Module.a((CharAllocator*)self, count + 1u);
 			if (16u <= capacity)
-				Module.a((y*)self, (SByte*)*(int*)((byte*)self + 4), capacity + 1u);
+				Module.a((CharAllocator*)self, (SByte*)*(int*)((byte*)self + 4), capacity + 1u);
 			*(int*)((byte*)self + 4) = (int)block;
 			*(int*)((byte*)self + 24) = (int)count;
 		}
@@ -184,7 +184,7 @@ internal unsafe partial class Module
 		data[count] = 0;
 		return self;
 	}
-	public static bf* a(bf* self, bf* other, UInt32 position, UInt32 count)
+	public static StdWString* a(StdWString* self, StdWString* other, UInt32 position, UInt32 count)
 	{
 		UInt32 length = Module.d(other) - position;
 		if (count < length)
@@ -198,18 +198,18 @@ internal unsafe partial class Module
 		return self;
 	}
 	/// <summary>
-	/// The wide form of a(bj*, SByte*, UInt32): inline up to 7 units.
+	/// The wide form of a(StdString*, SByte*, UInt32): inline up to 7 units.
 	/// </summary>
-	public static bf* a(bf* self, UInt16* text, UInt32 count)
+	public static StdWString* a(StdWString* self, UInt16* text, UInt32 count)
 	{
 		if (Module.a(self, text))
 			return Module.a(self, self, (UInt32)(text - Module.e(self)), count);
 		UInt32 capacity = (UInt32)(*(int*)((byte*)self + 24));
 		if (count > capacity)
 		{
-			UInt16* block = Module.a((h*)self, count + 1u);
+			UInt16* block = Module.a((WCharAllocator*)self, count + 1u);
 			if (8u <= capacity)
-				Module.a((h*)self, (UInt16*)*(int*)((byte*)self + 4), capacity + 1u);
+				Module.a((WCharAllocator*)self, (UInt16*)*(int*)((byte*)self + 4), capacity + 1u);
 			*(int*)((byte*)self + 4) = (int)block;
 			*(int*)((byte*)self + 24) = (int)count;
 		}
@@ -219,7 +219,7 @@ internal unsafe partial class Module
 		data[count] = 0;
 		return self;
 	}
-	public static byte[] nr(bj* self)
+	public static byte[] nr(StdString* self)
 	{
 		byte[] bytes = new byte[Module.ns(self)];
 		Marshal.Copy((IntPtr)Module.c(self), bytes, 0, bytes.Length);

@@ -38,16 +38,16 @@ internal unsafe partial class Module
 	public static partial void aa();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static UInt32 b(cf* p0, b* p1);
+	public extern static UInt32 b(HINSTANCE__* p0, HRSRC__* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial void* f(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* a(cf* p0, b* p1);
+	public static partial void* a(HINSTANCE__* p0, HRSRC__* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial b* a(cf* p0, SByte* p1, SByte* p2);
+	public static partial HRSRC__* a(HINSTANCE__* p0, SByte* p1, SByte* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial int b(int* p0);
@@ -56,19 +56,19 @@ internal unsafe partial class Module
 	public extern static int a(int* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void c(bn* p0);
+	public static partial void c(CWnd* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial void a(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(bn* p0, di* p1);
+	public extern static int a(CWnd* p0, di* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int pe(bn* p0, di* p1);
+	public extern static int pe(CWnd* p0, di* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int c(bn* p0, Int32 p1);
+	public static partial int c(CWnd* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial byte* b(byte* p0, byte* p1);
@@ -80,28 +80,28 @@ internal unsafe partial class Module
 	public static partial void* d(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial eb* z();
+	public static partial AFX_MODULE_STATE* z();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int b(em* p0, UInt32 p1, UInt32 p2, Int32 p3);
+	public static partial int b(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(em* p0, UInt32 p1, UInt32 p2, Int32 p3);
+	public static partial int a(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int ov(bn* p0);
+	public static partial int ov(CWnd* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial ds* a(cf* p0, SByte* p1);
+	public static partial HICON__* a(HINSTANCE__* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial UInt32 g(SByte* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial cf* c(UInt32 p0);
+	public static partial HINSTANCE__* c(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial d0* y();
+	public static partial IAtlStringMgr* y();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial int me(SByte* p0, SByte* p1);
@@ -113,10 +113,10 @@ internal unsafe partial class Module
 	public static partial int a(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial bn* a(bn* p0, Int32 p1);
+	public static partial CWnd* a(CWnd* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void c(ay* p0, Int32 p1, Int32* p2);
+	public static partial void c(CDataExchange* p0, Int32 p1, Int32* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(aq* p0);
@@ -140,10 +140,10 @@ internal unsafe partial class Module
 	public extern static int a(void* p0, void* p1, Int32 p2, void* p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void c(bq* p0);
+	public extern static void c(CDialog* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(em* p0, Int32 p1);
+	public static partial int a(HWND__* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(aq* p0);
@@ -156,10 +156,10 @@ internal unsafe partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial bq* a(bq* p0, UInt32 p1, bn* p2);
+	public static partial CDialog* a(CDialog* p0, UInt32 p1, CWnd* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(bn* p0, Int32 p1, SByte* p2);
+	public extern static void a(CWnd* p0, Int32 p1, SByte* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static UInt32 w();
@@ -168,13 +168,13 @@ internal unsafe partial class Module
 	public static partial cb a(Int32 p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void b(bq* p0);
+	public extern static void b(CDialog* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(e p0);
+	public extern static int a(BurnOptions p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int mw(e* p0);
+	public extern static int mw(BurnOptions* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial int e(Int32 p0);
@@ -189,7 +189,7 @@ internal unsafe partial class Module
 	public extern static int g(SByte* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(bn* p0, Int32 p1, bs* p2);
+	public extern static int a(CWnd* p0, Int32 p1, CString* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int pi(SByte* p0);
@@ -201,7 +201,7 @@ internal unsafe partial class Module
 	public extern static int u();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int b(bn* p0, Int32 p1);
+	public static partial int b(CWnd* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int e(SByte* p0);
@@ -213,7 +213,7 @@ internal unsafe partial class Module
 	public extern static int a(c0* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int pg(bn* p0, Int32 p1);
+	public extern static int pg(CWnd* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int s();
@@ -222,13 +222,13 @@ internal unsafe partial class Module
 	public extern static int r();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(bn* p0, SByte* p1, SByte* p2, UInt32 p3);
+	public extern static int a(CWnd* p0, SByte* p1, SByte* p2, UInt32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(bn* p0, bs* p1);
+	public extern static void a(CWnd* p0, CString* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int pc(bn* p0);
+	public static partial int pc(CWnd* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(eh* p0, int* p1, SByte p2);
@@ -241,13 +241,13 @@ internal unsafe partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static dc* a(dc* p0, SByte* p1, bn* p2, UInt32 p3);
+	public extern static dc* a(dc* p0, SByte* p1, CWnd* p2, UInt32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(bn* p0, SByte* p1);
+	public extern static void a(CWnd* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(bq* p0);
+	public extern static int a(CDialog* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static UInt32 d(SByte* p0);
@@ -265,11 +265,11 @@ internal unsafe partial class Module
 	public extern static int c(SByte p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(ck* p0);
+	public static partial void a(CWinApp* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static ck* a(ck* p0, SByte* p1);
+	public extern static CWinApp* a(CWinApp* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial int b(z* p0);
@@ -281,13 +281,13 @@ internal unsafe partial class Module
 	public extern static int d(int p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(bk* p0, UInt16 p1, UInt16 p2, UInt32 p3);
+	public extern static int a(GUID* p0, UInt16 p1, UInt16 p2, UInt32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial int a(z* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(cf* p0, bk* p1, SByte* p2, SByte* p3);
+	public extern static int a(HINSTANCE__* p0, GUID* p1, SByte* p2, SByte* p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(SByte* p0, SByte p1);
@@ -317,10 +317,10 @@ internal unsafe partial class Module
 	public static partial UInt32 n();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void b(am* p0);
+	public static partial void b(CRITICAL_SECTION* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(am* p0);
+	public static partial void a(CRITICAL_SECTION* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial UInt32 m();
@@ -357,7 +357,7 @@ internal unsafe partial class Module
 	public extern static int l();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(SByte* p0, cf* p1);
+	public extern static int a(SByte* p0, HINSTANCE__* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(UInt32 p0, UInt32 p1, SByte* p2, Int32 p3, SByte* p4, Int32 p5);
@@ -426,10 +426,10 @@ internal unsafe partial class Module
 	public extern static int a(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(bq* p0, void* p1, bn* p2);
+	public static partial int a(CDialog* p0, void* p1, CWnd* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static SByte a(bs* p0, SByte p1, SByte p2);
+	public extern static SByte a(CString* p0, SByte p1, SByte p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int d(int* p0);
@@ -529,26 +529,26 @@ internal unsafe partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static eo* a(eo* p0, bk* p1, cp* p2, Int32 p3, SByte* p4);
+	public extern static COleObjectFactory* a(COleObjectFactory* p0, GUID* p1, cp* p2, Int32 p3, SByte* p4);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void ok(eo* p0);
+	public static partial void ok(COleObjectFactory* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial dw* a(dw* p0, UInt32 p1, UInt32 p2);
+	public static partial COlePropertyPage* a(COlePropertyPage* p0, UInt32 p1, UInt32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(ay* p0);
+	public static partial void a(CDataExchange* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(bk* p0, SByte* p1);
+	public static partial int a(GUID* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(cf* p0, bk* p1, UInt32 p2);
+	public static partial int a(HINSTANCE__* p0, GUID* p1, UInt32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(dw* p0);
+	public static partial void a(COlePropertyPage* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b();
@@ -557,24 +557,24 @@ internal unsafe partial class Module
 	public extern static void b(w* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void my(af* p0);
+	public extern static void my(CComboBox* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial em* c(em* p0);
+	public static partial HWND__* c(HWND__* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial bn* b(em* p0);
+	public static partial CWnd* b(HWND__* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial bn* a(bn* p0);
+	public static partial CWnd* a(CWnd* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static w* a(w* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(ay* p0, Int32 p1, bn* p2);
+	public static partial void a(CDataExchange* p0, Int32 p1, CWnd* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(br* p0);
@@ -586,25 +586,25 @@ internal unsafe partial class Module
 	public extern static void a(br* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void b(ay* p0, Int32 p1, Int32* p2);
+	public static partial void b(CDataExchange* p0, Int32 p1, Int32* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static void a(er* p0, Int32 p1, Int32 p2, Int32 p3);
+	public extern static void a(CSliderCtrl* p0, Int32 p1, Int32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(ay* p0, Int32 p1, Int32 p2, Int32 p3);
+	public static partial void a(CDataExchange* p0, Int32 p1, Int32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(ay* p0, Int32 p1, Int32* p2);
+	public static partial void a(CDataExchange* p0, Int32 p1, Int32* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(ay* p0, Int32 p1, bs* p2);
+	public static partial void a(CDataExchange* p0, Int32 p1, CString* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial em* a(em* p0, UInt32 p1);
+	public static partial HWND__* a(HWND__* p0, UInt32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial em* a(em* p0);
+	public static partial HWND__* a(HWND__* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial UInt32 pm(UInt16* p0);
@@ -613,16 +613,16 @@ internal unsafe partial class Module
 	public static partial UInt16* a(SByte* p0, UInt32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(az* p0, az* p1);
+	public static partial int a(VARIANT* p0, VARIANT* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int a(em* p0, SByte* p1, Int32 p2);
+	public extern static int a(HWND__* p0, SByte* p1, Int32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int ow(bn* p0);
+	public extern static int ow(CWnd* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public extern static int oy(bn* p0);
+	public extern static int oy(CWnd* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(void* p0, UInt32 p1, void* p2);
@@ -639,80 +639,80 @@ internal unsafe partial class Module
 	{
 		return self;
 	}
-	public static bs* c(by* self, bs* result)
+	public static CString* c(by* self, CString* result)
 	{
-		Module.a((bs*)self, result, *(int*)((byte*)self + 4), *(int*)((byte*)self + 8));
+		Module.a((CString*)self, result, *(int*)((byte*)self + 4), *(int*)((byte*)self + 8));
 		return result;
 	}
-	public static bs* mh(by* self, bs* result)
+	public static CString* mh(by* self, CString* result)
 	{
-		Module.a((bs*)self, result, *(int*)((byte*)self + 12), *(int*)((byte*)self + 16));
+		Module.a((CString*)self, result, *(int*)((byte*)self + 12), *(int*)((byte*)self + 16));
 		return result;
 	}
-	public static bs* a(by* self, bs* result)
+	public static CString* a(by* self, CString* result)
 	{
-		Module.a((bs*)self, result, *(int*)((byte*)self + 20), *(int*)((byte*)self + 24));
+		Module.a((CString*)self, result, *(int*)((byte*)self + 20), *(int*)((byte*)self + 24));
 		return result;
 	}
 	/// <summary>
 	/// Sends the speed to control 207 as speed * 10 + 30: 4.0 becomes 70 and 0.0 becomes 30. With
 	/// allowZero, a speed of 0 or less sends 0 instead.
 	/// </summary>
-	public static void b(d9* self, float speed, [MarshalAs(UnmanagedType.U1)] bool allowZero)
+	public static void b(ProgressDialog* self, float speed, [MarshalAs(UnmanagedType.U1)] bool allowZero)
 	{
 		if (allowZero && speed <= 0.0)
 		{
-			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 207) + 28), 1026u, 0u, 0);
+			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 207) + 28), 1026u, 0u, 0);
 		}
 		else
 		{
-			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 207) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
+			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 207) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
 		}
 	}
 	/// <summary>
 	/// Same mapping for control 206.
 	/// </summary>
-	public static void a(d9* self, float speed, [MarshalAs(UnmanagedType.U1)] bool allowZero)
+	public static void a(ProgressDialog* self, float speed, [MarshalAs(UnmanagedType.U1)] bool allowZero)
 	{
 		if (allowZero && speed <= 0.0)
 		{
-			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 206) + 28), 1026u, 0u, 0);
+			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 206) + 28), 1026u, 0u, 0);
 		}
 		else
 		{
-			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 206) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
+			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 206) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
 		}
 	}
-	public static void a(d9* self, ay* exchange)
+	public static void a(ProgressDialog* self, CDataExchange* exchange)
 	{
 		Module.c(exchange, 202, (int*)((byte*)self + 120));
 	}
 	/// <summary>
 	/// Commands 32768 and 32772 are handled here and return 1. Any other command goes to ov.
 	/// </summary>
-	public static Int32 a(d9* self, UInt32 command, UInt32 parameter)
+	public static Int32 a(ProgressDialog* self, UInt32 command, UInt32 parameter)
 	{
 		switch (command)
 		{
 			case 32768:
-				Module.b((em*)*(int*)((byte*)self + 28), Module.le, 0u, 0);
+				Module.b((HWND__*)*(int*)((byte*)self + 28), Module.le, 0u, 0);
 				return 1;
 			case 32772:
-				Module.a((em*)*(int*)((byte*)self + 28), Module.le, 0u, 0);
+				Module.a((HWND__*)*(int*)((byte*)self + 28), Module.le, 0u, 0);
 				return 1;
 		}
-		return Module.ov((bn*)self);
+		return Module.ov((CWnd*)self);
 	}
 	/// <summary>
 	/// Forwards code to a(UInt32), then calls c on the object embedded at offset 440.
 	/// </summary>
-	public static Int32 c(d9* self, UInt32 code, Int32 parameter)
+	public static Int32 c(ProgressDialog* self, UInt32 code, Int32 parameter)
 	{
 		Module.a(code);
-		Module.c((cx*)((byte*)self + 440));
+		Module.c((OptionsDialog*)((byte*)self + 440));
 		return 0;
 	}
-	public static Int32 b(d9* self, UInt32 code, Int32 parameter)
+	public static Int32 b(ProgressDialog* self, UInt32 code, Int32 parameter)
 	{
 		Module.c(self);
 		return 0;
@@ -720,14 +720,14 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Null text is taken as length 0, so g is never called with null.
 	/// </summary>
-	public static bs* d(bs* self, SByte* text)
+	public static CString* d(CString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
 			length = 0;
 		else
 			length = (Int32)Module.g(text);
-		Module.b((bm*)self, text, length);
+		Module.b((CSimpleString*)self, text, length);
 		return self;
 	}
 	/// <summary>
@@ -736,7 +736,7 @@ internal unsafe partial class Module
 	/// takes all of other.
 	/// </summary>
 	[SpecialName]
-	public static bj* c(bj* self, bj* other)
+	public static StdString* c(StdString* self, StdString* other)
 	{
 		*(int*)((byte*)self + 24) = 15;
 		*(int*)((byte*)self + 20) = 0;
@@ -745,12 +745,12 @@ internal unsafe partial class Module
 		return self;
 	}
 	[SpecialName]
-	public static bs* a(bs* self, SByte* text, Int32 length, d0* manager)
+	public static CString* a(CString* self, SByte* text, Int32 length, IAtlStringMgr* manager)
 	{
-		Module.a((bm*)self, text, length, manager);
+		Module.a((CSimpleString*)self, text, length, manager);
 		return self;
 	}
-	public static bm* d(bm* self, SByte* text)
+	public static CSimpleString* d(CSimpleString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
@@ -768,7 +768,7 @@ internal unsafe partial class Module
 	/// A capacity of 16 or more at offset 24 means offset 4 holds a heap pointer. Up to 15, the
 	/// characters sit inline from offset 4, with room left for the terminator.
 	/// </summary>
-	public static SByte* f(bj* self)
+	public static SByte* f(StdString* self)
 	{
 		void* data;
 		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -778,16 +778,16 @@ internal unsafe partial class Module
 		return (SByte*)data;
 	}
 	[SpecialName]
-	public static b7* a(b7* self, y* other)
+	public static b7* a(b7* self, CharAllocator* other)
 	{
 		return self;
 	}
 	[SpecialName]
-	public static y* a(y* self, y* other)
+	public static CharAllocator* a(CharAllocator* self, CharAllocator* other)
 	{
 		return self;
 	}
-	public static void c(bm* self, SByte* text)
+	public static void c(CSimpleString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
@@ -796,11 +796,11 @@ internal unsafe partial class Module
 			length = (Int32)Module.g(text);
 		Module.b(self, text, length);
 	}
-	public static UInt32 e(bj* self)
+	public static UInt32 e(StdString* self)
 	{
 		return (UInt32)(*(int*)((byte*)self + 20));
 	}
-	public static SByte* c(bj* self)
+	public static SByte* c(StdString* self)
 	{
 		void* data;
 		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -809,19 +809,19 @@ internal unsafe partial class Module
 			data = (byte*)self + 4;
 		return (SByte*)data;
 	}
-	public static void a(y* self, SByte* buffer, UInt32 count)
+	public static void a(CharAllocator* self, SByte* buffer, UInt32 count)
 	{
 		Module.e((void*)buffer);
 	}
-	public static UInt32 d(bj* self)
+	public static UInt32 d(StdString* self)
 	{
 		return 4294967294u;
 	}
-	public static SByte* a(y* self, UInt32 count)
+	public static SByte* a(CharAllocator* self, UInt32 count)
 	{
 		return (SByte*)Module.d(count);
 	}
-	public static UInt32 mq(y* self)
+	public static UInt32 mq(CharAllocator* self)
 	{
 		return UInt32.MaxValue;
 	}
@@ -829,13 +829,13 @@ internal unsafe partial class Module
 	{
 		return (SByte*)Module.d(count);
 	}
-	public static void f(bn* self)
+	public static void f(CWnd* self)
 	{
-		Module.a((em*)*(int*)((byte*)self + 28), 1);
+		Module.a((HWND__*)*(int*)((byte*)self + 28), 1);
 	}
-	public static void e(bn* self)
+	public static void e(CWnd* self)
 	{
-		Module.a((em*)*(int*)((byte*)self + 28), 0);
+		Module.a((HWND__*)*(int*)((byte*)self + 28), 0);
 	}
 	public static void a(a6* self, eg* other)
 	{
@@ -844,11 +844,11 @@ internal unsafe partial class Module
 	/// Stores the address just past the 16-byte header, which is where every accessor here expects
 	/// the characters.
 	/// </summary>
-	public static void a(bm* self, c3* data)
+	public static void a(CSimpleString* self, CStringData* data)
 	{
 		*(int*)self = (int)((byte*)data + 16);
 	}
-	public static void* c(c3* self)
+	public static void* c(CStringData* self)
 	{
 		return (byte*)self + 16;
 	}
@@ -863,9 +863,9 @@ internal unsafe partial class Module
 	/// The text pointer sits 16 bytes past its header, so subtracting 16 recovers it. In the
 	/// header, data length is at +4, allocated length at +8 and reference count at +12.
 	/// </summary>
-	public static c3* d(bm* self)
+	public static CStringData* d(CSimpleString* self)
 	{
-		return (c3*)(*(int*)self - 16);
+		return (CStringData*)(*(int*)self - 16);
 	}
 	public static Int32 b(SByte* buffer, SByte* format, SByte* arguments)
 	{
@@ -890,49 +890,49 @@ internal unsafe partial class Module
 			return 0;
 		return (Int32)Module.g(text);
 	}
-	public static SByte* c(bm* self)
+	public static SByte* c(CSimpleString* self)
 	{
 		return (SByte*)*(int*)self;
 	}
 	/// <summary>
 	/// Null self gives a null handle instead of reading offset 28.
 	/// </summary>
-	public static em* mr(bn* self)
+	public static HWND__* mr(CWnd* self)
 	{
 		Int32 handle;
 		if (self == null)
 			handle = 0;
 		else
 			handle = *(int*)((byte*)self + 28);
-		return (em*)handle;
+		return (HWND__*)handle;
 	}
-	public static Int32 a(bn* self, UInt32 message, UInt32 parameter)
+	public static Int32 a(CWnd* self, UInt32 message, UInt32 parameter)
 	{
 		return Module.ov(self);
 	}
-	public static Int32 b(bn* self, UInt32 message, UInt32 wParam, Int32 lParam)
+	public static Int32 b(CWnd* self, UInt32 message, UInt32 wParam, Int32 lParam)
 	{
-		return Module.b((em*)*(int*)((byte*)self + 28), message, wParam, lParam);
+		return Module.b((HWND__*)*(int*)((byte*)self + 28), message, wParam, lParam);
 	}
 	[SpecialName]
-	public static e* b(e* self)
+	public static BurnOptions* b(BurnOptions* self)
 	{
 		Module.a(self);
 		return self;
 	}
-	public static Int32 a(af* self, Int32 index)
+	public static Int32 a(CComboBox* self, Int32 index)
 	{
-		return Module.b((em*)*(int*)((byte*)self + 28), 334u, (UInt32)index, 0);
+		return Module.b((HWND__*)*(int*)((byte*)self + 28), 334u, (UInt32)index, 0);
 	}
-	public static Int32 a(af* self)
+	public static Int32 a(CComboBox* self)
 	{
-		return Module.b((em*)*(int*)((byte*)self + 28), 327u, 0u, 0);
+		return Module.b((HWND__*)*(int*)((byte*)self + 28), 327u, 0u, 0);
 	}
-	public static Int32 b(af* self, Int32 index, SByte* text)
+	public static Int32 b(CComboBox* self, Int32 index, SByte* text)
 	{
-		return Module.b((em*)*(int*)((byte*)self + 28), 333u, (UInt32)index, (int)text);
+		return Module.b((HWND__*)*(int*)((byte*)self + 28), 333u, (UInt32)index, (int)text);
 	}
-	public static d0* at()
+	public static IAtlStringMgr* at()
 	{
 		return Module.y();
 	}
@@ -944,17 +944,17 @@ internal unsafe partial class Module
 	{
 		return (void*)Module.a((int*)target, value);
 	}
-	public static Int32 a(af* self, SByte* text)
+	public static Int32 a(CComboBox* self, SByte* text)
 	{
-		return Module.b((em*)*(int*)((byte*)self + 28), 323u, 0u, (int)text);
+		return Module.b((HWND__*)*(int*)((byte*)self + 28), 323u, 0u, (int)text);
 	}
 	public static void* g(UInt32 size)
 	{
 		return Module.d(size);
 	}
-	public static SByte* e(bm* self, Int32 minLength)
+	public static SByte* e(CSimpleString* self, Int32 minLength)
 	{
-		c3* data = (c3*)(*(int*)self - 16);
+		CStringData* data = (CStringData*)(*(int*)self - 16);
 		// The OR of two ints is negative when either one is. So this reallocates when the
 		// reference count at offset 12 is above 1 (1 - 2 = -1), or when the allocated length at
 		// offset 8 is below minLength (10 - 20 = -10). Otherwise the existing text pointer is
@@ -963,10 +963,10 @@ internal unsafe partial class Module
 			Module.c(self, minLength);
 		return (SByte*)*(int*)self;
 	}
-	public static SByte* d(bm* self, Int32 minLength)
+	public static SByte* d(CSimpleString* self, Int32 minLength)
 	{
-		c3* data = (c3*)(*(int*)self - 16);
-		// Same test as e(bm*, Int32). A shared buffer, or one allocated shorter than minLength,
+		CStringData* data = (CStringData*)(*(int*)self - 16);
+		// Same test as e(CSimpleString*, Int32). A shared buffer, or one allocated shorter than minLength,
 		// goes through c before the pointer is handed out for writing.
 		if ((1 - *(int*)((byte*)data + 12) | *(int*)((byte*)data + 8) - minLength) < 0)
 			Module.c(self, minLength);
@@ -976,10 +976,10 @@ internal unsafe partial class Module
 	/// Grows the buffer behind a text object to hold at least length characters. The target is
 	/// never below the current data length at offset 4.
 	/// </summary>
-	public static void c(bm* self, Int32 length)
+	public static void c(CSimpleString* self, Int32 length)
 	{
 		Int32 newLength;
-		c3* data = (c3*)(*(int*)self - 16);
+		CStringData* data = (CStringData*)(*(int*)self - 16);
 		Int32 allocLength;
 		Int32 dataLength = *(int*)((byte*)data + 4);
 		if (dataLength > length)
@@ -1008,81 +1008,81 @@ internal unsafe partial class Module
 		}
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool mu(c3* self)
+	public static bool mu(CStringData* self)
 	{
 		// A reference count above 1 means the buffer is shared and must be copied before any
 		// write.
 		return *(int*)((byte*)self + 12) > 1;
 	}
-	public static void a(ba* self, short minimum, short maximum)
+	public static void a(CProgressCtrl* self, short minimum, short maximum)
 	{
 		// Packs minimum into the low word and maximum into the high word of the last argument, so
 		// 0 and 100 give 0x00640000.
-		Module.b((em*)*(int*)((byte*)self + 28), 1025u, 0u, (UInt16)maximum << 16 | (UInt16)minimum);
+		Module.b((HWND__*)*(int*)((byte*)self + 28), 1025u, 0u, (UInt16)maximum << 16 | (UInt16)minimum);
 	}
-	public static ds* a(bn* self, ds* icon, Int32 big)
+	public static HICON__* a(CWnd* self, HICON__* icon, Int32 big)
 	{
-		return (ds*)Module.b((em*)*(int*)((byte*)self + 28), 128u, (UInt32)big, (int)icon);
+		return (HICON__*)Module.b((HWND__*)*(int*)((byte*)self + 28), 128u, (UInt32)big, (int)icon);
 	}
-	public static void a(bn* self, ay* exchange)
+	public static void a(CWnd* self, CDataExchange* exchange)
 	{
 	}
-	public static Int32 a(ba* self, Int32 position)
+	public static Int32 a(CProgressCtrl* self, Int32 position)
 	{
-		return Module.b((em*)*(int*)((byte*)self + 28), 1026u, (UInt32)position, 0);
+		return Module.b((HWND__*)*(int*)((byte*)self + 28), 1026u, (UInt32)position, 0);
 	}
 	public static void l(void* memory)
 	{
 		Module.e(memory);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(c3* self)
+	public static bool a(CStringData* self)
 	{
 		// A negative reference count is read as the locked state.
 		return *(int*)((byte*)self + 12) < 0;
 	}
 	/// <summary>
-	/// Offsets in z(): +4 is returned as ck, and +8 and +12 as module instances. a(cf*) replaces
-	/// +12, which an() and a(ck*, UInt32) then read.
+	/// Offsets in z(): +4 is returned as CWinApp, and +8 and +12 as module instances. a(HINSTANCE__*) replaces
+	/// +12, which an() and a(CWinApp*, UInt32) then read.
 	/// </summary>
-	public static ck* ao()
+	public static CWinApp* ao()
 	{
-		return (ck*)*(int*)((byte*)Module.z() + 4);
+		return (CWinApp*)*(int*)((byte*)Module.z() + 4);
 	}
-	public static ds* a(ck* self, UInt32 id)
+	public static HICON__* a(CWinApp* self, UInt32 id)
 	{
-		return Module.a((cf*)*(int*)((byte*)Module.z() + 12), (SByte*)(UInt16)id);
+		return Module.a((HINSTANCE__*)*(int*)((byte*)Module.z() + 12), (SByte*)(UInt16)id);
 	}
-	public static cf* an()
+	public static HINSTANCE__* an()
 	{
-		return (cf*)*(int*)((byte*)Module.z() + 12);
+		return (HINSTANCE__*)*(int*)((byte*)Module.z() + 12);
 	}
-	public static SByte* nf(bm* self)
+	public static SByte* nf(CSimpleString* self)
 	{
 		return (SByte*)*(int*)self;
 	}
-	public static Int32 a(bn* self, UInt32 message, UInt32 wParam, Int32 lParam)
+	public static Int32 a(CWnd* self, UInt32 message, UInt32 wParam, Int32 lParam)
 	{
-		return Module.a((em*)*(int*)((byte*)self + 28), message, wParam, lParam);
+		return Module.a((HWND__*)*(int*)((byte*)self + 28), message, wParam, lParam);
 	}
 	[SpecialName]
-	public static bs* b(bs* self, bs* other)
+	public static CString* b(CString* self, CString* other)
 	{
-		Module.b((bm*)self, (bm*)other);
+		Module.b((CSimpleString*)self, (CSimpleString*)other);
 		return self;
 	}
 	public static void a(SByte* destination, SByte* source, Int32 count)
 	{
 		Module.a((void*)destination, (void*)source, (UInt32)count);
 	}
-	public static void nh(c3* self)
+	public static void nh(CStringData* self)
 	{
 		Module.b((int*)((byte*)self + 12));
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(bs* self, void* source)
+	public static bool a(CString* self, void* source)
 	{
-		cf* instance;
+		HINSTANCE__* instance;
 		UInt32 id;
 		bool loaded = false;
 		// A value with the high 16 bits clear (mask 0xFFFF0000) is taken as an integer resource id
@@ -1101,42 +1101,42 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Returns 0 when no module instance holds the id.
 	/// </summary>
-	public static Int32 a(bs* self, UInt32 id)
+	public static Int32 a(CString* self, UInt32 id)
 	{
-		cf* instance = Module.c(id);
+		HINSTANCE__* instance = Module.c(id);
 		if (instance == null)
 			return 0;
 		return Module.a(self, instance, id);
 	}
-	public static cf* f(UInt32 id)
+	public static HINSTANCE__* f(UInt32 id)
 	{
 		return Module.c(id);
 	}
-	public static cs* a(cf* instance, UInt32 id)
+	public static ATLSTRINGRESOURCEIMAGE* a(HINSTANCE__* instance, UInt32 id)
 	{
 		// String resources are grouped 16 to a block, with block number id / 16 + 1 and resource
 		// type 6: id 35 lies in block 3. A missing block returns null.
-		b* resource = Module.a(instance, (SByte*)(UInt16)((id >> 4) + 1u), (SByte*)6);
+		HRSRC__* resource = Module.a(instance, (SByte*)(UInt16)((id >> 4) + 1u), (SByte*)6);
 		if (resource == null)
 			return null;
 		return Module.a(instance, resource, id);
 	}
 	/// <summary>
-	/// Null text counts as length 0, as in d(bs*, SByte*).
+	/// Null text counts as length 0, as in d(CString*, SByte*).
 	/// </summary>
 	[SpecialName]
-	public static bs* b(bs* self, SByte* text)
+	public static CString* b(CString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
 			length = 0;
 		else
 			length = (Int32)Module.g(text);
-		Module.a((bm*)self, text, length);
+		Module.a((CSimpleString*)self, text, length);
 		return self;
 	}
 	[SpecialName]
-	public static bm* b(bm* self, SByte* text)
+	public static CSimpleString* b(CSimpleString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
@@ -1146,7 +1146,7 @@ internal unsafe partial class Module
 		Module.a(self, text, length);
 		return self;
 	}
-	public static void a(bm* self, SByte* text)
+	public static void a(CSimpleString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
@@ -1156,18 +1156,18 @@ internal unsafe partial class Module
 		Module.a(self, text, length);
 	}
 	[SpecialName]
-	public static bs* a(bs* self, bs* other)
+	public static CString* a(CString* self, CString* other)
 	{
 		// Self takes the header that ng returns for other's header and points 16 bytes past it,
-		// the same layout d(bm*) undoes.
-		c3* data = Module.ng((c3*)(*(int*)other - 16));
+		// the same layout d(CSimpleString*) undoes.
+		CStringData* data = Module.ng((CStringData*)(*(int*)other - 16));
 		*(int*)self = (int)((byte*)data + 16);
 		return self;
 	}
 	[SpecialName]
-	public static bm* a(bm* self, bm* other)
+	public static CSimpleString* a(CSimpleString* self, CSimpleString* other)
 	{
-		c3* data = (c3*)(*(int*)other - 16);
+		CStringData* data = (CStringData*)(*(int*)other - 16);
 		*(int*)self = (int)((byte*)Module.ng(data) + 16);
 		return self;
 	}
@@ -1176,7 +1176,7 @@ internal unsafe partial class Module
 	/// not 0xFFFFFFE9. The result is the byte offset from the start, or -1 when the character is
 	/// absent.
 	/// </summary>
-	public static Int32 a(bs* self, SByte character)
+	public static Int32 a(CString* self, SByte character)
 	{
 		SByte* found = (SByte*)Module.a((byte*)*(int*)self, (UInt32)(Byte)character);
 		Int32 index;
@@ -1188,11 +1188,11 @@ internal unsafe partial class Module
 	}
 	[SpecialName]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(bs* self, SByte* text)
+	public static bool a(CString* self, SByte* text)
 	{
 		return Module.a((byte*)*(int*)self, (byte*)text) == 0;
 	}
-	public static Int32 mz(bs* self, SByte* text)
+	public static Int32 mz(CString* self, SByte* text)
 	{
 		return Module.a((byte*)*(int*)self, (byte*)text);
 	}
@@ -1214,37 +1214,37 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Same mapping and zero rule for control 206 of this dialog type.
 	/// </summary>
-	public static void a(a* self, float speed, [MarshalAs(UnmanagedType.U1)] bool allowZero)
+	public static void a(BurnDialog* self, float speed, [MarshalAs(UnmanagedType.U1)] bool allowZero)
 	{
 		if (allowZero && speed <= 0.0)
 		{
-			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 206) + 28), 1026u, 0u, 0);
+			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 206) + 28), 1026u, 0u, 0);
 		}
 		else
 		{
-			Module.b((em*)*(int*)((byte*)Module.a((bn*)self, 206) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
+			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 206) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
 		}
 	}
 	/// <summary>
 	/// The flag at offset 124 is cleared only after controls 201, 221, 223 and 2 each get b(...,
 	/// 1).
 	/// </summary>
-	public static void g(a* self)
+	public static void g(BurnDialog* self)
 	{
-		Module.b(Module.a((bn*)self, 201), 1);
-		Module.b(Module.a((bn*)self, 221), 1);
-		Module.b(Module.a((bn*)self, 223), 1);
-		Module.b(Module.a((bn*)self, 2), 1);
+		Module.b(Module.a((CWnd*)self, 201), 1);
+		Module.b(Module.a((CWnd*)self, 221), 1);
+		Module.b(Module.a((CWnd*)self, 223), 1);
+		Module.b(Module.a((CWnd*)self, 2), 1);
 		*(int*)((byte*)self + 124) = 0;
 	}
-	public static void a(a* self, ay* exchange)
+	public static void a(BurnDialog* self, CDataExchange* exchange)
 	{
 	}
 	/// <summary>
 	/// Each pair is released and then zeroed, so a second call passes zeros. The base cleanup
-	/// through c(bn*) runs last.
+	/// through c(CWnd*) runs last.
 	/// </summary>
-	public static void e(a* self)
+	public static void e(BurnDialog* self)
 	{
 		Module.a(Module.bi, Module.bh);
 		Module.bi = 0;
@@ -1252,25 +1252,25 @@ internal unsafe partial class Module
 		Module.a(Module.bg, Module.bf);
 		Module.bg = 0;
 		Module.bf = 0;
-		Module.c((bn*)self);
+		Module.c((CWnd*)self);
 	}
-	public static void nj(a* self)
+	public static void nj(BurnDialog* self)
 	{
 		Module.a(self, true);
 	}
-	public static void nk(a* self)
+	public static void nk(BurnDialog* self)
 	{
 		Module.a(self, false);
 	}
-	public static void f(d5* self)
+	public static void f(BurnerApp* self)
 	{
-		Module.a((ck*)self);
+		Module.a((CWinApp*)self);
 	}
 	public static void d(z* self)
 	{
-		Module.a((ck*)self);
+		Module.a((CWinApp*)self);
 	}
-	public static Int32 d(d5* self)
+	public static Int32 d(BurnerApp* self)
 	{
 		return Module.b((z*)self);
 	}
@@ -1278,7 +1278,7 @@ internal unsafe partial class Module
 	/// q is called only while the flag at offset 160 is set, and the flag is then cleared, so q
 	/// runs once per set. a(z*) runs in every case.
 	/// </summary>
-	public static Int32 c(d5* self)
+	public static Int32 c(BurnerApp* self)
 	{
 		if (*(int*)((byte*)self + 160) != 0)
 		{
@@ -1290,7 +1290,7 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Returns q's result, or 0 when the flag was already clear.
 	/// </summary>
-	public static Int32 b(d5* self)
+	public static Int32 b(BurnerApp* self)
 	{
 		Int32 result = 0;
 		if (*(int*)((byte*)self + 160) != 0)
@@ -1300,13 +1300,13 @@ internal unsafe partial class Module
 		}
 		return result;
 	}
-	public static Int32 a(d5* self)
+	public static Int32 a(BurnerApp* self)
 	{
 		return *(int*)((byte*)self + 160);
 	}
-	public static cf* aj()
+	public static HINSTANCE__* aj()
 	{
-		return (cf*)*(int*)((byte*)Module.z() + 8);
+		return (HINSTANCE__*)*(int*)((byte*)Module.z() + 8);
 	}
 	/// <summary>
 	/// Transfers ownership: other is cleared and self takes its pointer. Nothing self held before
@@ -1337,9 +1337,9 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Same reset for the array embedded at offset 32.
 	/// </summary>
-	public static void a(ap* self)
+	public static void a(_ATL_WIN_MODULE* self)
 	{
-		ap* array = (ap*)((byte*)self + 32);
+		_ATL_WIN_MODULE* array = (_ATL_WIN_MODULE*)((byte*)self + 32);
 		UInt32 data = (UInt32)(*(int*)array);
 		if (data != 0u)
 		{
@@ -1375,14 +1375,14 @@ internal unsafe partial class Module
 	/// The first word must equal 44. Null or any other value returns E_INVALIDARG (0x80070057)
 	/// without writing to the structure.
 	/// </summary>
-	public static Int32 nl(ap* self)
+	public static Int32 nl(_ATL_WIN_MODULE* self)
 	{
 		if (self == null)
 			return -2147024809;
 		if (*(int*)self != 44)
 			return -2147024809;
 		*(int*)((byte*)self + 28) = 0;
-		return Module.a((d1*)((byte*)self + 4));
+		return Module.a((CComCriticalSection*)((byte*)self + 4));
 	}
 	/// <summary>
 	/// count is in UTF-16 units and the shift turns it into bytes, so 10 units copy 20 bytes.
@@ -1439,7 +1439,7 @@ internal unsafe partial class Module
 	/// The length at offset 20 counts UTF-16 units, which is what PtrToStringUni takes. An empty
 	/// value returns "" without touching the buffer.
 	/// </summary>
-	public static System.String a(bf* self)
+	public static System.String a(StdWString* self)
 	{
 		Int32 address;
 		string text = "";
@@ -1461,7 +1461,7 @@ internal unsafe partial class Module
 	/// Any decoding failure yields "" instead of an exception. nr is reached only when the length
 	/// is nonzero.
 	/// </summary>
-	public static System.String a(bj* self)
+	public static System.String a(StdString* self)
 	{
 		string text = "";
 		try
@@ -1502,12 +1502,12 @@ internal unsafe partial class Module
 		MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
 		burner.Fire_VerifyDoneEvent(burner, new MelmeTro.VerifyDoneEventArgs(result));
 	}
-	public static Int32 a(bs* self, Int32 id, em* window, cf* instance)
+	public static Int32 a(CString* self, Int32 id, HWND__* window, HINSTANCE__* instance)
 	{
 		return 1;
 	}
 	[SpecialName]
-	public static d2* c(d2* self)
+	public static CSimpleArray* c(CSimpleArray* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -1518,7 +1518,7 @@ internal unsafe partial class Module
 	/// Frees the block at offset 0 if there is one and zeroes the words at 4 and 8. This leaves an
 	/// empty array that can be cleared again safely.
 	/// </summary>
-	public static void b(d2* self)
+	public static void b(CSimpleArray* self)
 	{
 		UInt32 data = (UInt32)(*(int*)self);
 		if (data != 0u)
@@ -1529,11 +1529,11 @@ internal unsafe partial class Module
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
 	}
-	public static Int32 a(d2* self)
+	public static Int32 a(CSimpleArray* self)
 	{
 		return *(int*)((byte*)self + 4);
 	}
-	public static void nx(d2* self)
+	public static void nx(CSimpleArray* self)
 	{
 		UInt32 data = (UInt32)(*(int*)self);
 		if (data != 0u)
@@ -1548,7 +1548,7 @@ internal unsafe partial class Module
 	/// Elements are two bytes wide, and index must be in 0..count-1, with count at offset 4.
 	/// Otherwise 0xC000008C is raised with flag 1, and null is returned if control comes back.
 	/// </summary>
-	public static UInt16* a(d2* self, Int32 index)
+	public static UInt16* a(CSimpleArray* self, Int32 index)
 	{
 		if (index >= 0 && index < *(int*)((byte*)self + 4))
 			return (UInt16*)(index * 2 + *(int*)self);
@@ -1556,7 +1556,7 @@ internal unsafe partial class Module
 		return null;
 	}
 	[SpecialName]
-	public static bj* b(bj* self)
+	public static StdString* b(StdString* self)
 	{
 		*(int*)((byte*)self + 24) = 15;
 		*(int*)((byte*)self + 20) = 0;
@@ -1568,7 +1568,7 @@ internal unsafe partial class Module
 	/// map null to length 0.
 	/// </summary>
 	[SpecialName]
-	public static bj* d(bj* self, SByte* text)
+	public static StdString* d(StdString* self, SByte* text)
 	{
 		*(int*)((byte*)self + 24) = 15;
 		*(int*)((byte*)self + 20) = 0;
@@ -1581,7 +1581,7 @@ internal unsafe partial class Module
 	/// The heap block is freed only when the capacity shows one exists. The object then returns to
 	/// the empty inline state, so a second call frees nothing.
 	/// </summary>
-	public static void nv(bj* self)
+	public static void nv(StdString* self)
 	{
 		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
 			Module.e((void*)*(int*)((byte*)self + 4));
@@ -1590,17 +1590,17 @@ internal unsafe partial class Module
 		*(SByte*)((byte*)self + 4) = 0;
 	}
 	[SpecialName]
-	public static bj* b(bj* self, bj* other)
+	public static StdString* b(StdString* self, StdString* other)
 	{
 		return Module.a(self, other, 0u, UInt32.MaxValue);
 	}
 	[SpecialName]
-	public static bj* c(bj* self, SByte* text)
+	public static StdString* c(StdString* self, SByte* text)
 	{
 		UInt32 length = Module.g(text);
 		return Module.a(self, text, length);
 	}
-	public static SByte* mp(bj* self)
+	public static SByte* mp(StdString* self)
 	{
 		void* data;
 		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -1609,12 +1609,12 @@ internal unsafe partial class Module
 			data = (byte*)self + 4;
 		return (SByte*)data;
 	}
-	public static UInt32 ns(bj* self)
+	public static UInt32 ns(StdString* self)
 	{
 		return (UInt32)(*(int*)((byte*)self + 20));
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool nw(bj* self)
+	public static bool nw(StdString* self)
 	{
 		return *(int*)((byte*)self + 20) == 0;
 	}
@@ -1623,7 +1623,7 @@ internal unsafe partial class Module
 	/// and 8 or more means a heap pointer.
 	/// </summary>
 	[SpecialName]
-	public static bf* c(bf* self)
+	public static StdWString* c(StdWString* self)
 	{
 		*(int*)((byte*)self + 24) = 7;
 		*(int*)((byte*)self + 20) = 0;
@@ -1631,7 +1631,7 @@ internal unsafe partial class Module
 		return self;
 	}
 	[SpecialName]
-	public static bf* a(bf* self, bf* other)
+	public static StdWString* a(StdWString* self, StdWString* other)
 	{
 		*(int*)((byte*)self + 24) = 7;
 		*(int*)((byte*)self + 20) = 0;
@@ -1640,7 +1640,7 @@ internal unsafe partial class Module
 		return self;
 	}
 	[SpecialName]
-	public static bf* d(bf* self, UInt16* text)
+	public static StdWString* d(StdWString* self, UInt16* text)
 	{
 		*(int*)((byte*)self + 24) = 7;
 		*(int*)((byte*)self + 20) = 0;
@@ -1648,7 +1648,7 @@ internal unsafe partial class Module
 		Module.a(self, text, Module.a(text));
 		return self;
 	}
-	public static void b(bf* self)
+	public static void b(StdWString* self)
 	{
 		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
 			Module.e((void*)*(int*)((byte*)self + 4));
@@ -1657,11 +1657,11 @@ internal unsafe partial class Module
 		*(Int16*)((byte*)self + 4) = 0;
 	}
 	[SpecialName]
-	public static bf* c(bf* self, UInt16* text)
+	public static StdWString* c(StdWString* self, UInt16* text)
 	{
 		return Module.a(self, text, Module.a(text));
 	}
-	public static UInt16* e(bf* self)
+	public static UInt16* e(StdWString* self)
 	{
 		void* data;
 		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -1670,15 +1670,15 @@ internal unsafe partial class Module
 			data = (byte*)self + 4;
 		return (UInt16*)data;
 	}
-	public static UInt32 d(bf* self)
+	public static UInt32 d(StdWString* self)
 	{
 		return (UInt32)(*(int*)((byte*)self + 20));
 	}
-	public static bj* a(bj* self, bj* other)
+	public static StdString* a(StdString* self, StdString* other)
 	{
 		return Module.a(self, other, 0u, UInt32.MaxValue);
 	}
-	public static bj* b(bj* self, SByte* text)
+	public static StdString* b(StdString* self, SByte* text)
 	{
 		UInt32 length = Module.g(text);
 		return Module.a(self, text, length);
@@ -1688,19 +1688,19 @@ internal unsafe partial class Module
 	/// is inside and 1005 is not. Addresses are compared unsigned.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(bj* self, SByte* pointer)
+	public static bool a(StdString* self, SByte* pointer)
 	{
-		bj* buffer;
+		StdString* buffer;
 		Int32 end, start;
 		UInt32 capacity = (UInt32)(*(int*)((byte*)self + 24));
 		if (16u <= capacity)
 		{
-			buffer = (bj*)((byte*)self + 4);
+			buffer = (StdString*)((byte*)self + 4);
 			start = *(int*)buffer;
 		}
 		else
 		{
-			buffer = (bj*)((byte*)self + 4);
+			buffer = (StdString*)((byte*)self + 4);
 			start = (int)buffer;
 		}
 		if (!((UInt32)pointer < (UInt32)start))
@@ -1715,15 +1715,15 @@ internal unsafe partial class Module
 		return false;
 	}
 	[SpecialName]
-	public static y* a(y* self)
+	public static CharAllocator* a(CharAllocator* self)
 	{
 		return self;
 	}
-	public static bf* b(bf* self, UInt16* text)
+	public static StdWString* b(StdWString* self, UInt16* text)
 	{
 		return Module.a(self, text, Module.a(text));
 	}
-	public static UInt16* ny(bf* self)
+	public static UInt16* ny(StdWString* self)
 	{
 		void* data;
 		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -1733,25 +1733,25 @@ internal unsafe partial class Module
 		return (UInt16*)data;
 	}
 	[SpecialName]
-	public static bg* a(bg* self, h* other)
+	public static bg* a(bg* self, WCharAllocator* other)
 	{
 		return self;
 	}
 	[SpecialName]
-	public static h* a(h* self)
+	public static WCharAllocator* a(WCharAllocator* self)
 	{
 		return self;
 	}
 	[SpecialName]
-	public static h* a(h* self, h* other)
+	public static WCharAllocator* a(WCharAllocator* self, WCharAllocator* other)
 	{
 		return self;
 	}
-	public static UInt32 nz(bf* self)
+	public static UInt32 nz(StdWString* self)
 	{
 		return (UInt32)(*(int*)((byte*)self + 20));
 	}
-	public static UInt16* nt(bf* self)
+	public static UInt16* nt(StdWString* self)
 	{
 		void* data;
 		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -1760,11 +1760,11 @@ internal unsafe partial class Module
 			data = (byte*)self + 4;
 		return (UInt16*)data;
 	}
-	public static void a(h* self, UInt16* buffer, UInt32 count)
+	public static void a(WCharAllocator* self, UInt16* buffer, UInt32 count)
 	{
 		Module.e((void*)buffer);
 	}
-	public static UInt32 nu(bf* self)
+	public static UInt32 nu(StdWString* self)
 	{
 		return 2147483646u;
 	}
@@ -1773,19 +1773,19 @@ internal unsafe partial class Module
 	/// length 5 at 1000 covers 1000 to 1009.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(bf* self, UInt16* pointer)
+	public static bool a(StdWString* self, UInt16* pointer)
 	{
-		bf* buffer;
+		StdWString* buffer;
 		Int32 end, start;
 		UInt32 capacity = (UInt32)(*(int*)((byte*)self + 24));
 		if (8u <= capacity)
 		{
-			buffer = (bf*)((byte*)self + 4);
+			buffer = (StdWString*)((byte*)self + 4);
 			start = *(int*)buffer;
 		}
 		else
 		{
-			buffer = (bf*)((byte*)self + 4);
+			buffer = (StdWString*)((byte*)self + 4);
 			start = (int)buffer;
 		}
 		if (!((UInt32)pointer < (UInt32)start))
@@ -1799,12 +1799,12 @@ internal unsafe partial class Module
 		}
 		return false;
 	}
-	public static UInt16* a(h* self, UInt32 count)
+	public static UInt16* a(WCharAllocator* self, UInt32 count)
 	{
 		// Allocates two bytes per unit: 50 units request 100 bytes.
 		return (UInt16*)Module.d(count << 1);
 	}
-	public static UInt32 oa(h* self)
+	public static UInt32 oa(WCharAllocator* self)
 	{
 		return 2147483647u;
 	}
@@ -1853,9 +1853,9 @@ internal unsafe partial class Module
 		return 0;
 	}
 	/// <summary>
-	/// Later calls to an() and a(ck*, UInt32) use this instance.
+	/// Later calls to an() and a(CWinApp*, UInt32) use this instance.
 	/// </summary>
-	public static void a(cf* instance)
+	public static void a(HINSTANCE__* instance)
 	{
 		*(int*)((byte*)Module.z() + 12) = (int)instance;
 	}
@@ -1926,26 +1926,26 @@ internal unsafe partial class Module
 		Module.a((int*)target, chosen);
 	}
 	[SpecialName]
-	public static ec* c(ec* self)
+	public static CTempBuffer* c(CTempBuffer* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
-	public static void b(ec* self)
+	public static void b(CTempBuffer* self)
 	{
 		// Only a heap pointer is freed, because the inline buffer is part of self.
 		if (*(int*)self != (int)((byte*)self + 4))
 			Module.a(self);
 	}
-	public static void a(ec* self)
+	public static void a(CTempBuffer* self)
 	{
 		Module.b((void*)*(int*)self);
 	}
 	/// <summary>
 	/// Requests up to 128 bytes use the inline buffer at offset 4. 129 or more go to the heap
-	/// through a(ec*, UInt32).
+	/// through a(CTempBuffer*, UInt32).
 	/// </summary>
-	public static SByte* c(ec* self, UInt32 size)
+	public static SByte* c(CTempBuffer* self, UInt32 size)
 	{
 		if (size > 128u)
 			Module.a(self, size);
@@ -1953,7 +1953,7 @@ internal unsafe partial class Module
 			*(int*)self = (int)((byte*)self + 4);
 		return (SByte*)*(int*)self;
 	}
-	public static SByte* b(ec* self, UInt32 size)
+	public static SByte* b(CTempBuffer* self, UInt32 size)
 	{
 		if (size > 128u)
 			Module.a(self, size);
@@ -1964,18 +1964,18 @@ internal unsafe partial class Module
 	/// <summary>
 	/// On a null allocation the out-of-memory code goes to b(int) before the pointer is stored.
 	/// </summary>
-	public static void a(ec* self, UInt32 size)
+	public static void a(CTempBuffer* self, UInt32 size)
 	{
 		SByte* buffer = (SByte*)Module.oh(size);
 		if (buffer == null)
 			Module.b(-2147024882);
 		*(int*)self = (int)buffer;
 	}
-	public static SByte* oe(ec* self)
+	public static SByte* oe(CTempBuffer* self)
 	{
 		return (SByte*)*(int*)self;
 	}
-	public static void a(bo* self, UInt16* text, UInt32 codePage)
+	public static void a(CW2A* self, UInt16* text, UInt32 codePage)
 	{
 		Int32 charCount;
 		Int32 byteCount;
@@ -2019,14 +2019,14 @@ internal unsafe partial class Module
 			result = error & 65535u | 2147942400u;
 		Module.b((Int32)result);
 	}
-	public static void a(bo* self)
+	public static void a(CW2A* self)
 	{
 		// Frees only when the pointer is not the buffer at offset 4.
 		UInt32 buffer = (UInt32)(*(int*)self);
 		if ((Int32)buffer != (int)((byte*)self + 4))
 			Module.b((void*)buffer);
 	}
-	public static SByte* og(bo* self)
+	public static SByte* og(CW2A* self)
 	{
 		return (SByte*)*(int*)self;
 	}
@@ -2034,9 +2034,9 @@ internal unsafe partial class Module
 	{
 		Module.a(code, flags, 0u, null);
 	}
-	public static cf* a(p* self)
+	public static HINSTANCE__* a(p* self)
 	{
-		return (cf*)*(int*)((byte*)self + 4);
+		return (HINSTANCE__*)*(int*)((byte*)self + 4);
 	}
 	/// <summary>
 	/// Each block gets an 8-byte header whose first word links to the previous head, so every block
@@ -2062,21 +2062,21 @@ internal unsafe partial class Module
 		*(int*)self = 0;
 		return self;
 	}
-	public static Int32 b(d1* self)
+	public static Int32 b(CComCriticalSection* self)
 	{
-		Module.a((am*)self);
+		Module.a((CRITICAL_SECTION*)self);
 		return 0;
 	}
 	/// <summary>
 	/// Native failures arrive here as structured exceptions. 0xC0000017 becomes E_OUTOFMEMORY
 	/// (0x8007000E) and any other code becomes E_FAIL (0x80004005); success returns 0.
 	/// </summary>
-	public static Int32 a(d1* self)
+	public static Int32 a(CComCriticalSection* self)
 	{
 		Int32 result = 0;
 		try
 		{
-			Module.b((am*)self);
+			Module.b((CRITICAL_SECTION*)self);
 		}
 		catch when (true)
 		{
@@ -2089,32 +2089,32 @@ internal unsafe partial class Module
 		}
 		return result;
 	}
-	public static void a(dq.a* self)
+	public static void a(PropertyPage.Factory* self)
 	{
-		Module.ok((eo*)self);
+		Module.ok((COleObjectFactory*)self);
 	}
 	/// <summary>
 	/// A nonzero register calls with the instance at z()+8, the object at offset 36 and flag 2.
 	/// Zero passes the same object with null.
 	/// </summary>
-	public static Int32 a(dq.a* self, Int32 register)
+	public static Int32 a(PropertyPage.Factory* self, Int32 register)
 	{
 		if (register != 0)
-			return Module.a((cf*)*(int*)((byte*)Module.z() + 8), (bk*)((byte*)self + 36), 2u);
-		return Module.a((bk*)((byte*)self + 36), null);
+			return Module.a((HINSTANCE__*)*(int*)((byte*)Module.z() + 8), (GUID*)((byte*)self + 36), 2u);
+		return Module.a((GUID*)((byte*)self + 36), null);
 	}
-	public static void oj(dq* self)
+	public static void oj(PropertyPage* self)
 	{
-		Module.a((dw*)self);
+		Module.a((COlePropertyPage*)self);
 	}
-	public static void a(dq* self, ay* exchange)
+	public static void a(PropertyPage* self, CDataExchange* exchange)
 	{
 		Module.a(exchange);
 	}
 	/// <summary>
 	/// Any nonzero word at offset 32 is reported as 1.
 	/// </summary>
-	public static Int32 a(eo* self)
+	public static Int32 a(COleObjectFactory* self)
 	{
 		Int32 result;
 		if (*(int*)((byte*)self + 32) == 0)
@@ -2127,114 +2127,114 @@ internal unsafe partial class Module
 	/// Copies dialog values into options only when self exists and has a window handle at offset
 	/// 28. Otherwise options are left as they were.
 	/// </summary>
-	public static void a(cx* self, e* options)
+	public static void a(OptionsDialog* self, BurnOptions* options)
 	{
 		if (self != null && *(int*)((byte*)self + 28) != 0)
 		{
-			Module.c((bn*)self, 1);
+			Module.c((CWnd*)self, 1);
 			// Each option is written only when pc on its control returns nonzero. The byte stores
 			// keep just the low 8 bits of each int field.
-			if (Module.pc(Module.a((bn*)self, 207)) != 0)
+			if (Module.pc(Module.a((CWnd*)self, 207)) != 0)
 				*(SByte*)((byte*)options + 395) = (SByte)(*(int*)((byte*)self + 136));
-			if (Module.pc(Module.a((bn*)self, 203)) != 0)
+			if (Module.pc(Module.a((CWnd*)self, 203)) != 0)
 				*(SByte*)((byte*)options + 394) = (SByte)(*(int*)((byte*)self + 140));
-			if (Module.pc(Module.a((bn*)self, 204)) != 0)
+			if (Module.pc(Module.a((CWnd*)self, 204)) != 0)
 				*(SByte*)((byte*)options + 404) = (SByte)(*(int*)((byte*)self + 144));
 		}
 	}
 	/// <summary>
-	/// The control ids here match those read in a(cx*, e*): 207 to 136, 203 to 140 and 204 to 144.
+	/// The control ids here match those read in a(OptionsDialog*, BurnOptions*): 207 to 136, 203 to 140 and 204 to 144.
 	/// </summary>
-	public static void a(cx* self, ay* exchange)
+	public static void a(OptionsDialog* self, CDataExchange* exchange)
 	{
 		Module.c(exchange, 207, (int*)((byte*)self + 136));
 		Module.c(exchange, 203, (int*)((byte*)self + 140));
 		Module.c(exchange, 204, (int*)((byte*)self + 144));
-		Module.a(exchange, 208, (bn*)((byte*)self + 152));
+		Module.a(exchange, 208, (CWnd*)((byte*)self + 152));
 	}
 	/// <summary>
 	/// The result of message 327 is the index for message 336, and that result is passed on to e.
 	/// </summary>
-	public static void om(cx* self)
+	public static void om(OptionsDialog* self)
 	{
-		Int32 selection = Module.b((em*)*(int*)((byte*)self + 180), 327u, 0u, 0);
-		Module.e(Module.b((em*)*(int*)((byte*)self + 180), 336u, (UInt32)selection, 0));
+		Int32 selection = Module.b((HWND__*)*(int*)((byte*)self + 180), 327u, 0u, 0);
+		Module.e(Module.b((HWND__*)*(int*)((byte*)self + 180), 336u, (UInt32)selection, 0));
 	}
-	public static UInt32 mx(af* self, Int32 index)
+	public static UInt32 mx(CComboBox* self, Int32 index)
 	{
-		return (UInt32)Module.b((em*)*(int*)((byte*)self + 28), 336u, (UInt32)index, 0);
+		return (UInt32)Module.b((HWND__*)*(int*)((byte*)self + 28), 336u, (UInt32)index, 0);
 	}
-	public static Int32 a(af* self, Int32 index, SByte* text)
+	public static Int32 a(CComboBox* self, Int32 index, SByte* text)
 	{
-		return Module.b((em*)*(int*)((byte*)self + 28), 344u, (UInt32)index, (int)text);
+		return Module.b((HWND__*)*(int*)((byte*)self + 28), 344u, (UInt32)index, (int)text);
 	}
-	public static Int32 oo(af* self, Int32 index, SByte* text)
+	public static Int32 oo(CComboBox* self, Int32 index, SByte* text)
 	{
-		return Module.b((em*)*(int*)((byte*)self + 28), 330u, (UInt32)index, (int)text);
+		return Module.b((HWND__*)*(int*)((byte*)self + 28), 330u, (UInt32)index, (int)text);
 	}
-	public static Int32 a(af* self, Int32 index, UInt32 data)
+	public static Int32 a(CComboBox* self, Int32 index, UInt32 data)
 	{
-		return Module.b((em*)*(int*)((byte*)self + 28), 337u, (UInt32)index, (int)data);
+		return Module.b((HWND__*)*(int*)((byte*)self + 28), 337u, (UInt32)index, (int)data);
 	}
-	public static void c(af* self)
+	public static void c(CComboBox* self)
 	{
-		Module.b((em*)*(int*)((byte*)self + 28), 331u, 0u, 0);
+		Module.b((HWND__*)*(int*)((byte*)self + 28), 331u, 0u, 0);
 	}
-	public static bn* d(bn* self)
+	public static CWnd* d(CWnd* self)
 	{
-		return Module.b(Module.c((em*)*(int*)((byte*)self + 28)));
+		return Module.b(Module.c((HWND__*)*(int*)((byte*)self + 28)));
 	}
 	/// <summary>
-	/// Same rules as a(cx*, e*): nothing is written without a window handle, and each option
+	/// Same rules as a(OptionsDialog*, BurnOptions*): nothing is written without a window handle, and each option
 	/// depends on pc for its control.
 	/// </summary>
-	public static void a(bu* self, e* options)
+	public static void a(WriteOptionsDialog* self, BurnOptions* options)
 	{
 		if (self != null && *(int*)((byte*)self + 28) != 0)
 		{
-			Module.c((bn*)self, 1);
-			if (Module.pc(Module.a((bn*)self, 209)) != 0)
+			Module.c((CWnd*)self, 1);
+			if (Module.pc(Module.a((CWnd*)self, 209)) != 0)
 				*(SByte*)((byte*)options + 405) = (SByte)(*(int*)((byte*)self + 136));
-			if (Module.pc(Module.a((bn*)self, 210)) != 0)
+			if (Module.pc(Module.a((CWnd*)self, 210)) != 0)
 				*(SByte*)((byte*)options + 132) = (SByte)(*(int*)((byte*)self + 140));
-			if (Module.pc(Module.a((bn*)self, 1017)) != 0)
+			if (Module.pc(Module.a((CWnd*)self, 1017)) != 0)
 				*(SByte*)((byte*)options + 397) = (SByte)(*(int*)((byte*)self + 144));
 			// The field at 148 is scaled by 524288 (512 KiB): 4 is stored as 2097152. Values above
 			// 4095 do not fit in an Int32.
-			if (Module.pc(Module.a((bn*)self, 212)) != 0)
+			if (Module.pc(Module.a((CWnd*)self, 212)) != 0)
 				*(int*)((byte*)options + 400) = *(int*)((byte*)self + 148) * 524288;
 		}
 	}
 	/// <summary>
-	/// The control ids match those read in a(bu*, e*): 209, 210, 1017 and 212 map to offsets 136
+	/// The control ids match those read in a(WriteOptionsDialog*, BurnOptions*): 209, 210, 1017 and 212 map to offsets 136
 	/// through 148.
 	/// </summary>
-	public static void a(bu* self, ay* exchange)
+	public static void a(WriteOptionsDialog* self, CDataExchange* exchange)
 	{
 		Module.c(exchange, 209, (int*)((byte*)self + 136));
 		Module.c(exchange, 210, (int*)((byte*)self + 140));
 		Module.c(exchange, 1017, (int*)((byte*)self + 144));
 		Module.b(exchange, 212, (int*)((byte*)self + 148));
 	}
-	public static void a(er* self, Int32 position)
+	public static void a(CSliderCtrl* self, Int32 position)
 	{
-		Module.b((em*)*(int*)((byte*)self + 28), 1044u, (UInt32)position, 0);
+		Module.b((HWND__*)*(int*)((byte*)self + 28), 1044u, (UInt32)position, 0);
 	}
-	public static void a(m* self, ay* exchange)
+	public static void a(CopiesDialog* self, CDataExchange* exchange)
 	{
-		Module.a(exchange, 213, (bs*)((byte*)self + 136));
+		Module.a(exchange, 213, (CString*)((byte*)self + 136));
 		Module.c(exchange, 215, (int*)((byte*)self + 140));
-		m* count = (m*)((byte*)self + 144);
+		CopiesDialog* count = (CopiesDialog*)((byte*)self + 144);
 		Module.a(exchange, 216, (int*)count);
 		// The count at offset 144 is checked against the range 1 to 99.
 		Module.a(exchange, *(int*)count, 1, 99);
 	}
-	public static void a(l* self, short lower, short upper)
+	public static void a(CSpinButtonCtrl* self, short lower, short upper)
 	{
-		// The opposite order from a(ba*): lower goes in the high word and upper in the low word.
-		Module.b((em*)*(int*)((byte*)self + 28), 1125u, 0u, (UInt16)lower << 16 | (UInt16)upper);
+		// The opposite order from a(CProgressCtrl*): lower goes in the high word and upper in the low word.
+		Module.b((HWND__*)*(int*)((byte*)self + 28), 1125u, 0u, (UInt16)lower << 16 | (UInt16)upper);
 	}
-	public static em* b(em* window, UInt32 command)
+	public static HWND__* b(HWND__* window, UInt32 command)
 	{
 		return Module.a(window, command);
 	}
@@ -2249,20 +2249,20 @@ internal unsafe partial class Module
 	{
 		return self;
 	}
-	public static bn* a(bn* self, UInt32 command)
+	public static CWnd* a(CWnd* self, UInt32 command)
 	{
-		return Module.b(Module.a((em*)*(int*)((byte*)self + 28), command));
+		return Module.b(Module.a((HWND__*)*(int*)((byte*)self + 28), command));
 	}
-	public static bn* op(bn* self)
+	public static CWnd* op(CWnd* self)
 	{
-		return Module.b(Module.a((em*)*(int*)((byte*)self + 28)));
+		return Module.b(Module.a((HWND__*)*(int*)((byte*)self + 28)));
 	}
 	/// <summary>
 	/// A null source copies as null. A non-null source whose copy comes back null raises out of
 	/// memory.
 	/// </summary>
 	[SpecialName]
-	public static a0* a(a0* self, a0* other)
+	public static CComBSTR* a(CComBSTR* self, CComBSTR* other)
 	{
 		Int32 copy;
 		UInt32 source = (UInt32)(*(int*)other);
@@ -2275,7 +2275,7 @@ internal unsafe partial class Module
 			Module.b(-2147024882);
 		return self;
 	}
-	public static UInt16* b(a0* self)
+	public static UInt16* b(CComBSTR* self)
 	{
 		UInt32 source = (UInt32)(*(int*)self);
 		if (source == 0u)
@@ -2283,7 +2283,7 @@ internal unsafe partial class Module
 		return Module.a((SByte*)*(int*)self, Module.pm((UInt16*)source));
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(a0* self)
+	public static bool a(CComBSTR* self)
 	{
 		return *(int*)self == 0;
 	}
@@ -2292,10 +2292,10 @@ internal unsafe partial class Module
 	/// failure is recorded in self rather than returned.
 	/// </summary>
 	[SpecialName]
-	public static i* a(i* self, i* other)
+	public static CComVariant* a(CComVariant* self, CComVariant* other)
 	{
 		*(Int16*)self = 0;
-		Int32 result = Module.a((az*)self, (az*)other);
+		Int32 result = Module.a((VARIANT*)self, (VARIANT*)other);
 		if (result < 0)
 		{
 			*(Int16*)self = 10;
@@ -2303,16 +2303,16 @@ internal unsafe partial class Module
 		}
 		return self;
 	}
-	public static Int32 b(i* self, az* source)
+	public static Int32 b(CComVariant* self, VARIANT* source)
 	{
-		return Module.a((az*)self, source);
+		return Module.a((VARIANT*)self, source);
 	}
 	/// <summary>
-	/// Same failure recording as the copy above. b(i*, az*) returns the code instead.
+	/// Same failure recording as the copy above. b(CComVariant*, VARIANT*) returns the code instead.
 	/// </summary>
-	public static void a(i* self, az* source)
+	public static void a(CComVariant* self, VARIANT* source)
 	{
-		Int32 result = Module.a((az*)self, source);
+		Int32 result = Module.a((VARIANT*)self, source);
 		if (result < 0)
 		{
 			*(Int16*)self = 10;
@@ -2323,16 +2323,16 @@ internal unsafe partial class Module
 	/// Applies b to self, then to its first child and each following one, until a(window, 2u)
 	/// yields null.
 	/// </summary>
-	public static void ox(bn* self)
+	public static void ox(CWnd* self)
 	{
 		Module.b(self);
-		bn* child = Module.b(Module.a((em*)*(int*)((byte*)self + 28)));
+		CWnd* child = Module.b(Module.a((HWND__*)*(int*)((byte*)self + 28)));
 		if (child != null)
 		{
 			do
 			{
 				Module.b(child);
-				child = Module.b(Module.a((em*)*(int*)((byte*)child + 28), 2u));
+				child = Module.b(Module.a((HWND__*)*(int*)((byte*)child + 28), 2u));
 			}
 			while (child != null);
 		}
@@ -2341,14 +2341,14 @@ internal unsafe partial class Module
 	{
 		return value;
 	}
-	public static bs* mn(bs* self, SByte* text, Int32 length)
+	public static CString* mn(CString* self, SByte* text, Int32 length)
 	{
-		Module.b((bm*)self, text, length);
+		Module.b((CSimpleString*)self, text, length);
 		return self;
 	}
 	[SpecialName]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(SByte* text, bs* other)
+	public static bool a(SByte* text, CString* other)
 	{
 		return Module.a((byte*)*(int*)other, (byte*)text) == 0;
 	}

@@ -3,7 +3,7 @@
 // constructors and the page's destructor, CDialog::Create (the window and its controls from the
 // template), DDX/DDV, the CWinApp base (InitInstance, ExitInstance, destructor) and the
 // AfxThrow calls (out of memory; an OLE error as a COMException that carries its code). A
-// CDataExchange (ay) holds: saving 0, the dialog 4, a failed DDV 8. In place of a vtable, qw keeps
+// CDataExchange holds: saving 0, the dialog 4, a failed DDV 8. In place of a vtable, qw keeps
 // each dialog object's DoDataExchange, as its constructor hands it over through qr.
 using System;
 
@@ -14,55 +14,55 @@ internal unsafe partial class Module
 {
 	private static readonly Dictionary<Int32, IntPtr> qw = new Dictionary<Int32, IntPtr>();
 	/// <summary>
-	/// Sets the DoDataExchange (a delegate*&lt;X*, ay*, void&gt;) that UpdateData runs for self.
+	/// Sets the DoDataExchange (a delegate*&lt;X*, CDataExchange*, void&gt;) that UpdateData runs for self.
 	/// </summary>
-	public static void qr(bn* self, void* exchange)
+	public static void qr(CWnd* self, void* exchange)
 	{
 		Module.qw[(int)self] = (IntPtr)exchange;
 	}
 	/// <summary>
 	/// A window made from a template has no object yet: it gets a CWnd on first use.
 	/// </summary>
-	public static partial bn* b(em* p0)
+	public static partial CWnd* b(HWND__* p0)
 	{
 		if (p0 == null)
 			return null;
 		if (*(int*)((byte*)p0 + 20) == 0)
 		{
-			bn* wnd = Module.a((bn*)Module.oh(32u));
+			CWnd* wnd = Module.a((CWnd*)Module.oh(32u));
 			*(int*)((byte*)wnd + 28) = (int)p0;
 			*(int*)((byte*)p0 + 20) = (int)wnd;
 		}
-		return (bn*)*(int*)((byte*)p0 + 20);
+		return (CWnd*)*(int*)((byte*)p0 + 20);
 	}
-	public static partial bn* a(bn* p0, Int32 p1)
+	public static partial CWnd* a(CWnd* p0, Int32 p1)
 	{
-		for (em* child = Module.a((em*)*(int*)((byte*)p0 + 28)); child != null; child = Module.a(child, 2u))
+		for (HWND__* child = Module.a((HWND__*)*(int*)((byte*)p0 + 28)); child != null; child = Module.a(child, 2u))
 			if (*(int*)child == p1)
 				return Module.b(child);
 		return null;
 	}
-	public static partial int b(bn* p0, Int32 p1)
+	public static partial int b(CWnd* p0, Int32 p1)
 	{
-		return Module.a((em*)*(int*)((byte*)p0 + 28), p1);
+		return Module.a((HWND__*)*(int*)((byte*)p0 + 28), p1);
 	}
-	public static partial int pc(bn* p0)
+	public static partial int pc(CWnd* p0)
 	{
 		return *(int*)(*(int*)((byte*)p0 + 28) + 16);
 	}
 	/// <summary>
 	/// Runs self's DoDataExchange; returns 0 when a DDV failed.
 	/// </summary>
-	public static partial int c(bn* p0, Int32 p1)
+	public static partial int c(CWnd* p0, Int32 p1)
 	{
 		IntPtr exchange;
 		if (!Module.qw.TryGetValue((int)p0, out exchange))
 			return 1;
-		ay* data = (ay*)Module.oh(12u);
+		CDataExchange* data = (CDataExchange*)Module.oh(12u);
 		*(int*)data = p1;
 		*(int*)((byte*)data + 4) = (int)p0;
 		*(int*)((byte*)data + 8) = 0;
-		((delegate*<bn*, ay*, void>)exchange)(p0, data);
+		((delegate*<CWnd*, CDataExchange*, void>)exchange)(p0, data);
 		Int32 result = *(int*)((byte*)data + 8) == 0 ? 1 : 0;
 		Module.b((void*)data);
 		return result;
@@ -70,15 +70,15 @@ internal unsafe partial class Module
 	/// <summary>
 	/// No window procedure lies behind these windows: the default answer is 0.
 	/// </summary>
-	public static partial int ov(bn* p0)
+	public static partial int ov(CWnd* p0)
 	{
 		return 0;
 	}
-	public static partial void c(bn* p0)
+	public static partial void c(CWnd* p0)
 	{
 		Module.ov(p0);
 	}
-	public static partial bn* a(bn* p0)
+	public static partial CWnd* a(CWnd* p0)
 	{
 		*(int*)((byte*)p0 + 28) = 0;
 		return p0;
@@ -86,9 +86,9 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Template id at 64, parent at 68.
 	/// </summary>
-	public static partial bq* a(bq* p0, UInt32 p1, bn* p2)
+	public static partial CDialog* a(CDialog* p0, UInt32 p1, CWnd* p2)
 	{
-		Module.a((bn*)p0);
+		Module.a((CWnd*)p0);
 		*(int*)((byte*)p0 + 64) = (int)p1;
 		*(int*)((byte*)p0 + 68) = (int)p2;
 		return p0;
@@ -96,9 +96,9 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Template id at 64, caption string id at 68.
 	/// </summary>
-	public static partial dw* a(dw* p0, UInt32 p1, UInt32 p2)
+	public static partial COlePropertyPage* a(COlePropertyPage* p0, UInt32 p1, UInt32 p2)
 	{
-		Module.a((bq*)p0, p1, null);
+		Module.a((CDialog*)p0, p1, null);
 		*(int*)((byte*)p0 + 68) = (int)p2;
 		return p0;
 	}
@@ -106,33 +106,33 @@ internal unsafe partial class Module
 	/// A null template name takes the constructor's id. The controls are created in template
 	/// order, then UpdateData(FALSE) fills them.
 	/// </summary>
-	public static partial int a(bq* p0, void* p1, bn* p2)
+	public static partial int a(CDialog* p0, void* p1, CWnd* p2)
 	{
-		cf* instance = (cf*)*(int*)((byte*)Module.z() + 12);
-		b* resource = Module.a(instance, p1 == null ? (SByte*)*(int*)((byte*)p0 + 64) : (SByte*)p1, (SByte*)5);
+		HINSTANCE__* instance = (HINSTANCE__*)*(int*)((byte*)Module.z() + 12);
+		HRSRC__* resource = Module.a(instance, p1 == null ? (SByte*)*(int*)((byte*)p0 + 64) : (SByte*)p1, (SByte*)5);
 		if (resource == null)
 			return 0;
 		int* template = (int*)Module.f(Module.a(instance, resource));
-		em* dialog = Module.qv(p2 == null ? null : (em*)*(int*)((byte*)p2 + 28), 0);
+		HWND__* dialog = Module.qv(p2 == null ? null : (HWND__*)*(int*)((byte*)p2 + 28), 0);
 		*(int*)((byte*)dialog + 20) = (int)p0;
 		*(int*)((byte*)p0 + 28) = (int)dialog;
 		for (Int32 index = 1; index <= template[0]; index++)
 			Module.qv(dialog, template[index]);
-		Module.c((bn*)p0, 0);
+		Module.c((CWnd*)p0, 0);
 		return 1;
 	}
-	private static em* qx(ay* exchange, Int32 id)
+	private static HWND__* qx(CDataExchange* exchange, Int32 id)
 	{
-		return (em*)*(int*)((byte*)Module.a((bn*)*(int*)((byte*)exchange + 4), id) + 28);
+		return (HWND__*)*(int*)((byte*)Module.a((CWnd*)*(int*)((byte*)exchange + 4), id) + 28);
 	}
-	public static partial void c(ay* p0, Int32 p1, Int32* p2)
+	public static partial void c(CDataExchange* p0, Int32 p1, Int32* p2)
 	{
 		if (*(int*)p0 != 0)
 			*p2 = Module.b(Module.qx(p0, p1), 240u, 0u, 0);
 		else
 			Module.b(Module.qx(p0, p1), 241u, (UInt32)(*p2), 0);
 	}
-	public static partial void b(ay* p0, Int32 p1, Int32* p2)
+	public static partial void b(CDataExchange* p0, Int32 p1, Int32* p2)
 	{
 		if (*(int*)p0 != 0)
 			*p2 = Module.b(Module.qx(p0, p1), 1024u, 0u, 0);
@@ -143,9 +143,9 @@ internal unsafe partial class Module
 	/// Text that is not a whole number fails the exchange, as a DDV would, and leaves the field as it
 	/// was.
 	/// </summary>
-	public static partial void a(ay* p0, Int32 p1, Int32* p2)
+	public static partial void a(CDataExchange* p0, Int32 p1, Int32* p2)
 	{
-		em* control = Module.qx(p0, p1);
+		HWND__* control = Module.qx(p0, p1);
 		SByte* text = (SByte*)Module.oh(16u);
 		if (*(int*)p0 != 0)
 		{
@@ -165,30 +165,30 @@ internal unsafe partial class Module
 		}
 		Module.b((void*)text);
 	}
-	public static partial void a(ay* p0, Int32 p1, bs* p2)
+	public static partial void a(CDataExchange* p0, Int32 p1, CString* p2)
 	{
-		em* control = Module.qx(p0, p1);
+		HWND__* control = Module.qx(p0, p1);
 		if (*(int*)p0 != 0)
 		{
 			Int32 length = Module.b(control, 14u, 0u, 0);
-			Module.b(control, 13u, (UInt32)length + 1u, (int)Module.e((bm*)p2, length));
-			*(int*)((byte*)Module.d((bm*)p2) + 4) = length;
+			Module.b(control, 13u, (UInt32)length + 1u, (int)Module.e((CSimpleString*)p2, length));
+			*(int*)((byte*)Module.d((CSimpleString*)p2) + 4) = length;
 		}
 		else
-			Module.b(control, 12u, 0u, (int)Module.c((bm*)p2));
+			Module.b(control, 12u, 0u, (int)Module.c((CSimpleString*)p2));
 	}
 	/// <summary>
 	/// Attaches control to the dialog's window of that id, once.
 	/// </summary>
-	public static partial void a(ay* p0, Int32 p1, bn* p2)
+	public static partial void a(CDataExchange* p0, Int32 p1, CWnd* p2)
 	{
 		if (*(int*)((byte*)p2 + 28) != 0)
 			return;
-		em* control = Module.qx(p0, p1);
+		HWND__* control = Module.qx(p0, p1);
 		*(int*)((byte*)p2 + 28) = (int)control;
 		*(int*)((byte*)control + 20) = (int)p2;
 	}
-	public static partial void a(ay* p0, Int32 p1, Int32 p2, Int32 p3)
+	public static partial void a(CDataExchange* p0, Int32 p1, Int32 p2, Int32 p3)
 	{
 		if (*(int*)p0 != 0 && (p1 < p2 || p1 > p3))
 			*(int*)((byte*)p0 + 8) = 1;
@@ -196,13 +196,13 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Nothing to post: no DDP_ exchange collected property values.
 	/// </summary>
-	public static partial void a(ay* p0)
+	public static partial void a(CDataExchange* p0)
 	{
 	}
 	/// <summary>
 	/// The page forgets its window and its DoDataExchange.
 	/// </summary>
-	public static partial void a(dw* p0)
+	public static partial void a(COlePropertyPage* p0)
 	{
 		Module.qw.Remove((int)p0);
 		*(int*)((byte*)p0 + 28) = 0;
@@ -221,7 +221,7 @@ internal unsafe partial class Module
 	/// <summary>
 	/// The application leaves the module state (+4) when it is the one there.
 	/// </summary>
-	public static partial void a(ck* p0)
+	public static partial void a(CWinApp* p0)
 	{
 		if (*(int*)((byte*)Module.z() + 4) == (int)p0)
 			*(int*)((byte*)Module.z() + 4) = 0;

@@ -11,13 +11,13 @@ internal unsafe partial class Module
 	/// <summary>
 	/// A new critical section: lock count -1, no owner, no recursion.
 	/// </summary>
-	public static partial void b(am* p0)
+	public static partial void b(CRITICAL_SECTION* p0)
 	{
 		for (Int32 offset = 0; offset < 24; offset += 4)
 			*(int*)((byte*)p0 + offset) = 0;
 		*(int*)((byte*)p0 + 4) = -1;
 	}
-	public static partial void a(am* p0)
+	public static partial void a(CRITICAL_SECTION* p0)
 	{
 		for (Int32 offset = 0; offset < 24; offset += 4)
 			*(int*)((byte*)p0 + offset) = 0;
@@ -26,7 +26,7 @@ internal unsafe partial class Module
 	/// Clears the target (freeing a BSTR it held), then copies; another type fails with
 	/// DISP_E_BADVARTYPE, a BSTR that cannot be copied with E_OUTOFMEMORY.
 	/// </summary>
-	public static partial int a(az* p0, az* p1)
+	public static partial int a(VARIANT* p0, VARIANT* p1)
 	{
 		if (*(UInt16*)p0 == 8 && *(int*)((byte*)p0 + 8) != 0)
 			Module.b((void*)(*(int*)((byte*)p0 + 8) - 4));
@@ -67,20 +67,20 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Registers class p1 as a property page whose type name is string p2 of module p0.
 	/// </summary>
-	public static partial int a(cf* p0, bk* p1, UInt32 p2)
+	public static partial int a(HINSTANCE__* p0, GUID* p1, UInt32 p2)
 	{
-		cs* entry = Module.a(p0, p2);
+		ATLSTRINGRESOURCEIMAGE* entry = Module.a(p0, p2);
 		Module.qy[*(Guid*)p1] = entry == null ? "" : new String((char*)entry + 1, 0, *(UInt16*)entry);
 		return 1;
 	}
-	public static partial int a(bk* p0, SByte* p1)
+	public static partial int a(GUID* p0, SByte* p1)
 	{
 		return Module.qy.Remove(*(Guid*)p0) ? 1 : 0;
 	}
 	/// <summary>
 	/// The factory's destructor revokes its registration (the word at 32).
 	/// </summary>
-	public static partial void ok(eo* p0)
+	public static partial void ok(COleObjectFactory* p0)
 	{
 		*(int*)((byte*)p0 + 32) = 0;
 	}

@@ -1,4 +1,4 @@
-// Stand-in for the Windows loader and the MFC module state. A module instance (cf) holds the
+// Stand-in for the Windows loader and the MFC module state. A module instance (HINSTANCE__) holds the
 // resources of a resource script (.rc): DIALOG(EX) templates (their control ids in order),
 // STRINGTABLE as RT_STRING blocks of 16 entries (UInt16 length, then UTF-16 characters) and ICON.
 // The library's own script is src/Burner.rc; a(String) loads another, as a resource DLL would be.
@@ -16,13 +16,13 @@ internal unsafe partial class Module
 	/// loaded modules. A module is: next module, resource count, then 16 bytes a resource (type,
 	/// id, size, data).
 	/// </summary>
-	private static eb* qj;
-	private static cf* qk;
-	public static partial eb* z()
+	private static AFX_MODULE_STATE* qj;
+	private static HINSTANCE__* qk;
+	public static partial AFX_MODULE_STATE* z()
 	{
 		if (Module.qj == null)
 		{
-			Module.qj = (eb*)Module.oh(16u);
+			Module.qj = (AFX_MODULE_STATE*)Module.oh(16u);
 			*(int*)Module.qj = 0;
 			*(int*)((byte*)Module.qj + 4) = 0;
 			using (StreamReader reader = new StreamReader(typeof(Module).Assembly.GetManifestResourceStream("Burner.rc")))
@@ -34,7 +34,7 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Loads a resource script as a new module at the end of the chain.
 	/// </summary>
-	public static cf* a(String script)
+	public static HINSTANCE__* a(String script)
 	{
 		List<Int32[]> dialogs = new List<Int32[]>();
 		List<Int32> icons = new List<Int32>();
@@ -68,7 +68,7 @@ internal unsafe partial class Module
 			}
 		}
 		Int32 count = dialogs.Count + icons.Count + blocks.Count;
-		cf* instance = (cf*)Module.oh((UInt32)(8 + count * 16));
+		HINSTANCE__* instance = (HINSTANCE__*)Module.oh((UInt32)(8 + count * 16));
 		*(int*)instance = 0;
 		*(int*)((byte*)instance + 4) = count;
 		int* resource = (int*)((byte*)instance + 8);
@@ -99,9 +99,9 @@ internal unsafe partial class Module
 			Module.qk = instance;
 		else
 		{
-			cf* last = Module.qk;
+			HINSTANCE__* last = Module.qk;
 			while (*(int*)last != 0)
-				last = (cf*)*(int*)last;
+				last = (HINSTANCE__*)*(int*)last;
 			*(int*)last = (int)instance;
 		}
 		return instance;
@@ -117,18 +117,18 @@ internal unsafe partial class Module
 		resource[3] = (int)Module.oh(size);
 		return resource + 4;
 	}
-	public static partial b* a(cf* p0, SByte* p1, SByte* p2)
+	public static partial HRSRC__* a(HINSTANCE__* p0, SByte* p1, SByte* p2)
 	{
 		for (Int32 index = 0; index < *(int*)((byte*)p0 + 4); index++)
 		{
 			int* resource = (int*)((byte*)p0 + 8 + index * 16);
 			if (resource[0] == (int)p2 && resource[1] == (int)p1)
-				return (b*)resource;
+				return (HRSRC__*)resource;
 		}
 		Module.qg = 1814u;
 		return null;
 	}
-	public static partial void* a(cf* p0, b* p1)
+	public static partial void* a(HINSTANCE__* p0, HRSRC__* p1)
 	{
 		return (void*)*(int*)((byte*)p1 + 12);
 	}
@@ -139,18 +139,18 @@ internal unsafe partial class Module
 	/// <summary>
 	/// The handle of an icon is its resource entry.
 	/// </summary>
-	public static partial ds* a(cf* p0, SByte* p1)
+	public static partial HICON__* a(HINSTANCE__* p0, SByte* p1)
 	{
-		return (ds*)Module.a(p0, p1, (SByte*)14);
+		return (HICON__*)Module.a(p0, p1, (SByte*)14);
 	}
 	/// <summary>
 	/// The module that holds string id: the resource handle first, then the chain in load order.
 	/// </summary>
-	public static partial cf* c(UInt32 p0)
+	public static partial HINSTANCE__* c(UInt32 p0)
 	{
-		for (cf* instance = (cf*)*(int*)((byte*)Module.z() + 12), next = Module.qk; instance != null; instance = next, next = next == null ? null : (cf*)*(int*)next)
+		for (HINSTANCE__* instance = (HINSTANCE__*)*(int*)((byte*)Module.z() + 12), next = Module.qk; instance != null; instance = next, next = next == null ? null : (HINSTANCE__*)*(int*)next)
 		{
-			cs* entry = Module.a(instance, p0);
+			ATLSTRINGRESOURCEIMAGE* entry = Module.a(instance, p0);
 			if (entry != null && *(UInt16*)entry != 0)
 				return instance;
 		}

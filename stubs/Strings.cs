@@ -8,20 +8,20 @@ internal unsafe partial class Module
 	/// <summary>
 	/// The manager and its empty block.
 	/// </summary>
-	private static d0* qh;
-	private static c3* qi;
-	public static partial d0* y()
+	private static IAtlStringMgr* qh;
+	private static CStringData* qi;
+	public static partial IAtlStringMgr* y()
 	{
 		if (Module.qh == null)
 		{
-			Module.qh = (d0*)Module.oh(4u);
+			Module.qh = (IAtlStringMgr*)Module.oh(4u);
 			Module.qi = Module.a(Module.qh, 0, 1);
 		}
 		return Module.qh;
 	}
-	public static partial c3* a(d0* p0, Int32 p1, Int32 p2)
+	public static partial CStringData* a(IAtlStringMgr* p0, Int32 p1, Int32 p2)
 	{
-		c3* data = (c3*)Module.oh((UInt32)(16 + (p1 + 1) * p2));
+		CStringData* data = (CStringData*)Module.oh((UInt32)(16 + (p1 + 1) * p2));
 		*(int*)data = (int)p0;
 		*(int*)((byte*)data + 4) = 0;
 		*(int*)((byte*)data + 8) = p1;
@@ -29,13 +29,13 @@ internal unsafe partial class Module
 		*((byte*)data + 16) = 0;
 		return data;
 	}
-	public static partial void a(d0* p0, c3* p1)
+	public static partial void a(IAtlStringMgr* p0, CStringData* p1)
 	{
 		Module.b((void*)p1);
 	}
-	public static partial c3* a(d0* p0, c3* p1, Int32 p2, Int32 p3)
+	public static partial CStringData* a(IAtlStringMgr* p0, CStringData* p1, Int32 p2, Int32 p3)
 	{
-		c3* data = Module.a(p0, p2, p3);
+		CStringData* data = Module.a(p0, p2, p3);
 		Int32 length = *(int*)((byte*)p1 + 4);
 		Module.a(Module.c(data), Module.c(p1), (UInt32)((length + 1) * p3));
 		*(int*)((byte*)data + 4) = length;
@@ -43,7 +43,7 @@ internal unsafe partial class Module
 		Module.a(p0, p1);
 		return data;
 	}
-	public static partial c3* b(d0* p0)
+	public static partial CStringData* b(IAtlStringMgr* p0)
 	{
 		Module.nh(Module.qi);
 		return Module.qi;

@@ -1,5 +1,5 @@
 // Stand-in for Win32 windows (SendMessage, PostMessage, GetWindow, GetTopWindow, GetParent,
-// EnableWindow). A window (em) is an arena record that keeps what the code sends it: id 0, parent
+// EnableWindow). A window (HWND__) is an arena record that keeps what the code sends it: id 0, parent
 // 4, first child 8, next sibling 12, enabled 16, its CWnd 20, check state 24, text 28, progress
 // range 32, progress or slider position 36, tic frequency 40, up-down range 44, small and big icon
 // 48 and 52, combo items (count 56, array of text and data pairs 60, selection 64), the last other
@@ -12,7 +12,7 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Creates an enabled window with id as the last child of parent.
 	/// </summary>
-	private static em* qv(em* parent, Int32 id)
+	private static HWND__* qv(HWND__* parent, Int32 id)
 	{
 		byte* window = (byte*)Module.oh(84u);
 		for (Int32 offset = 0; offset < 84; offset += 4)
@@ -28,7 +28,7 @@ internal unsafe partial class Module
 				link = (int*)(*link + 12);
 			*link = (int)window;
 		}
-		return (em*)window;
+		return (HWND__*)window;
 	}
 	/// <summary>
 	/// The combo item from start + 1 on (wrapping) whose text equals text, or with prefix only
@@ -69,7 +69,7 @@ internal unsafe partial class Module
 		*(int*)(window + 56) = count + 1;
 		return index;
 	}
-	public static partial int b(em* p0, UInt32 p1, UInt32 p2, Int32 p3)
+	public static partial int b(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3)
 	{
 		byte* window = (byte*)p0;
 		Int32 previous;
@@ -154,7 +154,7 @@ internal unsafe partial class Module
 		*(int*)(window + 76) = p3;
 		return 0;
 	}
-	public static partial int a(em* p0, UInt32 p1, UInt32 p2, Int32 p3)
+	public static partial int a(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3)
 	{
 		int* message = (int*)Module.oh(16u);
 		message[0] = 0;
@@ -170,7 +170,7 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Returns nonzero when the window was disabled before.
 	/// </summary>
-	public static partial int a(em* p0, Int32 p1)
+	public static partial int a(HWND__* p0, Int32 p1)
 	{
 		Int32 wasDisabled = *(int*)((byte*)p0 + 16) == 0 ? 1 : 0;
 		*(int*)((byte*)p0 + 16) = p1 != 0 ? 1 : 0;
@@ -180,27 +180,27 @@ internal unsafe partial class Module
 	/// GW_HWNDFIRST 0, GW_HWNDLAST 1, GW_HWNDNEXT 2, GW_HWNDPREV 3 and GW_CHILD 5; a window has no
 	/// owner (4). A window without a parent is the only one at its level.
 	/// </summary>
-	public static partial em* a(em* p0, UInt32 p1)
+	public static partial HWND__* a(HWND__* p0, UInt32 p1)
 	{
 		if (p1 == 5u)
 			return Module.a(p0);
 		if (p1 == 2u)
-			return (em*)*(int*)((byte*)p0 + 12);
+			return (HWND__*)*(int*)((byte*)p0 + 12);
 		if (p1 > 3u)
 			return null;
-		em* sibling = Module.c(p0) == null ? p0 : Module.a(Module.c(p0));
-		em* found = null;
+		HWND__* sibling = Module.c(p0) == null ? p0 : Module.a(Module.c(p0));
+		HWND__* found = null;
 		for (; sibling != null && (p1 != 3u || sibling != p0); sibling = Module.a(sibling, 2u))
 			if (p1 != 0u || found == null)
 				found = sibling;
 		return found;
 	}
-	public static partial em* a(em* p0)
+	public static partial HWND__* a(HWND__* p0)
 	{
-		return (em*)*(int*)((byte*)p0 + 8);
+		return (HWND__*)*(int*)((byte*)p0 + 8);
 	}
-	public static partial em* c(em* p0)
+	public static partial HWND__* c(HWND__* p0)
 	{
-		return (em*)*(int*)((byte*)p0 + 4);
+		return (HWND__*)*(int*)((byte*)p0 + 4);
 	}
 }

@@ -39,9 +39,9 @@ internal static unsafe class Arena
 	/// <summary>
 	/// A CString made the way the library makes one: from text with the string manager.
 	/// </summary>
-	public static bs* CString(string text)
+	public static CString* CString(string text)
 	{
-		bs* self = New<bs>();
+		CString* self = New<CString>();
 		sbyte* bytes = Text(text);
 		return Module.a(self, bytes, (int)Module.g(bytes), Module.y());
 	}

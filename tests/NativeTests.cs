@@ -9,7 +9,7 @@ public unsafe class NativeTests
 	[Fact]
 	public void WindowModuleRecordNeedsItsSize()
 	{
-		ap* record = Arena.New<ap>();
+		_ATL_WIN_MODULE* record = Arena.New<_ATL_WIN_MODULE>();
 		*(int*)((byte*)record + 28) = 9;
 		Assert.Equal(E_INVALIDARG, Module.nl(record));
 		Assert.Equal(E_INVALIDARG, Module.nl(null));
@@ -17,7 +17,7 @@ public unsafe class NativeTests
 		*(int*)record = 44;
 		Assert.Equal(0, Module.nl(record));
 		Assert.Equal(new[] { 0, -1 }, new[] { Arena.Word(record, 28), Arena.Word(record, 8) });
-		Assert.Equal(0, Module.b((d1*)((byte*)record + 4)));
+		Assert.Equal(0, Module.b((CComCriticalSection*)((byte*)record + 4)));
 		Assert.Equal(0, Arena.Word(record, 8));
 		*(int*)((byte*)record + 32) = (int)Module.e(8u);
 		*(int*)((byte*)record + 36) = 2;
@@ -28,7 +28,7 @@ public unsafe class NativeTests
 	[Fact]
 	public void AtomArrayChecksItsIndex()
 	{
-		d2* array = Module.c(Arena.New<d2>());
+		CSimpleArray* array = Module.c(Arena.New<CSimpleArray>());
 		*(int*)array = (int)Module.e(6u);
 		*(int*)((byte*)array + 4) = 3;
 		Assert.Equal(3, Module.a(array));
@@ -43,7 +43,7 @@ public unsafe class NativeTests
 	[Fact]
 	public void PropertyPageClassIsRegisteredAndDestroyed()
 	{
-		dq.a* factory = Arena.New<dq.a>();
+		PropertyPage.Factory* factory = Arena.New<PropertyPage.Factory>();
 		Guid clsid = Guid.NewGuid();
 		*(Guid*)((byte*)factory + 36) = clsid;
 		Assert.Equal(1, Module.a(factory, 1));
@@ -51,12 +51,12 @@ public unsafe class NativeTests
 		Assert.Equal(1, Module.a(factory, 0));
 		Assert.False(Module.qy.ContainsKey(clsid));
 		*(int*)((byte*)factory + 32) = 5;
-		Assert.Equal(1, Module.a((eo*)factory));
+		Assert.Equal(1, Module.a((COleObjectFactory*)factory));
 		Module.a(factory);
-		Assert.Equal(0, Module.a((eo*)factory));
-		dq* page = Module.a(Arena.New<dq>());
-		Assert.Equal(1, Module.a((bq*)page, null, null));
-		Assert.Equal(1, Module.c((bn*)page, 1));
+		Assert.Equal(0, Module.a((COleObjectFactory*)factory));
+		PropertyPage* page = Module.a(Arena.New<PropertyPage>());
+		Assert.Equal(1, Module.a((CDialog*)page, null, null));
+		Assert.Equal(1, Module.c((CWnd*)page, 1));
 		Module.oj(page);
 		Assert.Equal(0, Arena.Word(page, 28));
 	}
@@ -64,9 +64,9 @@ public unsafe class NativeTests
 	[Fact]
 	public void ApplicationShutsTheEngineDownOnce()
 	{
-		d5* application = Arena.New<d5>();
+		BurnerApp* application = Arena.New<BurnerApp>();
 		*(int*)((byte*)Module.z() + 4) = (int)application;
-		Assert.True(Module.ao() == (ck*)application);
+		Assert.True(Module.ao() == (CWinApp*)application);
 		Assert.Equal(1, Module.d(application));
 		int shutdowns = Module.qn;
 		*(int*)((byte*)application + 160) = 1;
@@ -84,7 +84,7 @@ public unsafe class NativeTests
 	[Fact]
 	public void ComValuesAreCopiedOrFailWithTheirCode()
 	{
-		a0* text = Arena.New<a0>(), copy = Arena.New<a0>();
+		CComBSTR* text = Arena.New<CComBSTR>(), copy = Arena.New<CComBSTR>();
 		Module.a(copy, text);
 		Assert.True(Module.a(copy));
 		*(int*)text = (int)Module.a(Arena.Text("bstr"), 4u);
@@ -93,18 +93,18 @@ public unsafe class NativeTests
 		Assert.False(Arena.Word(copy, 0) == Arena.Word(text, 0));
 		Assert.Equal(4u, Module.pm(Module.b(copy)));
 		*((int*)Arena.Word(text, 0) - 1) = 0x7FFFFFF0;
-		Assert.Throws<OutOfMemoryException>(() => Module.a(Arena.New<a0>(), text));
-		i* value = Arena.New<i>(), target = Arena.New<i>();
+		Assert.Throws<OutOfMemoryException>(() => Module.a(Arena.New<CComBSTR>(), text));
+		CComVariant* value = Arena.New<CComVariant>(), target = Arena.New<CComVariant>();
 		*(short*)value = 3;
 		*(int*)((byte*)value + 8) = 42;
 		Assert.Equal(42, Arena.Word(Module.a(target, value), 8));
 		*(short*)value = 8;
 		*(int*)((byte*)value + 8) = (int)Module.a(Arena.Text("ab"), 2u);
-		Module.a(target, (az*)value);
+		Module.a(target, (VARIANT*)value);
 		Assert.Equal(new[] { 8, 2 }, new[] { (int)*(short*)target, (int)Module.pm((ushort*)Arena.Word(target, 8)) });
 		*(short*)value = 5;
-		Assert.Equal(unchecked((int)0x80020008), Module.b(target, (az*)value));
-		Module.a(target, (az*)value);
+		Assert.Equal(unchecked((int)0x80020008), Module.b(target, (VARIANT*)value));
+		Module.a(target, (VARIANT*)value);
 		Assert.Equal(new[] { 10, unchecked((int)0x80020008) }, new[] { (int)*(short*)target, Arena.Word(target, 8) });
 		Module.a(target, value);
 		Assert.Equal(10, *(short*)target);
@@ -113,7 +113,7 @@ public unsafe class NativeTests
 	[Fact]
 	public void WideTextBecomesMultibyteInlineOrOnTheHeap()
 	{
-		bo* text = Arena.New<bo>();
+		CW2A* text = Arena.New<CW2A>();
 		*(int*)text = (int)((byte*)text + 4);
 		Module.a(text, Arena.Wide("Grüße"), 3u);
 		Assert.Equal("Grüße", Arena.Read(Module.og(text)));
@@ -143,7 +143,7 @@ public unsafe class NativeTests
 	[Fact]
 	public void BuffersAreInlineUpTo128BytesAndBlocksChain()
 	{
-		ec* buffer = Module.c(Arena.New<ec>());
+		CTempBuffer* buffer = Module.c(Arena.New<CTempBuffer>());
 		Assert.True(Module.c(buffer, 128u) == (sbyte*)((byte*)buffer + 4));
 		Module.b(buffer);
 		sbyte* heap = Module.b(buffer, 129u);
@@ -174,9 +174,9 @@ public unsafe class NativeTests
 	[Fact]
 	public void ResourceHandleServesIconsAndStrings()
 	{
-		cf* own = Module.aj();
+		HINSTANCE__* own = Module.aj();
 		Assert.True(Module.a(own, (sbyte*)101, (sbyte*)5) != null);
-		cf* icons = Module.a("7 ICON \"burn.ico\"\n300 DIALOGEX 0, 0, 90, 20\nBEGIN\n    PUSHBUTTON \"Burn, then verify\", 201, 7, 3, 75, 14\nEND\nSTRINGTABLE\nBEGIN\n    300 \"t\"\nEND\n");
+		HINSTANCE__* icons = Module.a("7 ICON \"burn.ico\"\n300 DIALOGEX 0, 0, 90, 20\nBEGIN\n    PUSHBUTTON \"Burn, then verify\", 201, 7, 3, 75, 14\nEND\nSTRINGTABLE\nBEGIN\n    300 \"t\"\nEND\n");
 		Module.a(icons);
 		Assert.True(Module.an() == icons);
 		Assert.True(Module.a(Module.ao(), 7u) != null);

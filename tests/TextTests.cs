@@ -2,35 +2,35 @@ using Xunit;
 
 public unsafe class TextTests
 {
-	static string Text(bs* self) => Arena.Read(Module.c((bm*)self));
-	static int References(bs* self) => Arena.Word(Module.d((bm*)self), 12);
+	static string Text(CString* self) => Arena.Read(Module.c((CSimpleString*)self));
+	static int References(CString* self) => Arena.Word(Module.d((CSimpleString*)self), 12);
 
 	[Fact]
 	public void CStringIsBuiltAssignedAndAppended()
 	{
-		bs* text = Arena.CString("abc");
+		CString* text = Arena.CString("abc");
 		Assert.Equal("abc", Text(text));
 		Module.b(text, Arena.Text("xyz"));
 		Module.d(text, Arena.Text("12"));
 		Module.mn(text, Arena.Text("!?"), 1);
 		Assert.Equal("xyz12!", Text(text));
-		Assert.Equal(6, Arena.Word(Module.d((bm*)text), 4));
+		Assert.Equal(6, Arena.Word(Module.d((CSimpleString*)text), 4));
 	}
 
 	[Fact]
 	public void CopySharesTheBlockUntilAWriteForksIt()
 	{
-		bs* first = Arena.CString("shared");
-		bs* copy = Module.a(Arena.New<bs>(), first);
-		Assert.Equal(Module.c((bm*)first)[0], Module.c((bm*)copy)[0]);
-		Assert.True(Module.c((bm*)first) == Module.c((bm*)copy));
+		CString* first = Arena.CString("shared");
+		CString* copy = Module.a(Arena.New<CString>(), first);
+		Assert.Equal(Module.c((CSimpleString*)first)[0], Module.c((CSimpleString*)copy)[0]);
+		Assert.True(Module.c((CSimpleString*)first) == Module.c((CSimpleString*)copy));
 		Assert.Equal(2, References(first));
-		Module.e((bm*)copy, 6)[0] = (sbyte)'S';
+		Module.e((CSimpleString*)copy, 6)[0] = (sbyte)'S';
 		Assert.Equal("shared", Text(first));
 		Assert.Equal("Shared", Text(copy));
 		Assert.Equal(1, References(first));
 		Module.b(copy, first);
-		Assert.True(Module.c((bm*)first) == Module.c((bm*)copy));
+		Assert.True(Module.c((CSimpleString*)first) == Module.c((CSimpleString*)copy));
 		Assert.Equal(2, References(first));
 	}
 
@@ -40,17 +40,17 @@ public unsafe class TextTests
 	[InlineData(10, 50, 50)]
 	public void GrowthDoublesSmallBuffersAndAddsKilobytesToLargeOnes(int allocated, int needed, int grown)
 	{
-		bs* text = Arena.CString(new string('a', allocated));
-		Assert.Equal(allocated, Arena.Word(Module.d((bm*)text), 8));
-		Module.c((bm*)text, needed);
-		Assert.Equal(grown, Arena.Word(Module.d((bm*)text), 8));
+		CString* text = Arena.CString(new string('a', allocated));
+		Assert.Equal(allocated, Arena.Word(Module.d((CSimpleString*)text), 8));
+		Module.c((CSimpleString*)text, needed);
+		Assert.Equal(grown, Arena.Word(Module.d((CSimpleString*)text), 8));
 		Assert.Equal(new string('a', allocated), Text(text));
 	}
 
 	[Fact]
 	public void SearchCompareAndParts()
 	{
-		bs* text = Arena.CString("aé-z");
+		CString* text = Arena.CString("aé-z");
 		Assert.Equal(2, Module.a(text, (sbyte)-87));
 		Assert.Equal(-1, Module.a(text, (sbyte)'q'));
 		Assert.True(Module.a(text, Arena.Text("aé-z")));
@@ -60,33 +60,33 @@ public unsafe class TextTests
 		int* words = (int*)parts;
 		words[0] = *(int*)text;
 		words[1] = 0; words[2] = 1; words[3] = 1; words[4] = 2; words[5] = 3; words[6] = 2;
-		Assert.Equal("a", Text(Module.c(parts, Arena.New<bs>())));
-		Assert.Equal("é", Text(Module.mh(parts, Arena.New<bs>())));
-		Assert.Equal("-z", Text(Module.a(parts, Arena.New<bs>())));
+		Assert.Equal("a", Text(Module.c(parts, Arena.New<CString>())));
+		Assert.Equal("é", Text(Module.mh(parts, Arena.New<CString>())));
+		Assert.Equal("-z", Text(Module.a(parts, Arena.New<CString>())));
 	}
 
 	[Fact]
 	public void NullTextCountsAsEmptyAndOwnTextMayBeReused()
 	{
-		bs* text = Arena.CString("abcdef");
+		CString* text = Arena.CString("abcdef");
 		Module.d(text, null);
 		Assert.Equal("abcdef", Text(text));
-		Module.b(text, Module.c((bm*)text) + 2);
+		Module.b(text, Module.c((CSimpleString*)text) + 2);
 		Assert.Equal("cdef", Text(text));
-		Module.d(text, Module.c((bm*)text));
+		Module.d(text, Module.c((CSimpleString*)text));
 		Assert.Equal("cdefcdef", Text(text));
 		Module.b(text, (sbyte*)null);
 		Assert.Equal("", Text(text));
-		Assert.Equal(0, Arena.Word(Module.d((bm*)text), 8));
+		Assert.Equal(0, Arena.Word(Module.d((CSimpleString*)text), 8));
 	}
 
 	[Fact]
 	public void ALockedBlockIsCopiedNotShared()
 	{
-		bs* first = Arena.CString("locked");
-		*(int*)((byte*)Module.d((bm*)first) + 12) = -1;
-		bs* copy = Module.a(Arena.New<bs>(), first);
-		Assert.False(Module.c((bm*)first) == Module.c((bm*)copy));
+		CString* first = Arena.CString("locked");
+		*(int*)((byte*)Module.d((CSimpleString*)first) + 12) = -1;
+		CString* copy = Module.a(Arena.New<CString>(), first);
+		Assert.False(Module.c((CSimpleString*)first) == Module.c((CSimpleString*)copy));
 		Assert.Equal("locked", Text(copy));
 		Assert.Equal(1, References(copy));
 	}
@@ -94,8 +94,8 @@ public unsafe class TextTests
 	[Fact]
 	public void StringResourcesAreFoundInTheModuleThatHoldsThem()
 	{
-		cf* instance = Module.a("STRINGTABLE\nBEGIN\n    35,\t\"Grüße \"\"x\"\"\"\nEND\n");
-		bs* text = Arena.CString("");
+		HINSTANCE__* instance = Module.a("STRINGTABLE\nBEGIN\n    35,\t\"Grüße \"\"x\"\"\"\nEND\n");
+		CString* text = Arena.CString("");
 		Assert.Equal(1, Module.a(text, 35u));
 		Assert.Equal("Grüße \"x\"", Text(text));
 		Assert.Equal(9, *(ushort*)Module.a(instance, 35u));
@@ -107,7 +107,7 @@ public unsafe class TextTests
 	[Fact]
 	public void StdStringKeepsShortTextInlineAndLongTextOnTheHeap()
 	{
-		bj* text = Module.d(Arena.New<bj>(), Arena.Text("fifteen chars!!"));
+		StdString* text = Module.d(Arena.New<StdString>(), Arena.Text("fifteen chars!!"));
 		Assert.True(Module.c(text) == (sbyte*)((byte*)text + 4));
 		Module.b(text, Arena.Text("sixteen chars!!!"));
 		Assert.False(Module.c(text) == (sbyte*)((byte*)text + 4));
@@ -116,7 +116,7 @@ public unsafe class TextTests
 		Assert.False(Module.a(text, Module.c(text) + 16));
 		Module.b(text, Module.c(text) + 8);
 		Assert.Equal("chars!!!", Module.a(text));
-		bj* part = Module.a(Module.b(Arena.New<bj>()), text, 2u, 3u);
+		StdString* part = Module.a(Module.b(Arena.New<StdString>()), text, 2u, 3u);
 		Assert.Equal("ars", Module.a(part));
 		Module.a(part, text, 5u, 100u);
 		Assert.Equal("!!!", Module.a(part));
@@ -130,9 +130,9 @@ public unsafe class TextTests
 	[Fact]
 	public void StdWideStringKeepsSevenUnitsInline()
 	{
-		bf* text = Module.d(Arena.New<bf>(), Arena.Wide("seven!!"));
+		StdWString* text = Module.d(Arena.New<StdWString>(), Arena.Wide("seven!!"));
 		Assert.True(Module.e(text) == (ushort*)((byte*)text + 4));
-		bf* copy = Module.a(Arena.New<bf>(), text);
+		StdWString* copy = Module.a(Arena.New<StdWString>(), text);
 		Module.c(text, Arena.Wide("eight!!!"));
 		Assert.Equal(8, Arena.Word(text, 24));
 		Assert.Equal("eight!!!", Module.a(text));
