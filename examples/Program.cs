@@ -15,18 +15,18 @@ internal static unsafe class Program
 		burner.VerifyDoneEvent += (sender, e) => Console.WriteLine($"verify done: {e.Result}");
 		burner.FinalizeEvent += (sender, e) => Console.WriteLine("finished");
 
-		OptionsDialog* dialog = Module.a((OptionsDialog*)Module.e((UInt32)sizeof(OptionsDialog)), (CWnd*)null);
-		Module.a((CDialog*)dialog, null, null);
+		OptionsDialog* dialog = Module.OptionsDialog((OptionsDialog*)Module.Allocate((UInt32)sizeof(OptionsDialog)), (CWnd*)null);
+		Module.Create((CDialog*)dialog, null, null);
 		foreach (Int32 id in new[] { 207, 204 })
-			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)dialog, id) + 28), 241u, 1u, 0);
-		BurnOptions* options = Module.b((BurnOptions*)Module.e((UInt32)sizeof(BurnOptions)));
-		Module.a(dialog, options);
+			Module.SendMessageA((HWND__*)*(int*)((byte*)Module.GetDlgItem((CWnd*)dialog, id) + 28), 241u, 1u, 0);
+		BurnOptions* options = Module.BurnOptions((BurnOptions*)Module.Allocate((UInt32)sizeof(BurnOptions)));
+		Module.GetOptions(dialog, options);
 		Console.WriteLine($"options: 395={*((sbyte*)options + 395)} 394={*((sbyte*)options + 394)} 404={*((sbyte*)options + 404)}");
 
-		Module.a(25f, 100f, 4f, 120.5, 360.0, null);
-		Module.a(100f, 100f, 4f, 481.25, 0.0, null);
-		Module.i((void*)null);
-		Module.a(0, (void*)null);
-		Module.j((void*)null);
+		Module.ProcessCallback(25f, 100f, 4f, 120.5, 360.0, null);
+		Module.ProcessCallback(100f, 100f, 4f, 481.25, 0.0, null);
+		Module.StartVerifyCallback((void*)null);
+		Module.VerifyDoneCallback(0, (void*)null);
+		Module.FinalizeCallback((void*)null);
 	}
 }

@@ -14,7 +14,7 @@ internal unsafe partial class Module
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* a(void* p0, void* p1, UInt32 p2);
+	public static partial void* memmove(void* p0, void* p1, UInt32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(int* p0, Int32 p1);
@@ -32,34 +32,34 @@ internal unsafe partial class Module
 	public extern static int a(a2* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(int p0);
+	public static partial void AfxThrowOleException(int p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void aa();
+	public static partial void AfxThrowMemoryException();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static UInt32 b(HINSTANCE__* p0, HRSRC__* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* f(void* p0);
+	public static partial void* LockResource(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* a(HINSTANCE__* p0, HRSRC__* p1);
+	public static partial void* LoadResource(HINSTANCE__* p0, HRSRC__* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HRSRC__* a(HINSTANCE__* p0, SByte* p1, SByte* p2);
+	public static partial HRSRC__* FindResourceA(HINSTANCE__* p0, SByte* p1, SByte* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int b(int* p0);
+	public static partial int InterlockedIncrement(int* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(int* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void c(CWnd* p0);
+	public static partial void OnDestroy(CWnd* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(UInt32 p0);
+	public static partial void EngineNotify(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(CWnd* p0, di* p1);
@@ -68,55 +68,55 @@ internal unsafe partial class Module
 	public extern static int pe(CWnd* p0, di* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int c(CWnd* p0, Int32 p1);
+	public static partial int UpdateData(CWnd* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial byte* b(byte* p0, byte* p1);
+	public static partial byte* strstr(byte* p0, byte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void e(void* p0);
+	public static partial void OperatorDelete(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* d(UInt32 p0);
+	public static partial void* OperatorNew(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial AFX_MODULE_STATE* z();
+	public static partial AFX_MODULE_STATE* AfxGetModuleState();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int b(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3);
+	public static partial int SendMessageA(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3);
+	public static partial int PostMessageA(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int ov(CWnd* p0);
+	public static partial int Default(CWnd* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HICON__* a(HINSTANCE__* p0, SByte* p1);
+	public static partial HICON__* LoadIconA(HINSTANCE__* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt32 g(SByte* p0);
+	public static partial UInt32 strlen(SByte* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HINSTANCE__* c(UInt32 p0);
+	public static partial HINSTANCE__* AfxFindStringResourceHandle(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial IAtlStringMgr* y();
+	public static partial IAtlStringMgr* AfxGetStringManager();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int me(SByte* p0, SByte* p1);
+	public static partial int _stricmp(SByte* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial Int32 a(SByte* p0, SByte* p1, SByte* p2);
+	public static partial Int32 vsprintf(SByte* p0, SByte* p1, SByte* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7);
+	public static partial int WideCharToMultiByte(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CWnd* a(CWnd* p0, Int32 p1);
+	public static partial CWnd* GetDlgItem(CWnd* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void c(CDataExchange* p0, Int32 p1, Int32* p2);
+	public static partial void DDX_Check(CDataExchange* p0, Int32 p1, Int32* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(aq* p0);
@@ -128,7 +128,7 @@ internal unsafe partial class Module
 	public extern static void a(void* p0, t* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(void* p0, void* p1);
+	public static partial int InterlockedExchange(void* p0, void* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int x();
@@ -143,7 +143,7 @@ internal unsafe partial class Module
 	public extern static void c(CDialog* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(HWND__* p0, Int32 p1);
+	public static partial int EnableWindow(HWND__* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(aq* p0);
@@ -156,7 +156,7 @@ internal unsafe partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CDialog* a(CDialog* p0, UInt32 p1, CWnd* p2);
+	public static partial CDialog* CDialog(CDialog* p0, UInt32 p1, CWnd* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(CWnd* p0, Int32 p1, SByte* p2);
@@ -165,7 +165,7 @@ internal unsafe partial class Module
 	public extern static UInt32 w();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial cb a(Int32 p0, Int32 p1);
+	public static partial cb EngineRelease(Int32 p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(CDialog* p0);
@@ -177,7 +177,7 @@ internal unsafe partial class Module
 	public extern static int mw(BurnOptions* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int e(Int32 p0);
+	public static partial int EngineSelect(Int32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(SByte p0);
@@ -201,7 +201,7 @@ internal unsafe partial class Module
 	public extern static int u();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int b(CWnd* p0, Int32 p1);
+	public static partial int EnableWindow(CWnd* p0, Int32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int e(SByte* p0);
@@ -228,7 +228,7 @@ internal unsafe partial class Module
 	public extern static void a(CWnd* p0, CString* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int pc(CWnd* p0);
+	public static partial int IsWindowEnabled(CWnd* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(eh* p0, int* p1, SByte p2);
@@ -253,29 +253,29 @@ internal unsafe partial class Module
 	public extern static UInt32 d(SByte* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial byte* b(byte* p0, UInt32 p1);
+	public static partial byte* strrchr(byte* p0, UInt32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial byte* a(byte* p0, UInt32 p1);
+	public static partial byte* strchr(byte* p0, UInt32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(byte* p0, byte* p1);
+	public static partial int strcmp(byte* p0, byte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int c(SByte p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(CWinApp* p0);
+	public static partial void Destroy(CWinApp* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static CWinApp* a(CWinApp* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int b(z* p0);
+	public static partial int InitInstance(z* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int q();
+	public static partial int EngineShutdown();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int d(int p0);
@@ -284,7 +284,7 @@ internal unsafe partial class Module
 	public extern static int a(GUID* p0, UInt16 p1, UInt16 p2, UInt32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(z* p0);
+	public static partial int ExitInstance(z* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(HINSTANCE__* p0, GUID* p1, SByte* p2, SByte* p3);
@@ -296,13 +296,13 @@ internal unsafe partial class Module
 	public extern static void p();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial byte* a(byte* p0, byte* p1, UInt32 p2);
+	public static partial byte* strncpy(byte* p0, byte* p1, UInt32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* oh(UInt32 p0);
+	public static partial void* malloc(UInt32 p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void b(void* p0);
+	public static partial void free(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int o();
@@ -311,25 +311,25 @@ internal unsafe partial class Module
 	public extern static int a(UInt32 p0, UInt32 p1, SByte* p2, Int32 p3, UInt16* p4, Int32 p5);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3);
+	public static partial void RaiseException(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt32 n();
+	public static partial UInt32 GetLastError();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void b(CRITICAL_SECTION* p0);
+	public static partial void InitializeCriticalSection(CRITICAL_SECTION* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(CRITICAL_SECTION* p0);
+	public static partial void DeleteCriticalSection(CRITICAL_SECTION* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt32 m();
+	public static partial UInt32 GetVersion();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int f(SByte* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int of(UInt16* p0);
+	public static partial int lstrlenW(UInt16* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static UInt16* nn(UInt16* p0, UInt16* p1);
@@ -344,7 +344,7 @@ internal unsafe partial class Module
 	public extern static SByte* pk(SByte* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt32 a(UInt16* p0);
+	public static partial UInt32 wcslen(UInt16* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(a8* p0);
@@ -426,7 +426,7 @@ internal unsafe partial class Module
 	public extern static int a(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(CDialog* p0, void* p1, CWnd* p2);
+	public static partial int Create(CDialog* p0, void* p1, CWnd* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static SByte a(CString* p0, SByte p1, SByte p2);
@@ -532,23 +532,23 @@ internal unsafe partial class Module
 	public extern static COleObjectFactory* a(COleObjectFactory* p0, GUID* p1, cp* p2, Int32 p3, SByte* p4);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void ok(COleObjectFactory* p0);
+	public static partial void Destroy(COleObjectFactory* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial COlePropertyPage* a(COlePropertyPage* p0, UInt32 p1, UInt32 p2);
+	public static partial COlePropertyPage* COlePropertyPage(COlePropertyPage* p0, UInt32 p1, UInt32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(CDataExchange* p0);
+	public static partial void DDP_PostProcessing(CDataExchange* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(GUID* p0, SByte* p1);
+	public static partial int AfxOleUnregisterClass(GUID* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(HINSTANCE__* p0, GUID* p1, UInt32 p2);
+	public static partial int AfxOleRegisterPropertyPageClass(HINSTANCE__* p0, GUID* p1, UInt32 p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(COlePropertyPage* p0);
+	public static partial void Destroy(COlePropertyPage* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b();
@@ -560,21 +560,21 @@ internal unsafe partial class Module
 	public extern static void my(CComboBox* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HWND__* c(HWND__* p0);
+	public static partial HWND__* GetParent(HWND__* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CWnd* b(HWND__* p0);
+	public static partial CWnd* FromHandle(HWND__* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CWnd* a(CWnd* p0);
+	public static partial CWnd* CWnd(CWnd* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static w* a(w* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(CDataExchange* p0, Int32 p1, CWnd* p2);
+	public static partial void DDX_Control(CDataExchange* p0, Int32 p1, CWnd* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(br* p0);
@@ -586,34 +586,34 @@ internal unsafe partial class Module
 	public extern static void a(br* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void b(CDataExchange* p0, Int32 p1, Int32* p2);
+	public static partial void DDX_Slider(CDataExchange* p0, Int32 p1, Int32* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(CSliderCtrl* p0, Int32 p1, Int32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(CDataExchange* p0, Int32 p1, Int32 p2, Int32 p3);
+	public static partial void DDV_MinMaxInt(CDataExchange* p0, Int32 p1, Int32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(CDataExchange* p0, Int32 p1, Int32* p2);
+	public static partial void DDX_Text(CDataExchange* p0, Int32 p1, Int32* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void a(CDataExchange* p0, Int32 p1, CString* p2);
+	public static partial void DDX_Text(CDataExchange* p0, Int32 p1, CString* p2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HWND__* a(HWND__* p0, UInt32 p1);
+	public static partial HWND__* GetWindow(HWND__* p0, UInt32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HWND__* a(HWND__* p0);
+	public static partial HWND__* GetTopWindow(HWND__* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt32 pm(UInt16* p0);
+	public static partial UInt32 SysStringByteLen(UInt16* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt16* a(SByte* p0, UInt32 p1);
+	public static partial UInt16* SysAllocStringByteLen(SByte* p0, UInt32 p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int a(VARIANT* p0, VARIANT* p1);
+	public static partial int VariantCopy(VARIANT* p0, VARIANT* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(HWND__* p0, SByte* p1, Int32 p2);
@@ -626,13 +626,13 @@ internal unsafe partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(void* p0, UInt32 p1, void* p2);
-	public static void a(SByte* target, SByte* source)
+	public static void Assign(SByte* target, SByte* source)
 	{
 		*target = *source;
 	}
-	public static SByte* c(SByte* destination, SByte* source, UInt32 count)
+	public static SByte* Move(SByte* destination, SByte* source, UInt32 count)
 	{
-		return (SByte*)Module.a((void*)destination, (void*)source, count);
+		return (SByte*)Module.memmove((void*)destination, (void*)source, count);
 	}
 	[SpecialName]
 	public static cw* a(cw* self, cw* other)
@@ -641,17 +641,17 @@ internal unsafe partial class Module
 	}
 	public static CString* c(by* self, CString* result)
 	{
-		Module.a((CString*)self, result, *(int*)((byte*)self + 4), *(int*)((byte*)self + 8));
+		Module.Mid((CString*)self, result, *(int*)((byte*)self + 4), *(int*)((byte*)self + 8));
 		return result;
 	}
 	public static CString* mh(by* self, CString* result)
 	{
-		Module.a((CString*)self, result, *(int*)((byte*)self + 12), *(int*)((byte*)self + 16));
+		Module.Mid((CString*)self, result, *(int*)((byte*)self + 12), *(int*)((byte*)self + 16));
 		return result;
 	}
 	public static CString* a(by* self, CString* result)
 	{
-		Module.a((CString*)self, result, *(int*)((byte*)self + 20), *(int*)((byte*)self + 24));
+		Module.Mid((CString*)self, result, *(int*)((byte*)self + 20), *(int*)((byte*)self + 24));
 		return result;
 	}
 	/// <summary>
@@ -662,11 +662,11 @@ internal unsafe partial class Module
 	{
 		if (allowZero && speed <= 0.0)
 		{
-			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 207) + 28), 1026u, 0u, 0);
+			Module.SendMessageA((HWND__*)*(int*)((byte*)Module.GetDlgItem((CWnd*)self, 207) + 28), 1026u, 0u, 0);
 		}
 		else
 		{
-			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 207) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
+			Module.SendMessageA((HWND__*)*(int*)((byte*)Module.GetDlgItem((CWnd*)self, 207) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
 		}
 	}
 	/// <summary>
@@ -676,58 +676,58 @@ internal unsafe partial class Module
 	{
 		if (allowZero && speed <= 0.0)
 		{
-			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 206) + 28), 1026u, 0u, 0);
+			Module.SendMessageA((HWND__*)*(int*)((byte*)Module.GetDlgItem((CWnd*)self, 206) + 28), 1026u, 0u, 0);
 		}
 		else
 		{
-			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 206) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
+			Module.SendMessageA((HWND__*)*(int*)((byte*)Module.GetDlgItem((CWnd*)self, 206) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
 		}
 	}
-	public static void a(ProgressDialog* self, CDataExchange* exchange)
+	public static void DoDataExchange(ProgressDialog* self, CDataExchange* exchange)
 	{
-		Module.c(exchange, 202, (int*)((byte*)self + 120));
+		Module.DDX_Check(exchange, 202, (int*)((byte*)self + 120));
 	}
 	/// <summary>
-	/// Commands 32768 and 32772 are handled here and return 1. Any other command goes to ov.
+	/// Commands 32768 and 32772 are handled here and return 1. Any other command goes to Default.
 	/// </summary>
-	public static Int32 a(ProgressDialog* self, UInt32 command, UInt32 parameter)
+	public static Int32 OnCommand(ProgressDialog* self, UInt32 command, UInt32 parameter)
 	{
 		switch (command)
 		{
 			case 32768:
-				Module.b((HWND__*)*(int*)((byte*)self + 28), Module.le, 0u, 0);
+				Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), Module.le, 0u, 0);
 				return 1;
 			case 32772:
-				Module.a((HWND__*)*(int*)((byte*)self + 28), Module.le, 0u, 0);
+				Module.PostMessageA((HWND__*)*(int*)((byte*)self + 28), Module.le, 0u, 0);
 				return 1;
 		}
-		return Module.ov((CWnd*)self);
+		return Module.Default((CWnd*)self);
 	}
 	/// <summary>
-	/// Forwards code to a(UInt32), then calls c on the object embedded at offset 440.
+	/// Forwards code to EngineNotify, then calls UpdateControls on the object embedded at offset 440.
 	/// </summary>
 	public static Int32 c(ProgressDialog* self, UInt32 code, Int32 parameter)
 	{
-		Module.a(code);
-		Module.c((OptionsDialog*)((byte*)self + 440));
+		Module.EngineNotify(code);
+		Module.UpdateControls((OptionsDialog*)((byte*)self + 440));
 		return 0;
 	}
 	public static Int32 b(ProgressDialog* self, UInt32 code, Int32 parameter)
 	{
-		Module.c(self);
+		Module.UpdateControls(self);
 		return 0;
 	}
 	/// <summary>
 	/// Null text is taken as length 0, so g is never called with null.
 	/// </summary>
-	public static CString* d(CString* self, SByte* text)
+	public static CString* OperatorAppend(CString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
 			length = 0;
 		else
-			length = (Int32)Module.g(text);
-		Module.b((CSimpleString*)self, text, length);
+			length = (Int32)Module.strlen(text);
+		Module.Append((CSimpleString*)self, text, length);
 		return self;
 	}
 	/// <summary>
@@ -736,39 +736,39 @@ internal unsafe partial class Module
 	/// takes all of other.
 	/// </summary>
 	[SpecialName]
-	public static StdString* c(StdString* self, StdString* other)
+	public static StdString* StdString(StdString* self, StdString* other)
 	{
 		*(int*)((byte*)self + 24) = 15;
 		*(int*)((byte*)self + 20) = 0;
 		*(SByte*)((byte*)self + 4) = 0;
-		Module.a(self, other, 0u, UInt32.MaxValue);
+		Module.Assign(self, other, 0u, UInt32.MaxValue);
 		return self;
 	}
 	[SpecialName]
-	public static CString* a(CString* self, SByte* text, Int32 length, IAtlStringMgr* manager)
+	public static CString* CString(CString* self, SByte* text, Int32 length, IAtlStringMgr* manager)
 	{
-		Module.a((CSimpleString*)self, text, length, manager);
+		Module.CSimpleString((CSimpleString*)self, text, length, manager);
 		return self;
 	}
-	public static CSimpleString* d(CSimpleString* self, SByte* text)
+	public static CSimpleString* OperatorAppend(CSimpleString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
 			length = 0;
 		else
-			length = (Int32)Module.g(text);
-		Module.b(self, text, length);
+			length = (Int32)Module.strlen(text);
+		Module.Append(self, text, length);
 		return self;
 	}
-	public static SByte* i(SByte* text, SByte* search)
+	public static SByte* StringFindString(SByte* text, SByte* search)
 	{
-		return (SByte*)Module.b((byte*)text, (byte*)search);
+		return (SByte*)Module.strstr((byte*)text, (byte*)search);
 	}
 	/// <summary>
 	/// A capacity of 16 or more at offset 24 means offset 4 holds a heap pointer. Up to 15, the
 	/// characters sit inline from offset 4, with room left for the terminator.
 	/// </summary>
-	public static SByte* f(StdString* self)
+	public static SByte* CStr(StdString* self)
 	{
 		void* data;
 		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -783,24 +783,24 @@ internal unsafe partial class Module
 		return self;
 	}
 	[SpecialName]
-	public static CharAllocator* a(CharAllocator* self, CharAllocator* other)
+	public static CharAllocator* CharAllocator(CharAllocator* self, CharAllocator* other)
 	{
 		return self;
 	}
-	public static void c(CSimpleString* self, SByte* text)
+	public static void Append(CSimpleString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
 			length = 0;
 		else
-			length = (Int32)Module.g(text);
-		Module.b(self, text, length);
+			length = (Int32)Module.strlen(text);
+		Module.Append(self, text, length);
 	}
-	public static UInt32 e(StdString* self)
+	public static UInt32 Length(StdString* self)
 	{
 		return (UInt32)(*(int*)((byte*)self + 20));
 	}
-	public static SByte* c(StdString* self)
+	public static SByte* Myptr(StdString* self)
 	{
 		void* data;
 		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -809,33 +809,33 @@ internal unsafe partial class Module
 			data = (byte*)self + 4;
 		return (SByte*)data;
 	}
-	public static void a(CharAllocator* self, SByte* buffer, UInt32 count)
+	public static void Deallocate(CharAllocator* self, SByte* buffer, UInt32 count)
 	{
-		Module.e((void*)buffer);
+		Module.OperatorDelete((void*)buffer);
 	}
-	public static UInt32 d(StdString* self)
+	public static UInt32 MaxSize(StdString* self)
 	{
 		return 4294967294u;
 	}
-	public static SByte* a(CharAllocator* self, UInt32 count)
+	public static SByte* Allocate(CharAllocator* self, UInt32 count)
 	{
-		return (SByte*)Module.d(count);
+		return (SByte*)Module.OperatorNew(count);
 	}
-	public static UInt32 mq(CharAllocator* self)
+	public static UInt32 MaxSize(CharAllocator* self)
 	{
 		return UInt32.MaxValue;
 	}
-	public static SByte* a(UInt32 count, SByte* hint)
+	public static SByte* Allocate(UInt32 count, SByte* hint)
 	{
-		return (SByte*)Module.d(count);
+		return (SByte*)Module.OperatorNew(count);
 	}
-	public static void f(CWnd* self)
+	public static void Enable(CWnd* self)
 	{
-		Module.a((HWND__*)*(int*)((byte*)self + 28), 1);
+		Module.EnableWindow((HWND__*)*(int*)((byte*)self + 28), 1);
 	}
-	public static void e(CWnd* self)
+	public static void Disable(CWnd* self)
 	{
-		Module.a((HWND__*)*(int*)((byte*)self + 28), 0);
+		Module.EnableWindow((HWND__*)*(int*)((byte*)self + 28), 0);
 	}
 	public static void a(a6* self, eg* other)
 	{
@@ -844,60 +844,61 @@ internal unsafe partial class Module
 	/// Stores the address just past the 16-byte header, which is where every accessor here expects
 	/// the characters.
 	/// </summary>
-	public static void a(CSimpleString* self, CStringData* data)
+	public static void Attach(CSimpleString* self, CStringData* data)
 	{
 		*(int*)self = (int)((byte*)data + 16);
 	}
-	public static void* c(CStringData* self)
+	public static void* Data(CStringData* self)
 	{
 		return (byte*)self + 16;
 	}
 	/// <summary>
-	/// Reports out of memory (0x8007000E) through b(int).
+	/// Reports out of memory (0x8007000E) through AtlThrow(int).
 	/// </summary>
-	public static void au()
+	public static void ThrowMemoryException()
 	{
-		Module.b(-2147024882);
+		Module.AtlThrow(-2147024882);
 	}
 	/// <summary>
 	/// The text pointer sits 16 bytes past its header, so subtracting 16 recovers it. In the
 	/// header, data length is at +4, allocated length at +8 and reference count at +12.
 	/// </summary>
-	public static CStringData* d(CSimpleString* self)
+	public static CStringData* GetData(CSimpleString* self)
 	{
 		return (CStringData*)(*(int*)self - 16);
 	}
-	public static Int32 b(SByte* buffer, SByte* format, SByte* arguments)
+	public static Int32 Format(SByte* buffer, SByte* format, SByte* arguments)
 	{
-		return Module.a(buffer, format, arguments);
+		return Module.vsprintf(buffer, format, arguments);
 	}
-	public static Int32 b(SByte* first, SByte* second)
+	public static Int32 StringCompareIgnore(SByte* first, SByte* second)
 	{
-		return Module.me(first, second);
+		return Module._stricmp(first, second);
 	}
 	/// <summary>
-	/// 0x8007000E (E_OUTOFMEMORY) calls aa first. a(result) is then called for every code.
+	/// 0x8007000E (E_OUTOFMEMORY) calls AfxThrowMemoryException first. AfxThrowOleException(result) is then
+	/// called for every code.
 	/// </summary>
-	public static void b(int result)
+	public static void AtlThrow(int result)
 	{
 		if (result == -2147024882)
-			Module.aa();
-		Module.a(result);
+			Module.AfxThrowMemoryException();
+		Module.AfxThrowOleException(result);
 	}
-	public static Int32 j(SByte* text)
+	public static Int32 SafeStringLen(SByte* text)
 	{
 		if (text == null)
 			return 0;
-		return (Int32)Module.g(text);
+		return (Int32)Module.strlen(text);
 	}
-	public static SByte* c(CSimpleString* self)
+	public static SByte* GetString(CSimpleString* self)
 	{
 		return (SByte*)*(int*)self;
 	}
 	/// <summary>
 	/// Null self gives a null handle instead of reading offset 28.
 	/// </summary>
-	public static HWND__* mr(CWnd* self)
+	public static HWND__* GetSafeHwnd(CWnd* self)
 	{
 		Int32 handle;
 		if (self == null)
@@ -908,51 +909,51 @@ internal unsafe partial class Module
 	}
 	public static Int32 a(CWnd* self, UInt32 message, UInt32 parameter)
 	{
-		return Module.ov(self);
+		return Module.Default(self);
 	}
-	public static Int32 b(CWnd* self, UInt32 message, UInt32 wParam, Int32 lParam)
+	public static Int32 SendMessageA(CWnd* self, UInt32 message, UInt32 wParam, Int32 lParam)
 	{
-		return Module.b((HWND__*)*(int*)((byte*)self + 28), message, wParam, lParam);
+		return Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), message, wParam, lParam);
 	}
 	[SpecialName]
-	public static BurnOptions* b(BurnOptions* self)
+	public static BurnOptions* BurnOptions(BurnOptions* self)
 	{
-		Module.a(self);
+		Module.Reset(self);
 		return self;
 	}
-	public static Int32 a(CComboBox* self, Int32 index)
+	public static Int32 SetCurSel(CComboBox* self, Int32 index)
 	{
-		return Module.b((HWND__*)*(int*)((byte*)self + 28), 334u, (UInt32)index, 0);
+		return Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 334u, (UInt32)index, 0);
 	}
-	public static Int32 a(CComboBox* self)
+	public static Int32 GetCurSel(CComboBox* self)
 	{
-		return Module.b((HWND__*)*(int*)((byte*)self + 28), 327u, 0u, 0);
+		return Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 327u, 0u, 0);
 	}
-	public static Int32 b(CComboBox* self, Int32 index, SByte* text)
+	public static Int32 SelectString(CComboBox* self, Int32 index, SByte* text)
 	{
-		return Module.b((HWND__*)*(int*)((byte*)self + 28), 333u, (UInt32)index, (int)text);
+		return Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 333u, (UInt32)index, (int)text);
 	}
-	public static IAtlStringMgr* at()
+	public static IAtlStringMgr* GetDefaultManager()
 	{
-		return Module.y();
+		return Module.AfxGetStringManager();
 	}
-	public static UInt32 aq()
+	public static UInt32 AtlGetConversionACP()
 	{
 		return 3u;
 	}
-	public static void* a(void** target, void* value)
+	public static void* InterlockedExchangePointer(void** target, void* value)
 	{
-		return (void*)Module.a((int*)target, value);
+		return (void*)Module.InterlockedExchange((int*)target, value);
 	}
-	public static Int32 a(CComboBox* self, SByte* text)
+	public static Int32 AddString(CComboBox* self, SByte* text)
 	{
-		return Module.b((HWND__*)*(int*)((byte*)self + 28), 323u, 0u, (int)text);
+		return Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 323u, 0u, (int)text);
 	}
 	public static void* g(UInt32 size)
 	{
-		return Module.d(size);
+		return Module.OperatorNew(size);
 	}
-	public static SByte* e(CSimpleString* self, Int32 minLength)
+	public static SByte* GetBuffer(CSimpleString* self, Int32 minLength)
 	{
 		CStringData* data = (CStringData*)(*(int*)self - 16);
 		// The OR of two ints is negative when either one is. So this reallocates when the
@@ -960,23 +961,23 @@ internal unsafe partial class Module
 		// offset 8 is below minLength (10 - 20 = -10). Otherwise the existing text pointer is
 		// returned as it is.
 		if ((1 - *(int*)((byte*)data + 12) | *(int*)((byte*)data + 8) - minLength) < 0)
-			Module.c(self, minLength);
+			Module.PrepareWrite2(self, minLength);
 		return (SByte*)*(int*)self;
 	}
-	public static SByte* d(CSimpleString* self, Int32 minLength)
+	public static SByte* PrepareWrite(CSimpleString* self, Int32 minLength)
 	{
 		CStringData* data = (CStringData*)(*(int*)self - 16);
-		// Same test as e(CSimpleString*, Int32). A shared buffer, or one allocated shorter than minLength,
-		// goes through c before the pointer is handed out for writing.
+		// Same test as GetBuffer(CSimpleString*, Int32). A shared buffer, or one allocated shorter than
+		// minLength, goes through PrepareWrite2 before the pointer is handed out for writing.
 		if ((1 - *(int*)((byte*)data + 12) | *(int*)((byte*)data + 8) - minLength) < 0)
-			Module.c(self, minLength);
+			Module.PrepareWrite2(self, minLength);
 		return (SByte*)*(int*)self;
 	}
 	/// <summary>
 	/// Grows the buffer behind a text object to hold at least length characters. The target is
 	/// never below the current data length at offset 4.
 	/// </summary>
-	public static void c(CSimpleString* self, Int32 length)
+	public static void PrepareWrite2(CSimpleString* self, Int32 length)
 	{
 		Int32 newLength;
 		CStringData* data = (CStringData*)(*(int*)self - 16);
@@ -984,10 +985,10 @@ internal unsafe partial class Module
 		Int32 dataLength = *(int*)((byte*)data + 4);
 		if (dataLength > length)
 			length = dataLength;
-		// A shared header (reference count above 1) goes to mo with the required length instead of
+		// A shared header (reference count above 1) goes to Fork with the required length instead of
 		// being enlarged in place, because other holders still read it.
 		if (*(int*)((byte*)data + 12) > 1)
-			Module.mo(self, length);
+			Module.Fork(self, length);
 		else
 		{
 			allocLength = *(int*)((byte*)data + 8);
@@ -1003,84 +1004,85 @@ internal unsafe partial class Module
 					newLength = newLength << 1;
 				if (newLength < length)
 					newLength = length;
-				Module.a(self, newLength);
+				Module.Reallocate(self, newLength);
 			}
 		}
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool mu(CStringData* self)
+	public static bool IsShared(CStringData* self)
 	{
 		// A reference count above 1 means the buffer is shared and must be copied before any
 		// write.
 		return *(int*)((byte*)self + 12) > 1;
 	}
-	public static void a(CProgressCtrl* self, short minimum, short maximum)
+	public static void SetRange(CProgressCtrl* self, short minimum, short maximum)
 	{
 		// Packs minimum into the low word and maximum into the high word of the last argument, so
 		// 0 and 100 give 0x00640000.
-		Module.b((HWND__*)*(int*)((byte*)self + 28), 1025u, 0u, (UInt16)maximum << 16 | (UInt16)minimum);
+		Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 1025u, 0u, (UInt16)maximum << 16 | (UInt16)minimum);
 	}
-	public static HICON__* a(CWnd* self, HICON__* icon, Int32 big)
+	public static HICON__* SetIcon(CWnd* self, HICON__* icon, Int32 big)
 	{
-		return (HICON__*)Module.b((HWND__*)*(int*)((byte*)self + 28), 128u, (UInt32)big, (int)icon);
+		return (HICON__*)Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 128u, (UInt32)big, (int)icon);
 	}
-	public static void a(CWnd* self, CDataExchange* exchange)
+	public static void DoDataExchange(CWnd* self, CDataExchange* exchange)
 	{
 	}
-	public static Int32 a(CProgressCtrl* self, Int32 position)
+	public static Int32 SetPos(CProgressCtrl* self, Int32 position)
 	{
-		return Module.b((HWND__*)*(int*)((byte*)self + 28), 1026u, (UInt32)position, 0);
+		return Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 1026u, (UInt32)position, 0);
 	}
 	public static void l(void* memory)
 	{
-		Module.e(memory);
+		Module.OperatorDelete(memory);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(CStringData* self)
+	public static bool IsLocked(CStringData* self)
 	{
 		// A negative reference count is read as the locked state.
 		return *(int*)((byte*)self + 12) < 0;
 	}
 	/// <summary>
-	/// Offsets in z(): +4 is returned as CWinApp, and +8 and +12 as module instances. a(HINSTANCE__*) replaces
-	/// +12, which an() and a(CWinApp*, UInt32) then read.
+	/// Offsets in AfxGetModuleState(): +4 is returned as CWinApp, and +8 and +12 as module instances.
+	/// AfxSetResourceHandle replaces +12, which AfxGetResourceHandle() and LoadIcon(CWinApp*, UInt32)
+	/// then read.
 	/// </summary>
-	public static CWinApp* ao()
+	public static CWinApp* AfxGetApp()
 	{
-		return (CWinApp*)*(int*)((byte*)Module.z() + 4);
+		return (CWinApp*)*(int*)((byte*)Module.AfxGetModuleState() + 4);
 	}
-	public static HICON__* a(CWinApp* self, UInt32 id)
+	public static HICON__* LoadIcon(CWinApp* self, UInt32 id)
 	{
-		return Module.a((HINSTANCE__*)*(int*)((byte*)Module.z() + 12), (SByte*)(UInt16)id);
+		return Module.LoadIconA((HINSTANCE__*)*(int*)((byte*)Module.AfxGetModuleState() + 12), (SByte*)(UInt16)id);
 	}
-	public static HINSTANCE__* an()
+	public static HINSTANCE__* AfxGetResourceHandle()
 	{
-		return (HINSTANCE__*)*(int*)((byte*)Module.z() + 12);
+		return (HINSTANCE__*)*(int*)((byte*)Module.AfxGetModuleState() + 12);
 	}
-	public static SByte* nf(CSimpleString* self)
+	public static SByte* OperatorPointer(CSimpleString* self)
 	{
 		return (SByte*)*(int*)self;
 	}
-	public static Int32 a(CWnd* self, UInt32 message, UInt32 wParam, Int32 lParam)
+	public static Int32 PostMessageA(CWnd* self, UInt32 message, UInt32 wParam, Int32 lParam)
 	{
-		return Module.a((HWND__*)*(int*)((byte*)self + 28), message, wParam, lParam);
+		return Module.PostMessageA((HWND__*)*(int*)((byte*)self + 28), message, wParam, lParam);
 	}
 	[SpecialName]
-	public static CString* b(CString* self, CString* other)
+	public static CString* OperatorAssign(CString* self, CString* other)
 	{
-		Module.b((CSimpleString*)self, (CSimpleString*)other);
+		Module.Assign((CSimpleString*)self, (CSimpleString*)other);
 		return self;
 	}
-	public static void a(SByte* destination, SByte* source, Int32 count)
+	public static void CopyCharsOverlapped(SByte* destination, SByte* source, Int32 count)
 	{
-		Module.a((void*)destination, (void*)source, (UInt32)count);
+		Module.memmove((void*)destination, (void*)source, (UInt32)count);
 	}
-	public static void nh(CStringData* self)
+	public static void AddRef(CStringData* self)
 	{
-		Module.b((int*)((byte*)self + 12));
+		Module.InterlockedIncrement((int*)((byte*)self + 12));
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(CString* self, void* source)
+	public static bool CheckImplicitLoad(CString* self, void* source)
 	{
 		HINSTANCE__* instance;
 		UInt32 id;
@@ -1091,9 +1093,9 @@ internal unsafe partial class Module
 		if (source != null && ((UInt32)source & 4294901760u) == 0)
 		{
 			id = (UInt32)source;
-			instance = Module.c(id);
+			instance = Module.AfxFindStringResourceHandle(id);
 			if (instance != null)
-				Module.a(self, instance, id);
+				Module.LoadString(self, instance, id);
 			loaded = true;
 		}
 		return loaded;
@@ -1101,74 +1103,74 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Returns 0 when no module instance holds the id.
 	/// </summary>
-	public static Int32 a(CString* self, UInt32 id)
+	public static Int32 LoadString(CString* self, UInt32 id)
 	{
-		HINSTANCE__* instance = Module.c(id);
+		HINSTANCE__* instance = Module.AfxFindStringResourceHandle(id);
 		if (instance == null)
 			return 0;
-		return Module.a(self, instance, id);
+		return Module.LoadString(self, instance, id);
 	}
-	public static HINSTANCE__* f(UInt32 id)
+	public static HINSTANCE__* FindStringResourceInstance(UInt32 id)
 	{
-		return Module.c(id);
+		return Module.AfxFindStringResourceHandle(id);
 	}
-	public static ATLSTRINGRESOURCEIMAGE* a(HINSTANCE__* instance, UInt32 id)
+	public static ATLSTRINGRESOURCEIMAGE* AtlGetStringResourceImage(HINSTANCE__* instance, UInt32 id)
 	{
 		// String resources are grouped 16 to a block, with block number id / 16 + 1 and resource
 		// type 6: id 35 lies in block 3. A missing block returns null.
-		HRSRC__* resource = Module.a(instance, (SByte*)(UInt16)((id >> 4) + 1u), (SByte*)6);
+		HRSRC__* resource = Module.FindResourceA(instance, (SByte*)(UInt16)((id >> 4) + 1u), (SByte*)6);
 		if (resource == null)
 			return null;
-		return Module.a(instance, resource, id);
+		return Module.AtlGetStringResourceImage(instance, resource, id);
 	}
 	/// <summary>
-	/// Null text counts as length 0, as in d(CString*, SByte*).
+	/// Null text counts as length 0, as in OperatorAppend(CString*, SByte*).
 	/// </summary>
 	[SpecialName]
-	public static CString* b(CString* self, SByte* text)
+	public static CString* OperatorAssign(CString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
 			length = 0;
 		else
-			length = (Int32)Module.g(text);
-		Module.a((CSimpleString*)self, text, length);
+			length = (Int32)Module.strlen(text);
+		Module.SetString((CSimpleString*)self, text, length);
 		return self;
 	}
 	[SpecialName]
-	public static CSimpleString* b(CSimpleString* self, SByte* text)
+	public static CSimpleString* OperatorAssign(CSimpleString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
 			length = 0;
 		else
-			length = (Int32)Module.g(text);
-		Module.a(self, text, length);
+			length = (Int32)Module.strlen(text);
+		Module.SetString(self, text, length);
 		return self;
 	}
-	public static void a(CSimpleString* self, SByte* text)
+	public static void SetString(CSimpleString* self, SByte* text)
 	{
 		Int32 length;
 		if (text == null)
 			length = 0;
 		else
-			length = (Int32)Module.g(text);
-		Module.a(self, text, length);
+			length = (Int32)Module.strlen(text);
+		Module.SetString(self, text, length);
 	}
 	[SpecialName]
-	public static CString* a(CString* self, CString* other)
+	public static CString* CString(CString* self, CString* other)
 	{
-		// Self takes the header that ng returns for other's header and points 16 bytes past it,
-		// the same layout d(CSimpleString*) undoes.
-		CStringData* data = Module.ng((CStringData*)(*(int*)other - 16));
+		// Self takes the header that CloneData returns for other's header and points 16 bytes past it,
+		// the same layout GetData(CSimpleString*) undoes.
+		CStringData* data = Module.CloneData((CStringData*)(*(int*)other - 16));
 		*(int*)self = (int)((byte*)data + 16);
 		return self;
 	}
 	[SpecialName]
-	public static CSimpleString* a(CSimpleString* self, CSimpleString* other)
+	public static CSimpleString* CSimpleString(CSimpleString* self, CSimpleString* other)
 	{
 		CStringData* data = (CStringData*)(*(int*)other - 16);
-		*(int*)self = (int)((byte*)Module.ng(data) + 16);
+		*(int*)self = (int)((byte*)Module.CloneData(data) + 16);
 		return self;
 	}
 	/// <summary>
@@ -1176,9 +1178,9 @@ internal unsafe partial class Module
 	/// not 0xFFFFFFE9. The result is the byte offset from the start, or -1 when the character is
 	/// absent.
 	/// </summary>
-	public static Int32 a(CString* self, SByte character)
+	public static Int32 Find(CString* self, SByte character)
 	{
-		SByte* found = (SByte*)Module.a((byte*)*(int*)self, (UInt32)(Byte)character);
+		SByte* found = (SByte*)Module.strchr((byte*)*(int*)self, (UInt32)(Byte)character);
 		Int32 index;
 		if (found == null)
 			index = -1;
@@ -1188,28 +1190,28 @@ internal unsafe partial class Module
 	}
 	[SpecialName]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(CString* self, SByte* text)
+	public static bool OperatorEqual(CString* self, SByte* text)
 	{
-		return Module.a((byte*)*(int*)self, (byte*)text) == 0;
+		return Module.strcmp((byte*)*(int*)self, (byte*)text) == 0;
 	}
-	public static Int32 mz(CString* self, SByte* text)
+	public static Int32 Compare(CString* self, SByte* text)
 	{
-		return Module.a((byte*)*(int*)self, (byte*)text);
+		return Module.strcmp((byte*)*(int*)self, (byte*)text);
 	}
 	/// <summary>
 	/// Same Byte cast, so characters above 127 are matched correctly.
 	/// </summary>
-	public static SByte* c(SByte* text, SByte character)
+	public static SByte* StringFindCharRev(SByte* text, SByte character)
 	{
-		return (SByte*)Module.b((byte*)text, (UInt32)(Byte)character);
+		return (SByte*)Module.strrchr((byte*)text, (UInt32)(Byte)character);
 	}
-	public static SByte* b(SByte* text, SByte character)
+	public static SByte* StringFindChar(SByte* text, SByte character)
 	{
-		return (SByte*)Module.a((byte*)text, (UInt32)(Byte)character);
+		return (SByte*)Module.strchr((byte*)text, (UInt32)(Byte)character);
 	}
-	public static Int32 h(SByte* first, SByte* second)
+	public static Int32 StringCompare(SByte* first, SByte* second)
 	{
-		return Module.a((byte*)first, (byte*)second);
+		return Module.strcmp((byte*)first, (byte*)second);
 	}
 	/// <summary>
 	/// Same mapping and zero rule for control 206 of this dialog type.
@@ -1218,84 +1220,84 @@ internal unsafe partial class Module
 	{
 		if (allowZero && speed <= 0.0)
 		{
-			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 206) + 28), 1026u, 0u, 0);
+			Module.SendMessageA((HWND__*)*(int*)((byte*)Module.GetDlgItem((CWnd*)self, 206) + 28), 1026u, 0u, 0);
 		}
 		else
 		{
-			Module.b((HWND__*)*(int*)((byte*)Module.a((CWnd*)self, 206) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
+			Module.SendMessageA((HWND__*)*(int*)((byte*)Module.GetDlgItem((CWnd*)self, 206) + 28), 1026u, (UInt32)(speed * 10.0 + 30.0), 0);
 		}
 	}
 	/// <summary>
-	/// The flag at offset 124 is cleared only after controls 201, 221, 223 and 2 each get b(...,
-	/// 1).
+	/// The flag at offset 124 is cleared only after controls 201, 221, 223 and 2 each get
+	/// EnableWindow(..., 1).
 	/// </summary>
 	public static void g(BurnDialog* self)
 	{
-		Module.b(Module.a((CWnd*)self, 201), 1);
-		Module.b(Module.a((CWnd*)self, 221), 1);
-		Module.b(Module.a((CWnd*)self, 223), 1);
-		Module.b(Module.a((CWnd*)self, 2), 1);
+		Module.EnableWindow(Module.GetDlgItem((CWnd*)self, 201), 1);
+		Module.EnableWindow(Module.GetDlgItem((CWnd*)self, 221), 1);
+		Module.EnableWindow(Module.GetDlgItem((CWnd*)self, 223), 1);
+		Module.EnableWindow(Module.GetDlgItem((CWnd*)self, 2), 1);
 		*(int*)((byte*)self + 124) = 0;
 	}
-	public static void a(BurnDialog* self, CDataExchange* exchange)
+	public static void DoDataExchange(BurnDialog* self, CDataExchange* exchange)
 	{
 	}
 	/// <summary>
 	/// Each pair is released and then zeroed, so a second call passes zeros. The base cleanup
-	/// through c(CWnd*) runs last.
+	/// through OnDestroy(CWnd*) runs last.
 	/// </summary>
-	public static void e(BurnDialog* self)
+	public static void OnDestroy(BurnDialog* self)
 	{
-		Module.a(Module.bi, Module.bh);
+		Module.EngineRelease(Module.bi, Module.bh);
 		Module.bi = 0;
 		Module.bh = 0;
-		Module.a(Module.bg, Module.bf);
+		Module.EngineRelease(Module.bg, Module.bf);
 		Module.bg = 0;
 		Module.bf = 0;
-		Module.c((CWnd*)self);
+		Module.OnDestroy((CWnd*)self);
 	}
 	public static void nj(BurnDialog* self)
 	{
-		Module.a(self, true);
+		Module.EnableButtons(self, true);
 	}
 	public static void nk(BurnDialog* self)
 	{
-		Module.a(self, false);
+		Module.EnableButtons(self, false);
 	}
-	public static void f(BurnerApp* self)
+	public static void Destroy(BurnerApp* self)
 	{
-		Module.a((CWinApp*)self);
+		Module.Destroy((CWinApp*)self);
 	}
-	public static void d(z* self)
+	public static void Destroy(z* self)
 	{
-		Module.a((CWinApp*)self);
+		Module.Destroy((CWinApp*)self);
 	}
-	public static Int32 d(BurnerApp* self)
+	public static Int32 InitInstance(BurnerApp* self)
 	{
-		return Module.b((z*)self);
+		return Module.InitInstance((z*)self);
 	}
 	/// <summary>
-	/// q is called only while the flag at offset 160 is set, and the flag is then cleared, so q
-	/// runs once per set. a(z*) runs in every case.
+	/// EngineShutdown is called only while the flag at offset 160 is set, and the flag is then cleared,
+	/// so it runs once per set. ExitInstance(z*) runs in every case.
 	/// </summary>
-	public static Int32 c(BurnerApp* self)
+	public static Int32 ExitInstance(BurnerApp* self)
 	{
 		if (*(int*)((byte*)self + 160) != 0)
 		{
-			Module.q();
+			Module.EngineShutdown();
 			*(int*)((byte*)self + 160) = 0;
 		}
-		return Module.a((z*)self);
+		return Module.ExitInstance((z*)self);
 	}
 	/// <summary>
-	/// Returns q's result, or 0 when the flag was already clear.
+	/// Returns EngineShutdown's result, or 0 when the flag was already clear.
 	/// </summary>
 	public static Int32 b(BurnerApp* self)
 	{
 		Int32 result = 0;
 		if (*(int*)((byte*)self + 160) != 0)
 		{
-			result = Module.q();
+			result = Module.EngineShutdown();
 			*(int*)((byte*)self + 160) = 0;
 		}
 		return result;
@@ -1304,9 +1306,9 @@ internal unsafe partial class Module
 	{
 		return *(int*)((byte*)self + 160);
 	}
-	public static HINSTANCE__* aj()
+	public static HINSTANCE__* AfxGetInstanceHandle()
 	{
-		return (HINSTANCE__*)*(int*)((byte*)Module.z() + 8);
+		return (HINSTANCE__*)*(int*)((byte*)Module.AfxGetModuleState() + 8);
 	}
 	/// <summary>
 	/// Transfers ownership: other is cleared and self takes its pointer. Nothing self held before
@@ -1321,14 +1323,14 @@ internal unsafe partial class Module
 		*(int*)self = (int)pointer;
 		return self;
 	}
-	public static void a(ae* self, void* pointer)
+	public static void Attach(ae* self, void* pointer)
 	{
 		*(int*)self = (int)pointer;
 	}
 	/// <summary>
 	/// Hands the pointer to the caller and clears self, so the caller now owns it.
 	/// </summary>
-	public static void* a(ae* self)
+	public static void* Detach(ae* self)
 	{
 		Int32 pointer = *(int*)self;
 		*(int*)self = 0;
@@ -1343,7 +1345,7 @@ internal unsafe partial class Module
 		UInt32 data = (UInt32)(*(int*)array);
 		if (data != 0u)
 		{
-			Module.b((void*)data);
+			Module.free((void*)data);
 			*(int*)array = 0;
 		}
 		*(int*)((byte*)array + 4) = 0;
@@ -1361,13 +1363,13 @@ internal unsafe partial class Module
 		*(int*)self = (int)pointer;
 		return self;
 	}
-	public static b6* a(c8* self)
+	public static b6* Detach(c8* self)
 	{
 		Int32 pointer = *(int*)self;
 		*(int*)self = 0;
 		return (b6*)pointer;
 	}
-	public static void a(c8* self, b6* pointer)
+	public static void Attach(c8* self, b6* pointer)
 	{
 		*(int*)self = (int)pointer;
 	}
@@ -1375,37 +1377,37 @@ internal unsafe partial class Module
 	/// The first word must equal 44. Null or any other value returns E_INVALIDARG (0x80070057)
 	/// without writing to the structure.
 	/// </summary>
-	public static Int32 nl(_ATL_WIN_MODULE* self)
+	public static Int32 AtlWinModuleInit(_ATL_WIN_MODULE* self)
 	{
 		if (self == null)
 			return -2147024809;
 		if (*(int*)self != 44)
 			return -2147024809;
 		*(int*)((byte*)self + 28) = 0;
-		return Module.a((CComCriticalSection*)((byte*)self + 4));
+		return Module.Init((CComCriticalSection*)((byte*)self + 4));
 	}
 	/// <summary>
 	/// count is in UTF-16 units and the shift turns it into bytes, so 10 units copy 20 bytes.
 	/// </summary>
-	public static UInt16* c(UInt16* destination, UInt16* source, UInt32 count)
+	public static UInt16* Move(UInt16* destination, UInt16* source, UInt32 count)
 	{
-		return (UInt16*)Module.a((void*)destination, (void*)source, count << 1);
+		return (UInt16*)Module.memmove((void*)destination, (void*)source, count << 1);
 	}
-	public static void a(UInt16* target, UInt16* source)
+	public static void Assign(UInt16* target, UInt16* source)
 	{
 		*target = *source;
 	}
-	public static UInt32 c(UInt16* text)
+	public static UInt32 Length(UInt16* text)
 	{
-		return Module.a(text);
+		return Module.wcslen(text);
 	}
-	public static UInt16* a(UInt16* destination, UInt16* source, UInt32 count)
+	public static UInt16* Copy(UInt16* destination, UInt16* source, UInt32 count)
 	{
-		return (UInt16*)Module.a((void*)destination, (void*)source, count << 1);
+		return (UInt16*)Module.memmove((void*)destination, (void*)source, count << 1);
 	}
-	public static UInt32 i(SByte* text)
+	public static UInt32 Length(SByte* text)
 	{
-		return Module.g(text);
+		return Module.strlen(text);
 	}
 	/// <summary>
 	/// Also a move: other's word is zeroed after the copy.
@@ -1425,21 +1427,21 @@ internal unsafe partial class Module
 		return self;
 	}
 	/// <summary>
-	/// Unlike the moves above, the value stays in other and is also passed to a(int).
+	/// Unlike the moves above, the value stays in other and is also passed to AfxThrowOleException(int).
 	/// </summary>
 	[SpecialName]
 	public static dy* a(dy* self, dy* other)
 	{
 		Int32 value = *(int*)other;
 		*(int*)self = value;
-		Module.a(value);
+		Module.AfxThrowOleException(value);
 		return self;
 	}
 	/// <summary>
 	/// The length at offset 20 counts UTF-16 units, which is what PtrToStringUni takes. An empty
 	/// value returns "" without touching the buffer.
 	/// </summary>
-	public static System.String a(StdWString* self)
+	public static System.String ToManagedString(StdWString* self)
 	{
 		Int32 address;
 		string text = "";
@@ -1458,17 +1460,17 @@ internal unsafe partial class Module
 		return text;
 	}
 	/// <summary>
-	/// Any decoding failure yields "" instead of an exception. nr is reached only when the length
+	/// Any decoding failure yields "" instead of an exception. GetBytes is reached only when the length
 	/// is nonzero.
 	/// </summary>
-	public static System.String a(StdString* self)
+	public static System.String ToManagedString(StdString* self)
 	{
 		string text = "";
 		try
 		{
-			if (Module.ns(self) != 0u)
+			if (Module.Size(self) != 0u)
 			{
-				byte[] bytes = Module.nr(self);
+				byte[] bytes = Module.GetBytes(self);
 				text = new System.Text.UTF8Encoding().GetString(bytes);
 			}
 		}
@@ -1482,22 +1484,22 @@ internal unsafe partial class Module
 	/// Called from native code, and context is never read. Each of these raises its event on the
 	/// Burner returned by GetClass(), which is also passed as sender.
 	/// </summary>
-	public static void a(float first, float second, float third, double fourth, double fifth, void* context)
+	public static void ProcessCallback(float first, float second, float third, double fourth, double fifth, void* context)
 	{
 		MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
 		burner.Fire_ProcessEvent(burner, new MelmeTro.ProcessEventArgs(first, second, third, fourth, fifth));
 	}
-	public static void j(void* context)
+	public static void FinalizeCallback(void* context)
 	{
 		MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
 		burner.Fire_FinalizeEvent(burner, System.EventArgs.Empty);
 	}
-	public static void i(void* context)
+	public static void StartVerifyCallback(void* context)
 	{
 		MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
 		burner.Fire_StartVerifyEvent(burner, System.EventArgs.Empty);
 	}
-	public static void a(Int32 result, void* context)
+	public static void VerifyDoneCallback(Int32 result, void* context)
 	{
 		MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
 		burner.Fire_VerifyDoneEvent(burner, new MelmeTro.VerifyDoneEventArgs(result));
@@ -1507,7 +1509,7 @@ internal unsafe partial class Module
 		return 1;
 	}
 	[SpecialName]
-	public static CSimpleArray* c(CSimpleArray* self)
+	public static CSimpleArray* CSimpleArray(CSimpleArray* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -1518,27 +1520,27 @@ internal unsafe partial class Module
 	/// Frees the block at offset 0 if there is one and zeroes the words at 4 and 8. This leaves an
 	/// empty array that can be cleared again safely.
 	/// </summary>
-	public static void b(CSimpleArray* self)
+	public static void RemoveAll(CSimpleArray* self)
 	{
 		UInt32 data = (UInt32)(*(int*)self);
 		if (data != 0u)
 		{
-			Module.b((void*)data);
+			Module.free((void*)data);
 			*(int*)self = 0;
 		}
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
 	}
-	public static Int32 a(CSimpleArray* self)
+	public static Int32 GetSize(CSimpleArray* self)
 	{
 		return *(int*)((byte*)self + 4);
 	}
-	public static void nx(CSimpleArray* self)
+	public static void Destroy(CSimpleArray* self)
 	{
 		UInt32 data = (UInt32)(*(int*)self);
 		if (data != 0u)
 		{
-			Module.b((void*)data);
+			Module.free((void*)data);
 			*(int*)self = 0;
 		}
 		*(int*)((byte*)self + 4) = 0;
@@ -1548,15 +1550,15 @@ internal unsafe partial class Module
 	/// Elements are two bytes wide, and index must be in 0..count-1, with count at offset 4.
 	/// Otherwise 0xC000008C is raised with flag 1, and null is returned if control comes back.
 	/// </summary>
-	public static UInt16* a(CSimpleArray* self, Int32 index)
+	public static UInt16* GetAt(CSimpleArray* self, Int32 index)
 	{
 		if (index >= 0 && index < *(int*)((byte*)self + 4))
 			return (UInt16*)(index * 2 + *(int*)self);
-		Module.a(3221225612u, 1u, 0u, null);
+		Module.RaiseException(3221225612u, 1u, 0u, null);
 		return null;
 	}
 	[SpecialName]
-	public static StdString* b(StdString* self)
+	public static StdString* StdString(StdString* self)
 	{
 		*(int*)((byte*)self + 24) = 15;
 		*(int*)((byte*)self + 20) = 0;
@@ -1568,39 +1570,39 @@ internal unsafe partial class Module
 	/// map null to length 0.
 	/// </summary>
 	[SpecialName]
-	public static StdString* d(StdString* self, SByte* text)
+	public static StdString* StdString(StdString* self, SByte* text)
 	{
 		*(int*)((byte*)self + 24) = 15;
 		*(int*)((byte*)self + 20) = 0;
 		*(SByte*)((byte*)self + 4) = 0;
-		UInt32 length = Module.g(text);
-		Module.a(self, text, length);
+		UInt32 length = Module.strlen(text);
+		Module.Assign(self, text, length);
 		return self;
 	}
 	/// <summary>
 	/// The heap block is freed only when the capacity shows one exists. The object then returns to
 	/// the empty inline state, so a second call frees nothing.
 	/// </summary>
-	public static void nv(StdString* self)
+	public static void Destroy(StdString* self)
 	{
 		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
-			Module.e((void*)*(int*)((byte*)self + 4));
+			Module.OperatorDelete((void*)*(int*)((byte*)self + 4));
 		*(int*)((byte*)self + 24) = 15;
 		*(int*)((byte*)self + 20) = 0;
 		*(SByte*)((byte*)self + 4) = 0;
 	}
 	[SpecialName]
-	public static StdString* b(StdString* self, StdString* other)
+	public static StdString* OperatorAssign(StdString* self, StdString* other)
 	{
-		return Module.a(self, other, 0u, UInt32.MaxValue);
+		return Module.Assign(self, other, 0u, UInt32.MaxValue);
 	}
 	[SpecialName]
-	public static StdString* c(StdString* self, SByte* text)
+	public static StdString* OperatorAssign(StdString* self, SByte* text)
 	{
-		UInt32 length = Module.g(text);
-		return Module.a(self, text, length);
+		UInt32 length = Module.strlen(text);
+		return Module.Assign(self, text, length);
 	}
-	public static SByte* mp(StdString* self)
+	public static SByte* Data(StdString* self)
 	{
 		void* data;
 		if (16u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -1609,12 +1611,12 @@ internal unsafe partial class Module
 			data = (byte*)self + 4;
 		return (SByte*)data;
 	}
-	public static UInt32 ns(StdString* self)
+	public static UInt32 Size(StdString* self)
 	{
 		return (UInt32)(*(int*)((byte*)self + 20));
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool nw(StdString* self)
+	public static bool Empty(StdString* self)
 	{
 		return *(int*)((byte*)self + 20) == 0;
 	}
@@ -1623,7 +1625,7 @@ internal unsafe partial class Module
 	/// and 8 or more means a heap pointer.
 	/// </summary>
 	[SpecialName]
-	public static StdWString* c(StdWString* self)
+	public static StdWString* StdWString(StdWString* self)
 	{
 		*(int*)((byte*)self + 24) = 7;
 		*(int*)((byte*)self + 20) = 0;
@@ -1631,37 +1633,37 @@ internal unsafe partial class Module
 		return self;
 	}
 	[SpecialName]
-	public static StdWString* a(StdWString* self, StdWString* other)
+	public static StdWString* StdWString(StdWString* self, StdWString* other)
 	{
 		*(int*)((byte*)self + 24) = 7;
 		*(int*)((byte*)self + 20) = 0;
 		*(Int16*)((byte*)self + 4) = 0;
-		Module.a(self, other, 0u, UInt32.MaxValue);
+		Module.Assign(self, other, 0u, UInt32.MaxValue);
 		return self;
 	}
 	[SpecialName]
-	public static StdWString* d(StdWString* self, UInt16* text)
+	public static StdWString* StdWString(StdWString* self, UInt16* text)
 	{
 		*(int*)((byte*)self + 24) = 7;
 		*(int*)((byte*)self + 20) = 0;
 		*(Int16*)((byte*)self + 4) = 0;
-		Module.a(self, text, Module.a(text));
+		Module.Assign(self, text, Module.wcslen(text));
 		return self;
 	}
-	public static void b(StdWString* self)
+	public static void Destroy(StdWString* self)
 	{
 		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
-			Module.e((void*)*(int*)((byte*)self + 4));
+			Module.OperatorDelete((void*)*(int*)((byte*)self + 4));
 		*(int*)((byte*)self + 24) = 7;
 		*(int*)((byte*)self + 20) = 0;
 		*(Int16*)((byte*)self + 4) = 0;
 	}
 	[SpecialName]
-	public static StdWString* c(StdWString* self, UInt16* text)
+	public static StdWString* OperatorAssign(StdWString* self, UInt16* text)
 	{
-		return Module.a(self, text, Module.a(text));
+		return Module.Assign(self, text, Module.wcslen(text));
 	}
-	public static UInt16* e(StdWString* self)
+	public static UInt16* Myptr(StdWString* self)
 	{
 		void* data;
 		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -1670,25 +1672,25 @@ internal unsafe partial class Module
 			data = (byte*)self + 4;
 		return (UInt16*)data;
 	}
-	public static UInt32 d(StdWString* self)
+	public static UInt32 Size(StdWString* self)
 	{
 		return (UInt32)(*(int*)((byte*)self + 20));
 	}
-	public static StdString* a(StdString* self, StdString* other)
+	public static StdString* Assign(StdString* self, StdString* other)
 	{
-		return Module.a(self, other, 0u, UInt32.MaxValue);
+		return Module.Assign(self, other, 0u, UInt32.MaxValue);
 	}
-	public static StdString* b(StdString* self, SByte* text)
+	public static StdString* Assign(StdString* self, SByte* text)
 	{
-		UInt32 length = Module.g(text);
-		return Module.a(self, text, length);
+		UInt32 length = Module.strlen(text);
+		return Module.Assign(self, text, length);
 	}
 	/// <summary>
 	/// True only when pointer lies in [start, start + length). With start 1000 and length 5, 1004
 	/// is inside and 1005 is not. Addresses are compared unsigned.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(StdString* self, SByte* pointer)
+	public static bool Inside(StdString* self, SByte* pointer)
 	{
 		StdString* buffer;
 		Int32 end, start;
@@ -1715,15 +1717,15 @@ internal unsafe partial class Module
 		return false;
 	}
 	[SpecialName]
-	public static CharAllocator* a(CharAllocator* self)
+	public static CharAllocator* CharAllocator(CharAllocator* self)
 	{
 		return self;
 	}
-	public static StdWString* b(StdWString* self, UInt16* text)
+	public static StdWString* Assign(StdWString* self, UInt16* text)
 	{
-		return Module.a(self, text, Module.a(text));
+		return Module.Assign(self, text, Module.wcslen(text));
 	}
-	public static UInt16* ny(StdWString* self)
+	public static UInt16* CStr(StdWString* self)
 	{
 		void* data;
 		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -1738,20 +1740,20 @@ internal unsafe partial class Module
 		return self;
 	}
 	[SpecialName]
-	public static WCharAllocator* a(WCharAllocator* self)
+	public static WCharAllocator* WCharAllocator(WCharAllocator* self)
 	{
 		return self;
 	}
 	[SpecialName]
-	public static WCharAllocator* a(WCharAllocator* self, WCharAllocator* other)
+	public static WCharAllocator* WCharAllocator(WCharAllocator* self, WCharAllocator* other)
 	{
 		return self;
 	}
-	public static UInt32 nz(StdWString* self)
+	public static UInt32 Length(StdWString* self)
 	{
 		return (UInt32)(*(int*)((byte*)self + 20));
 	}
-	public static UInt16* nt(StdWString* self)
+	public static UInt16* Data(StdWString* self)
 	{
 		void* data;
 		if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
@@ -1760,11 +1762,11 @@ internal unsafe partial class Module
 			data = (byte*)self + 4;
 		return (UInt16*)data;
 	}
-	public static void a(WCharAllocator* self, UInt16* buffer, UInt32 count)
+	public static void Deallocate(WCharAllocator* self, UInt16* buffer, UInt32 count)
 	{
-		Module.e((void*)buffer);
+		Module.OperatorDelete((void*)buffer);
 	}
-	public static UInt32 nu(StdWString* self)
+	public static UInt32 MaxSize(StdWString* self)
 	{
 		return 2147483646u;
 	}
@@ -1773,7 +1775,7 @@ internal unsafe partial class Module
 	/// length 5 at 1000 covers 1000 to 1009.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(StdWString* self, UInt16* pointer)
+	public static bool Inside(StdWString* self, UInt16* pointer)
 	{
 		StdWString* buffer;
 		Int32 end, start;
@@ -1799,26 +1801,26 @@ internal unsafe partial class Module
 		}
 		return false;
 	}
-	public static UInt16* a(WCharAllocator* self, UInt32 count)
+	public static UInt16* Allocate(WCharAllocator* self, UInt32 count)
 	{
 		// Allocates two bytes per unit: 50 units request 100 bytes.
-		return (UInt16*)Module.d(count << 1);
+		return (UInt16*)Module.OperatorNew(count << 1);
 	}
-	public static UInt32 oa(WCharAllocator* self)
+	public static UInt32 MaxSize(WCharAllocator* self)
 	{
 		return 2147483647u;
 	}
-	public static UInt16* a(UInt32 count, UInt16* hint)
+	public static UInt16* Allocate(UInt32 count, UInt16* hint)
 	{
-		return (UInt16*)Module.d(count << 1);
+		return (UInt16*)Module.OperatorNew(count << 1);
 	}
-	public static void* e(UInt32 size)
+	public static void* Allocate(UInt32 size)
 	{
-		return Module.oh(size);
+		return Module.malloc(size);
 	}
-	public static void h(void* memory)
+	public static void Free(void* memory)
 	{
-		Module.b(memory);
+		Module.free(memory);
 	}
 	[SpecialName]
 	public static b0* a(b0* self)
@@ -1853,11 +1855,11 @@ internal unsafe partial class Module
 		return 0;
 	}
 	/// <summary>
-	/// Later calls to an() and a(CWinApp*, UInt32) use this instance.
+	/// Later calls to AfxGetResourceHandle() and LoadIcon(CWinApp*, UInt32) use this instance.
 	/// </summary>
-	public static void a(HINSTANCE__* instance)
+	public static void AfxSetResourceHandle(HINSTANCE__* instance)
 	{
-		*(int*)((byte*)Module.z() + 12) = (int)instance;
+		*(int*)((byte*)Module.AfxGetModuleState() + 12) = (int)instance;
 	}
 	[SpecialName]
 	public static d* a(d* self)
@@ -1894,9 +1896,9 @@ internal unsafe partial class Module
 		*(int*)((byte*)self + 20) = 2;
 		return self;
 	}
-	public static SByte* b(SByte* destination, SByte* source, UInt32 count)
+	public static SByte* Copy(SByte* destination, SByte* source, UInt32 count)
 	{
-		return (SByte*)Module.a((byte*)destination, (byte*)source, count);
+		return (SByte*)Module.strncpy((byte*)destination, (byte*)source, count);
 	}
 	[SpecialName]
 	public static bz* a(bz* self)
@@ -1906,76 +1908,76 @@ internal unsafe partial class Module
 		return self;
 	}
 	/// <summary>
-	/// Stores whenSet or whenClear into target through a(int*, void*), chosen by the top bit of
-	/// m().
+	/// Stores whenSet or whenClear into target through InterlockedExchange, chosen by the top bit of
+	/// GetVersion().
 	/// </summary>
 	public static void a(void** target, void* whenSet, void* whenClear)
 	{
-		// Bit 0 of d1 marks d2 as computed. After the first call, later changes in m() are not
+		// Bit 0 of d1 marks d2 as computed. After the first call, later changes in GetVersion() are not
 		// seen.
 		if ((Module.d1 & 1u) == 0u)
 		{
 			Module.d1 |= 1u;
-			Module.d2 = (Module.m() >> 31 & 1u) != 0u;
+			Module.d2 = (Module.GetVersion() >> 31 & 1u) != 0u;
 		}
 		void* chosen;
 		if (Module.d2)
 			chosen = whenSet;
 		else
 			chosen = whenClear;
-		Module.a((int*)target, chosen);
+		Module.InterlockedExchange((int*)target, chosen);
 	}
 	[SpecialName]
-	public static CTempBuffer* c(CTempBuffer* self)
+	public static CTempBuffer* CTempBuffer(CTempBuffer* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
-	public static void b(CTempBuffer* self)
+	public static void Destroy(CTempBuffer* self)
 	{
 		// Only a heap pointer is freed, because the inline buffer is part of self.
 		if (*(int*)self != (int)((byte*)self + 4))
-			Module.a(self);
+			Module.FreeHeap(self);
 	}
-	public static void a(CTempBuffer* self)
+	public static void FreeHeap(CTempBuffer* self)
 	{
-		Module.b((void*)*(int*)self);
+		Module.free((void*)*(int*)self);
 	}
 	/// <summary>
 	/// Requests up to 128 bytes use the inline buffer at offset 4. 129 or more go to the heap
-	/// through a(CTempBuffer*, UInt32).
+	/// through AllocateHeap(CTempBuffer*, UInt32).
 	/// </summary>
-	public static SByte* c(CTempBuffer* self, UInt32 size)
+	public static SByte* Allocate(CTempBuffer* self, UInt32 size)
 	{
 		if (size > 128u)
-			Module.a(self, size);
+			Module.AllocateHeap(self, size);
 		else
 			*(int*)self = (int)((byte*)self + 4);
 		return (SByte*)*(int*)self;
 	}
-	public static SByte* b(CTempBuffer* self, UInt32 size)
+	public static SByte* AllocateBytes(CTempBuffer* self, UInt32 size)
 	{
 		if (size > 128u)
-			Module.a(self, size);
+			Module.AllocateHeap(self, size);
 		else
 			*(int*)self = (int)((byte*)self + 4);
 		return (SByte*)*(int*)self;
 	}
 	/// <summary>
-	/// On a null allocation the out-of-memory code goes to b(int) before the pointer is stored.
+	/// On a null allocation the out-of-memory code goes to AtlThrow(int) before the pointer is stored.
 	/// </summary>
-	public static void a(CTempBuffer* self, UInt32 size)
+	public static void AllocateHeap(CTempBuffer* self, UInt32 size)
 	{
-		SByte* buffer = (SByte*)Module.oh(size);
+		SByte* buffer = (SByte*)Module.malloc(size);
 		if (buffer == null)
-			Module.b(-2147024882);
+			Module.AtlThrow(-2147024882);
 		*(int*)self = (int)buffer;
 	}
-	public static SByte* oe(CTempBuffer* self)
+	public static SByte* OperatorPointer(CTempBuffer* self)
 	{
 		return (SByte*)*(int*)self;
 	}
-	public static void a(CW2A* self, UInt16* text, UInt32 codePage)
+	public static void Init(CW2A* self, UInt16* text, UInt32 codePage)
 	{
 		Int32 charCount;
 		Int32 byteCount;
@@ -1988,51 +1990,51 @@ internal unsafe partial class Module
 		{
 			// The count includes the terminator, and output room is two bytes per unit: "abc"
 			// gives 4 units and 8 bytes.
-			charCount = Module.of(text) + 1;
+			charCount = Module.lstrlenW(text) + 1;
 			byteCount = charCount << 1;
 			// Above 128 bytes a heap buffer is stored in self. Up to 128, the buffer self already
 			// points to is used.
 			if (byteCount > 128)
 			{
-				buffer = (int)Module.oh((UInt32)byteCount);
+				buffer = (int)Module.malloc((UInt32)byteCount);
 				*(int*)self = buffer;
 				if (buffer == 0)
-					Module.b(-2147024882);
+					Module.AtlThrow(-2147024882);
 			}
 			// A zero result from the conversion is turned into an HRESULT built from the last
-			// error by af.
-			if (Module.a(codePage, 0u, text, charCount, (SByte*)*(int*)self, byteCount, null, null) == 0)
-				Module.af();
+			// error by AtlThrowLastWin32.
+			if (Module.WideCharToMultiByte(codePage, 0u, text, charCount, (SByte*)*(int*)self, byteCount, null, null) == 0)
+				Module.AtlThrowLastWin32();
 		}
 	}
 	/// <summary>
 	/// Maps the last Win32 error to an HRESULT. A positive code keeps its low 16 bits under
 	/// 0x80070000, so 5 becomes 0x80070005; zero or a negative value passes through unchanged.
 	/// </summary>
-	public static void af()
+	public static void AtlThrowLastWin32()
 	{
-		UInt32 error = Module.n();
+		UInt32 error = Module.GetLastError();
 		UInt32 result;
 		if ((Int32)error <= 0)
 			result = error;
 		else
 			result = error & 65535u | 2147942400u;
-		Module.b((Int32)result);
+		Module.AtlThrow((Int32)result);
 	}
-	public static void a(CW2A* self)
+	public static void Destroy(CW2A* self)
 	{
 		// Frees only when the pointer is not the buffer at offset 4.
 		UInt32 buffer = (UInt32)(*(int*)self);
 		if ((Int32)buffer != (int)((byte*)self + 4))
-			Module.b((void*)buffer);
+			Module.free((void*)buffer);
 	}
-	public static SByte* og(CW2A* self)
+	public static SByte* OperatorPointer(CW2A* self)
 	{
 		return (SByte*)*(int*)self;
 	}
-	public static void a(UInt32 code, UInt32 flags)
+	public static void AtlRaiseException(UInt32 code, UInt32 flags)
 	{
-		Module.a(code, flags, 0u, null);
+		Module.RaiseException(code, flags, 0u, null);
 	}
 	public static HINSTANCE__* a(p* self)
 	{
@@ -2045,7 +2047,7 @@ internal unsafe partial class Module
 	/// </summary>
 	public static void* a(d4* self, UInt32 size)
 	{
-		d4.a* block = (d4.a*)Module.oh(size + 8u);
+		d4.a* block = (d4.a*)Module.malloc(size + 8u);
 		if (block == null)
 			return null;
 		*(int*)block = *(int*)self;
@@ -2062,21 +2064,21 @@ internal unsafe partial class Module
 		*(int*)self = 0;
 		return self;
 	}
-	public static Int32 b(CComCriticalSection* self)
+	public static Int32 Term(CComCriticalSection* self)
 	{
-		Module.a((CRITICAL_SECTION*)self);
+		Module.DeleteCriticalSection((CRITICAL_SECTION*)self);
 		return 0;
 	}
 	/// <summary>
 	/// Native failures arrive here as structured exceptions. 0xC0000017 becomes E_OUTOFMEMORY
 	/// (0x8007000E) and any other code becomes E_FAIL (0x80004005); success returns 0.
 	/// </summary>
-	public static Int32 a(CComCriticalSection* self)
+	public static Int32 Init(CComCriticalSection* self)
 	{
 		Int32 result = 0;
 		try
 		{
-			Module.b((CRITICAL_SECTION*)self);
+			Module.InitializeCriticalSection((CRITICAL_SECTION*)self);
 		}
 		catch when (true)
 		{
@@ -2089,32 +2091,32 @@ internal unsafe partial class Module
 		}
 		return result;
 	}
-	public static void a(PropertyPage.Factory* self)
+	public static void Destroy(PropertyPage.Factory* self)
 	{
-		Module.ok((COleObjectFactory*)self);
+		Module.Destroy((COleObjectFactory*)self);
 	}
 	/// <summary>
-	/// A nonzero register calls with the instance at z()+8, the object at offset 36 and flag 2.
+	/// A nonzero register calls with the instance at AfxGetModuleState()+8, the object at offset 36 and flag 2.
 	/// Zero passes the same object with null.
 	/// </summary>
-	public static Int32 a(PropertyPage.Factory* self, Int32 register)
+	public static Int32 UpdateRegistry(PropertyPage.Factory* self, Int32 register)
 	{
 		if (register != 0)
-			return Module.a((HINSTANCE__*)*(int*)((byte*)Module.z() + 8), (GUID*)((byte*)self + 36), 2u);
-		return Module.a((GUID*)((byte*)self + 36), null);
+			return Module.AfxOleRegisterPropertyPageClass((HINSTANCE__*)*(int*)((byte*)Module.AfxGetModuleState() + 8), (GUID*)((byte*)self + 36), 2u);
+		return Module.AfxOleUnregisterClass((GUID*)((byte*)self + 36), null);
 	}
-	public static void oj(PropertyPage* self)
+	public static void Destroy(PropertyPage* self)
 	{
-		Module.a((COlePropertyPage*)self);
+		Module.Destroy((COlePropertyPage*)self);
 	}
-	public static void a(PropertyPage* self, CDataExchange* exchange)
+	public static void DoDataExchange(PropertyPage* self, CDataExchange* exchange)
 	{
-		Module.a(exchange);
+		Module.DDP_PostProcessing(exchange);
 	}
 	/// <summary>
 	/// Any nonzero word at offset 32 is reported as 1.
 	/// </summary>
-	public static Int32 a(COleObjectFactory* self)
+	public static Int32 IsRegistered(COleObjectFactory* self)
 	{
 		Int32 result;
 		if (*(int*)((byte*)self + 32) == 0)
@@ -2127,116 +2129,119 @@ internal unsafe partial class Module
 	/// Copies dialog values into options only when self exists and has a window handle at offset
 	/// 28. Otherwise options are left as they were.
 	/// </summary>
-	public static void a(OptionsDialog* self, BurnOptions* options)
+	public static void GetOptions(OptionsDialog* self, BurnOptions* options)
 	{
 		if (self != null && *(int*)((byte*)self + 28) != 0)
 		{
-			Module.c((CWnd*)self, 1);
-			// Each option is written only when pc on its control returns nonzero. The byte stores
+			Module.UpdateData((CWnd*)self, 1);
+			// Each option is written only when IsWindowEnabled on its control returns nonzero. The byte stores
 			// keep just the low 8 bits of each int field.
-			if (Module.pc(Module.a((CWnd*)self, 207)) != 0)
+			if (Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)self, 207)) != 0)
 				*(SByte*)((byte*)options + 395) = (SByte)(*(int*)((byte*)self + 136));
-			if (Module.pc(Module.a((CWnd*)self, 203)) != 0)
+			if (Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)self, 203)) != 0)
 				*(SByte*)((byte*)options + 394) = (SByte)(*(int*)((byte*)self + 140));
-			if (Module.pc(Module.a((CWnd*)self, 204)) != 0)
+			if (Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)self, 204)) != 0)
 				*(SByte*)((byte*)options + 404) = (SByte)(*(int*)((byte*)self + 144));
 		}
 	}
 	/// <summary>
-	/// The control ids here match those read in a(OptionsDialog*, BurnOptions*): 207 to 136, 203 to 140 and 204 to 144.
+	/// The control ids here match those read in GetOptions(OptionsDialog*, BurnOptions*): 207 to 136,
+	/// 203 to 140 and 204 to 144.
 	/// </summary>
-	public static void a(OptionsDialog* self, CDataExchange* exchange)
+	public static void DoDataExchange(OptionsDialog* self, CDataExchange* exchange)
 	{
-		Module.c(exchange, 207, (int*)((byte*)self + 136));
-		Module.c(exchange, 203, (int*)((byte*)self + 140));
-		Module.c(exchange, 204, (int*)((byte*)self + 144));
-		Module.a(exchange, 208, (CWnd*)((byte*)self + 152));
+		Module.DDX_Check(exchange, 207, (int*)((byte*)self + 136));
+		Module.DDX_Check(exchange, 203, (int*)((byte*)self + 140));
+		Module.DDX_Check(exchange, 204, (int*)((byte*)self + 144));
+		Module.DDX_Control(exchange, 208, (CWnd*)((byte*)self + 152));
 	}
 	/// <summary>
 	/// The result of message 327 is the index for message 336, and that result is passed on to e.
 	/// </summary>
-	public static void om(OptionsDialog* self)
+	public static void OnSelectionChange(OptionsDialog* self)
 	{
-		Int32 selection = Module.b((HWND__*)*(int*)((byte*)self + 180), 327u, 0u, 0);
-		Module.e(Module.b((HWND__*)*(int*)((byte*)self + 180), 336u, (UInt32)selection, 0));
+		Int32 selection = Module.SendMessageA((HWND__*)*(int*)((byte*)self + 180), 327u, 0u, 0);
+		Module.EngineSelect(Module.SendMessageA((HWND__*)*(int*)((byte*)self + 180), 336u, (UInt32)selection, 0));
 	}
-	public static UInt32 mx(CComboBox* self, Int32 index)
+	public static UInt32 GetItemData(CComboBox* self, Int32 index)
 	{
-		return (UInt32)Module.b((HWND__*)*(int*)((byte*)self + 28), 336u, (UInt32)index, 0);
+		return (UInt32)Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 336u, (UInt32)index, 0);
 	}
-	public static Int32 a(CComboBox* self, Int32 index, SByte* text)
+	public static Int32 FindStringExact(CComboBox* self, Int32 index, SByte* text)
 	{
-		return Module.b((HWND__*)*(int*)((byte*)self + 28), 344u, (UInt32)index, (int)text);
+		return Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 344u, (UInt32)index, (int)text);
 	}
-	public static Int32 oo(CComboBox* self, Int32 index, SByte* text)
+	public static Int32 InsertString(CComboBox* self, Int32 index, SByte* text)
 	{
-		return Module.b((HWND__*)*(int*)((byte*)self + 28), 330u, (UInt32)index, (int)text);
+		return Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 330u, (UInt32)index, (int)text);
 	}
-	public static Int32 a(CComboBox* self, Int32 index, UInt32 data)
+	public static Int32 SetItemData(CComboBox* self, Int32 index, UInt32 data)
 	{
-		return Module.b((HWND__*)*(int*)((byte*)self + 28), 337u, (UInt32)index, (int)data);
+		return Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 337u, (UInt32)index, (int)data);
 	}
-	public static void c(CComboBox* self)
+	public static void ResetContent(CComboBox* self)
 	{
-		Module.b((HWND__*)*(int*)((byte*)self + 28), 331u, 0u, 0);
+		Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 331u, 0u, 0);
 	}
-	public static CWnd* d(CWnd* self)
+	public static CWnd* GetParent(CWnd* self)
 	{
-		return Module.b(Module.c((HWND__*)*(int*)((byte*)self + 28)));
+		return Module.FromHandle(Module.GetParent((HWND__*)*(int*)((byte*)self + 28)));
 	}
 	/// <summary>
-	/// Same rules as a(OptionsDialog*, BurnOptions*): nothing is written without a window handle, and each option
-	/// depends on pc for its control.
+	/// Same rules as GetOptions(OptionsDialog*, BurnOptions*): nothing is written without a window
+	/// handle, and each option depends on IsWindowEnabled for its control.
 	/// </summary>
-	public static void a(WriteOptionsDialog* self, BurnOptions* options)
+	public static void GetOptions(WriteOptionsDialog* self, BurnOptions* options)
 	{
 		if (self != null && *(int*)((byte*)self + 28) != 0)
 		{
-			Module.c((CWnd*)self, 1);
-			if (Module.pc(Module.a((CWnd*)self, 209)) != 0)
+			Module.UpdateData((CWnd*)self, 1);
+			if (Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)self, 209)) != 0)
 				*(SByte*)((byte*)options + 405) = (SByte)(*(int*)((byte*)self + 136));
-			if (Module.pc(Module.a((CWnd*)self, 210)) != 0)
+			if (Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)self, 210)) != 0)
 				*(SByte*)((byte*)options + 132) = (SByte)(*(int*)((byte*)self + 140));
-			if (Module.pc(Module.a((CWnd*)self, 1017)) != 0)
+			if (Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)self, 1017)) != 0)
 				*(SByte*)((byte*)options + 397) = (SByte)(*(int*)((byte*)self + 144));
 			// The field at 148 is scaled by 524288 (512 KiB): 4 is stored as 2097152. Values above
 			// 4095 do not fit in an Int32.
-			if (Module.pc(Module.a((CWnd*)self, 212)) != 0)
+			if (Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)self, 212)) != 0)
 				*(int*)((byte*)options + 400) = *(int*)((byte*)self + 148) * 524288;
 		}
 	}
 	/// <summary>
-	/// The control ids match those read in a(WriteOptionsDialog*, BurnOptions*): 209, 210, 1017 and 212 map to offsets 136
+	/// The control ids match those read in GetOptions(WriteOptionsDialog*, BurnOptions*): 209, 210, 1017
+	/// and 212 map to offsets 136
 	/// through 148.
 	/// </summary>
-	public static void a(WriteOptionsDialog* self, CDataExchange* exchange)
+	public static void DoDataExchange(WriteOptionsDialog* self, CDataExchange* exchange)
 	{
-		Module.c(exchange, 209, (int*)((byte*)self + 136));
-		Module.c(exchange, 210, (int*)((byte*)self + 140));
-		Module.c(exchange, 1017, (int*)((byte*)self + 144));
-		Module.b(exchange, 212, (int*)((byte*)self + 148));
+		Module.DDX_Check(exchange, 209, (int*)((byte*)self + 136));
+		Module.DDX_Check(exchange, 210, (int*)((byte*)self + 140));
+		Module.DDX_Check(exchange, 1017, (int*)((byte*)self + 144));
+		Module.DDX_Slider(exchange, 212, (int*)((byte*)self + 148));
 	}
-	public static void a(CSliderCtrl* self, Int32 position)
+	public static void SetTicFreq(CSliderCtrl* self, Int32 position)
 	{
-		Module.b((HWND__*)*(int*)((byte*)self + 28), 1044u, (UInt32)position, 0);
+		Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 1044u, (UInt32)position, 0);
 	}
-	public static void a(CopiesDialog* self, CDataExchange* exchange)
+	public static void DoDataExchange(CopiesDialog* self, CDataExchange* exchange)
 	{
-		Module.a(exchange, 213, (CString*)((byte*)self + 136));
-		Module.c(exchange, 215, (int*)((byte*)self + 140));
+		Module.DDX_Text(exchange, 213, (CString*)((byte*)self + 136));
+		Module.DDX_Check(exchange, 215, (int*)((byte*)self + 140));
 		CopiesDialog* count = (CopiesDialog*)((byte*)self + 144);
-		Module.a(exchange, 216, (int*)count);
+		Module.DDX_Text(exchange, 216, (int*)count);
 		// The count at offset 144 is checked against the range 1 to 99.
-		Module.a(exchange, *(int*)count, 1, 99);
+		Module.DDV_MinMaxInt(exchange, *(int*)count, 1, 99);
 	}
-	public static void a(CSpinButtonCtrl* self, short lower, short upper)
+	public static void SetRange(CSpinButtonCtrl* self, short lower, short upper)
 	{
-		// The opposite order from a(CProgressCtrl*): lower goes in the high word and upper in the low word.
-		Module.b((HWND__*)*(int*)((byte*)self + 28), 1125u, 0u, (UInt16)lower << 16 | (UInt16)upper);
+		// The opposite order from SetRange(CProgressCtrl*): lower goes in the high word and upper in the
+		// low word.
+		Module.SendMessageA((HWND__*)*(int*)((byte*)self + 28), 1125u, 0u, (UInt16)lower << 16 | (UInt16)upper);
 	}
 	public static HWND__* b(HWND__* window, UInt32 command)
 	{
-		return Module.a(window, command);
+		return Module.GetWindow(window, command);
 	}
 	[SpecialName]
 	public static bc* a(bc* self, bc* other)
@@ -2249,41 +2254,41 @@ internal unsafe partial class Module
 	{
 		return self;
 	}
-	public static CWnd* a(CWnd* self, UInt32 command)
+	public static CWnd* GetWindow(CWnd* self, UInt32 command)
 	{
-		return Module.b(Module.a((HWND__*)*(int*)((byte*)self + 28), command));
+		return Module.FromHandle(Module.GetWindow((HWND__*)*(int*)((byte*)self + 28), command));
 	}
-	public static CWnd* op(CWnd* self)
+	public static CWnd* GetTopWindow(CWnd* self)
 	{
-		return Module.b(Module.a((HWND__*)*(int*)((byte*)self + 28)));
+		return Module.FromHandle(Module.GetTopWindow((HWND__*)*(int*)((byte*)self + 28)));
 	}
 	/// <summary>
 	/// A null source copies as null. A non-null source whose copy comes back null raises out of
 	/// memory.
 	/// </summary>
 	[SpecialName]
-	public static CComBSTR* a(CComBSTR* self, CComBSTR* other)
+	public static CComBSTR* CComBSTR(CComBSTR* self, CComBSTR* other)
 	{
 		Int32 copy;
 		UInt32 source = (UInt32)(*(int*)other);
 		if (source == 0u)
 			copy = 0;
 		else
-			copy = (int)Module.a((SByte*)*(int*)other, Module.pm((UInt16*)source));
+			copy = (int)Module.SysAllocStringByteLen((SByte*)*(int*)other, Module.SysStringByteLen((UInt16*)source));
 		*(int*)self = copy;
 		if (*(int*)other != 0 && copy == 0)
-			Module.b(-2147024882);
+			Module.AtlThrow(-2147024882);
 		return self;
 	}
-	public static UInt16* b(CComBSTR* self)
+	public static UInt16* Copy(CComBSTR* self)
 	{
 		UInt32 source = (UInt32)(*(int*)self);
 		if (source == 0u)
 			return null;
-		return Module.a((SByte*)*(int*)self, Module.pm((UInt16*)source));
+		return Module.SysAllocStringByteLen((SByte*)*(int*)self, Module.SysStringByteLen((UInt16*)source));
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(CComBSTR* self)
+	public static bool OperatorNot(CComBSTR* self)
 	{
 		return *(int*)self == 0;
 	}
@@ -2292,10 +2297,10 @@ internal unsafe partial class Module
 	/// failure is recorded in self rather than returned.
 	/// </summary>
 	[SpecialName]
-	public static CComVariant* a(CComVariant* self, CComVariant* other)
+	public static CComVariant* CComVariant(CComVariant* self, CComVariant* other)
 	{
 		*(Int16*)self = 0;
-		Int32 result = Module.a((VARIANT*)self, (VARIANT*)other);
+		Int32 result = Module.VariantCopy((VARIANT*)self, (VARIANT*)other);
 		if (result < 0)
 		{
 			*(Int16*)self = 10;
@@ -2303,16 +2308,16 @@ internal unsafe partial class Module
 		}
 		return self;
 	}
-	public static Int32 b(CComVariant* self, VARIANT* source)
+	public static Int32 Copy(CComVariant* self, VARIANT* source)
 	{
-		return Module.a((VARIANT*)self, source);
+		return Module.VariantCopy((VARIANT*)self, source);
 	}
 	/// <summary>
-	/// Same failure recording as the copy above. b(CComVariant*, VARIANT*) returns the code instead.
+	/// Same failure recording as the copy above. Copy(CComVariant*, VARIANT*) returns the code instead.
 	/// </summary>
-	public static void a(CComVariant* self, VARIANT* source)
+	public static void InternalCopy(CComVariant* self, VARIANT* source)
 	{
-		Int32 result = Module.a((VARIANT*)self, source);
+		Int32 result = Module.VariantCopy((VARIANT*)self, source);
 		if (result < 0)
 		{
 			*(Int16*)self = 10;
@@ -2320,19 +2325,19 @@ internal unsafe partial class Module
 		}
 	}
 	/// <summary>
-	/// Applies b to self, then to its first child and each following one, until a(window, 2u)
-	/// yields null.
+	/// Applies EnableItem to self, then to its first child and each following one, until
+	/// GetWindow(window, 2u) yields null.
 	/// </summary>
-	public static void ox(CWnd* self)
+	public static void EnableAll(CWnd* self)
 	{
-		Module.b(self);
-		CWnd* child = Module.b(Module.a((HWND__*)*(int*)((byte*)self + 28)));
+		Module.EnableItem(self);
+		CWnd* child = Module.FromHandle(Module.GetTopWindow((HWND__*)*(int*)((byte*)self + 28)));
 		if (child != null)
 		{
 			do
 			{
-				Module.b(child);
-				child = Module.b(Module.a((HWND__*)*(int*)((byte*)child + 28), 2u));
+				Module.EnableItem(child);
+				child = Module.FromHandle(Module.GetWindow((HWND__*)*(int*)((byte*)child + 28), 2u));
 			}
 			while (child != null);
 		}
@@ -2341,15 +2346,15 @@ internal unsafe partial class Module
 	{
 		return value;
 	}
-	public static CString* mn(CString* self, SByte* text, Int32 length)
+	public static CString* Append(CString* self, SByte* text, Int32 length)
 	{
-		Module.b((CSimpleString*)self, text, length);
+		Module.Append((CSimpleString*)self, text, length);
 		return self;
 	}
 	[SpecialName]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool a(SByte* text, CString* other)
+	public static bool OperatorEqual(SByte* text, CString* other)
 	{
-		return Module.a((byte*)*(int*)other, (byte*)text) == 0;
+		return Module.strcmp((byte*)*(int*)other, (byte*)text) == 0;
 	}
 }

@@ -10,30 +10,30 @@ internal unsafe partial class Module
 	/// The item data of the last chosen entry, the last code, the shutdowns so far and every pair
 	/// released, in order.
 	/// </summary>
-	public static Int32 ql;
-	public static UInt32 qm;
-	public static Int32 qn;
-	public static readonly List<Int32> qo = new List<Int32>();
-	public static partial int e(Int32 p0)
+	public static Int32 EngineSelection;
+	public static UInt32 EngineCode;
+	public static Int32 EngineShutdowns;
+	public static readonly List<Int32> EngineReleased = new List<Int32>();
+	public static partial int EngineSelect(Int32 p0)
 	{
-		Module.ql = p0;
+		Module.EngineSelection = p0;
 		return 0;
 	}
-	public static partial void a(UInt32 p0)
+	public static partial void EngineNotify(UInt32 p0)
 	{
-		Module.qm = p0;
+		Module.EngineCode = p0;
 	}
 	/// <summary>
 	/// Returns the number of shutdowns, this one included.
 	/// </summary>
-	public static partial int q()
+	public static partial int EngineShutdown()
 	{
-		return ++Module.qn;
+		return ++Module.EngineShutdowns;
 	}
-	public static partial cb a(Int32 p0, Int32 p1)
+	public static partial cb EngineRelease(Int32 p0, Int32 p1)
 	{
-		Module.qo.Add(p0);
-		Module.qo.Add(p1);
+		Module.EngineReleased.Add(p0);
+		Module.EngineReleased.Add(p1);
 		return default(cb);
 	}
 }

@@ -7,27 +7,27 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module
 {
 	[DllImport("libc", EntryPoint = "mmap")]
-	private static extern IntPtr qd(IntPtr address, UIntPtr length, Int32 protection, Int32 flags, Int32 file, IntPtr offset);
+	private static extern IntPtr mmap(IntPtr address, UIntPtr length, Int32 protection, Int32 flags, Int32 file, IntPtr offset);
 	/// <summary>
 	/// The next unused byte of the arena. The arena's first word heads the list of freed blocks;
 	/// each block has an 8-byte header: its size, then (while free) the next free block.
 	/// </summary>
-	private static Int32 qa;
-	private static readonly object qc = new object();
-	private const Int32 qb = 0x10000000, qe = 256 << 20;
-	public static partial void* oh(UInt32 p0)
+	private static Int32 arenaNext;
+	private static readonly object arenaLock = new object();
+	private const Int32 ArenaBase = 0x10000000, ArenaSize = 256 << 20;
+	public static partial void* malloc(UInt32 p0)
 	{
-		lock (qc)
+		lock (arenaLock)
 		{
-			if (qa == 0)
+			if (arenaNext == 0)
 			{
-				if (Module.qd((IntPtr)qb, (UIntPtr)(UInt32)qe, 3, 0x22, -1, IntPtr.Zero) != (IntPtr)qb)
+				if (Module.mmap((IntPtr)ArenaBase, (UIntPtr)(UInt32)ArenaSize, 3, 0x22, -1, IntPtr.Zero) != (IntPtr)ArenaBase)
 					throw new OutOfMemoryException("the arena could not be mapped at 0x10000000");
-				*(int*)qb = 0;
-				qa = qb + 8;
+				*(int*)ArenaBase = 0;
+				arenaNext = ArenaBase + 8;
 			}
 			UInt32 size = ((p0 == 0u ? 1u : p0) + 7u) & ~7u;
-			int* link = (int*)qb;
+			int* link = (int*)ArenaBase;
 			while (*link != 0)
 			{
 				byte* free = (byte*)*link;
@@ -38,33 +38,33 @@ internal unsafe partial class Module
 				}
 				link = (int*)(free + 4);
 			}
-			if ((UInt32)(qb + qe - qa) < size + 8u)
+			if ((UInt32)(ArenaBase + ArenaSize - arenaNext) < size + 8u)
 				return null;
-			byte* block = (byte*)qa;
-			qa += (int)size + 8;
+			byte* block = (byte*)arenaNext;
+			arenaNext += (int)size + 8;
 			*(UInt32*)block = size;
 			return block + 8;
 		}
 	}
-	public static partial void b(void* p0)
+	public static partial void free(void* p0)
 	{
 		if (p0 == null)
 			return;
-		lock (qc)
+		lock (arenaLock)
 		{
-			*(int*)((byte*)p0 - 4) = *(int*)qb;
-			*(int*)qb = (int)((byte*)p0 - 8);
+			*(int*)((byte*)p0 - 4) = *(int*)ArenaBase;
+			*(int*)ArenaBase = (int)((byte*)p0 - 8);
 		}
 	}
-	public static partial void* d(UInt32 p0)
+	public static partial void* OperatorNew(UInt32 p0)
 	{
-		return Module.oh(p0);
+		return Module.malloc(p0);
 	}
-	public static partial void e(void* p0)
+	public static partial void OperatorDelete(void* p0)
 	{
-		Module.b(p0);
+		Module.free(p0);
 	}
-	public static partial void* a(void* p0, void* p1, UInt32 p2)
+	public static partial void* memmove(void* p0, void* p1, UInt32 p2)
 	{
 		byte* target = (byte*)p0, source = (byte*)p1;
 		if (target < source)

@@ -1,7 +1,7 @@
 // Stand-in for the Windows loader and the MFC module state. A module instance (HINSTANCE__) holds the
 // resources of a resource script (.rc): DIALOG(EX) templates (their control ids in order),
 // STRINGTABLE as RT_STRING blocks of 16 entries (UInt16 length, then UTF-16 characters) and ICON.
-// The library's own script is src/Burner.rc; a(String) loads another, as a resource DLL would be.
+// The library's own script is src/Burner.rc; LoadModule loads another, as a resource DLL would be.
 using System;
 
 using System.Collections.Generic;
@@ -16,25 +16,25 @@ internal unsafe partial class Module
 	/// loaded modules. A module is: next module, resource count, then 16 bytes a resource (type,
 	/// id, size, data).
 	/// </summary>
-	private static AFX_MODULE_STATE* qj;
-	private static HINSTANCE__* qk;
-	public static partial AFX_MODULE_STATE* z()
+	private static AFX_MODULE_STATE* moduleState;
+	private static HINSTANCE__* modules;
+	public static partial AFX_MODULE_STATE* AfxGetModuleState()
 	{
-		if (Module.qj == null)
+		if (Module.moduleState == null)
 		{
-			Module.qj = (AFX_MODULE_STATE*)Module.oh(16u);
-			*(int*)Module.qj = 0;
-			*(int*)((byte*)Module.qj + 4) = 0;
+			Module.moduleState = (AFX_MODULE_STATE*)Module.malloc(16u);
+			*(int*)Module.moduleState = 0;
+			*(int*)((byte*)Module.moduleState + 4) = 0;
 			using (StreamReader reader = new StreamReader(typeof(Module).Assembly.GetManifestResourceStream("Burner.rc")))
-				*(int*)((byte*)Module.qj + 8) = (int)Module.a(reader.ReadToEnd());
-			*(int*)((byte*)Module.qj + 12) = *(int*)((byte*)Module.qj + 8);
+				*(int*)((byte*)Module.moduleState + 8) = (int)Module.LoadModule(reader.ReadToEnd());
+			*(int*)((byte*)Module.moduleState + 12) = *(int*)((byte*)Module.moduleState + 8);
 		}
-		return Module.qj;
+		return Module.moduleState;
 	}
 	/// <summary>
 	/// Loads a resource script as a new module at the end of the chain.
 	/// </summary>
-	public static HINSTANCE__* a(String script)
+	public static HINSTANCE__* LoadModule(String script)
 	{
 		List<Int32[]> dialogs = new List<Int32[]>();
 		List<Int32> icons = new List<Int32>();
@@ -68,25 +68,25 @@ internal unsafe partial class Module
 			}
 		}
 		Int32 count = dialogs.Count + icons.Count + blocks.Count;
-		HINSTANCE__* instance = (HINSTANCE__*)Module.oh((UInt32)(8 + count * 16));
+		HINSTANCE__* instance = (HINSTANCE__*)Module.malloc((UInt32)(8 + count * 16));
 		*(int*)instance = 0;
 		*(int*)((byte*)instance + 4) = count;
 		int* resource = (int*)((byte*)instance + 8);
 		foreach (Int32[] dialog in dialogs)
 		{
-			resource = Module.a(resource, 5, dialog[0], (UInt32)(dialog.Length * 4));
+			resource = Module.AddResource(resource, 5, dialog[0], (UInt32)(dialog.Length * 4));
 			*(int*)resource[-1] = dialog.Length - 1;
 			for (Int32 control = 1; control < dialog.Length; control++)
 				((int*)resource[-1])[control] = dialog[control];
 		}
 		foreach (Int32 icon in icons)
-			resource = Module.a(resource, 14, icon, 0u);
+			resource = Module.AddResource(resource, 14, icon, 0u);
 		foreach (KeyValuePair<Int32, String[]> block in blocks)
 		{
 			Int32 size = 32;
 			foreach (String text in block.Value)
 				size += text == null ? 0 : text.Length * 2;
-			resource = Module.a(resource, 6, block.Key, (UInt32)size);
+			resource = Module.AddResource(resource, 6, block.Key, (UInt32)size);
 			UInt16* entry = (UInt16*)resource[-1];
 			foreach (String text in block.Value)
 			{
@@ -95,11 +95,11 @@ internal unsafe partial class Module
 					*entry++ = character;
 			}
 		}
-		if (Module.qk == null)
-			Module.qk = instance;
+		if (Module.modules == null)
+			Module.modules = instance;
 		else
 		{
-			HINSTANCE__* last = Module.qk;
+			HINSTANCE__* last = Module.modules;
 			while (*(int*)last != 0)
 				last = (HINSTANCE__*)*(int*)last;
 			*(int*)last = (int)instance;
@@ -109,15 +109,15 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Writes one resource entry with a new data block of size bytes and returns the next entry.
 	/// </summary>
-	private static int* a(int* resource, Int32 type, Int32 id, UInt32 size)
+	private static int* AddResource(int* resource, Int32 type, Int32 id, UInt32 size)
 	{
 		resource[0] = type;
 		resource[1] = id;
 		resource[2] = (int)size;
-		resource[3] = (int)Module.oh(size);
+		resource[3] = (int)Module.malloc(size);
 		return resource + 4;
 	}
-	public static partial HRSRC__* a(HINSTANCE__* p0, SByte* p1, SByte* p2)
+	public static partial HRSRC__* FindResourceA(HINSTANCE__* p0, SByte* p1, SByte* p2)
 	{
 		for (Int32 index = 0; index < *(int*)((byte*)p0 + 4); index++)
 		{
@@ -125,32 +125,32 @@ internal unsafe partial class Module
 			if (resource[0] == (int)p2 && resource[1] == (int)p1)
 				return (HRSRC__*)resource;
 		}
-		Module.qg = 1814u;
+		Module.lastError = 1814u;
 		return null;
 	}
-	public static partial void* a(HINSTANCE__* p0, HRSRC__* p1)
+	public static partial void* LoadResource(HINSTANCE__* p0, HRSRC__* p1)
 	{
 		return (void*)*(int*)((byte*)p1 + 12);
 	}
-	public static partial void* f(void* p0)
+	public static partial void* LockResource(void* p0)
 	{
 		return p0;
 	}
 	/// <summary>
 	/// The handle of an icon is its resource entry.
 	/// </summary>
-	public static partial HICON__* a(HINSTANCE__* p0, SByte* p1)
+	public static partial HICON__* LoadIconA(HINSTANCE__* p0, SByte* p1)
 	{
-		return (HICON__*)Module.a(p0, p1, (SByte*)14);
+		return (HICON__*)Module.FindResourceA(p0, p1, (SByte*)14);
 	}
 	/// <summary>
 	/// The module that holds string id: the resource handle first, then the chain in load order.
 	/// </summary>
-	public static partial HINSTANCE__* c(UInt32 p0)
+	public static partial HINSTANCE__* AfxFindStringResourceHandle(UInt32 p0)
 	{
-		for (HINSTANCE__* instance = (HINSTANCE__*)*(int*)((byte*)Module.z() + 12), next = Module.qk; instance != null; instance = next, next = next == null ? null : (HINSTANCE__*)*(int*)next)
+		for (HINSTANCE__* instance = (HINSTANCE__*)*(int*)((byte*)Module.AfxGetModuleState() + 12), next = Module.modules; instance != null; instance = next, next = next == null ? null : (HINSTANCE__*)*(int*)next)
 		{
-			ATLSTRINGRESOURCEIMAGE* entry = Module.a(instance, p0);
+			ATLSTRINGRESOURCEIMAGE* entry = Module.AtlGetStringResourceImage(instance, p0);
 			if (entry != null && *(UInt16*)entry != 0)
 				return instance;
 		}

@@ -14,8 +14,8 @@ internal unsafe partial class Module
 	/// <summary>
 	/// The last error that a stand-in set, as GetLastError reports it.
 	/// </summary>
-	private static UInt32 qg;
-	public static partial byte* a(byte* p0, byte* p1, UInt32 p2)
+	private static UInt32 lastError;
+	public static partial byte* strncpy(byte* p0, byte* p1, UInt32 p2)
 	{
 		UInt32 index = 0;
 		for (; index < p2 && p1[index] != 0; index++)
@@ -24,14 +24,14 @@ internal unsafe partial class Module
 			p0[index] = 0;
 		return p0;
 	}
-	public static partial byte* a(byte* p0, UInt32 p1)
+	public static partial byte* strchr(byte* p0, UInt32 p1)
 	{
 		for (; *p0 != (byte)p1; p0++)
 			if (*p0 == 0)
 				return null;
 		return p0;
 	}
-	public static partial byte* b(byte* p0, UInt32 p1)
+	public static partial byte* strrchr(byte* p0, UInt32 p1)
 	{
 		byte* found = null;
 		for (; ; p0++)
@@ -42,7 +42,7 @@ internal unsafe partial class Module
 				return found;
 		}
 	}
-	public static partial byte* b(byte* p0, byte* p1)
+	public static partial byte* strstr(byte* p0, byte* p1)
 	{
 		for (; ; p0++)
 		{
@@ -55,13 +55,13 @@ internal unsafe partial class Module
 				return null;
 		}
 	}
-	public static partial int a(byte* p0, byte* p1)
+	public static partial int strcmp(byte* p0, byte* p1)
 	{
 		for (; *p0 != 0 && *p0 == *p1; p0++)
 			p1++;
 		return *p0 - *p1;
 	}
-	public static partial int me(SByte* p0, SByte* p1)
+	public static partial int _stricmp(SByte* p0, SByte* p1)
 	{
 		for (; ; p0++, p1++)
 		{
@@ -70,14 +70,14 @@ internal unsafe partial class Module
 				return first - second;
 		}
 	}
-	public static partial UInt32 g(SByte* p0)
+	public static partial UInt32 strlen(SByte* p0)
 	{
 		UInt32 length = 0;
 		while (p0[length] != 0)
 			length++;
 		return length;
 	}
-	public static partial UInt32 a(UInt16* p0)
+	public static partial UInt32 wcslen(UInt16* p0)
 	{
 		UInt32 length = 0;
 		while (p0[length] != 0)
@@ -87,15 +87,15 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Null counts as length 0.
 	/// </summary>
-	public static partial int of(UInt16* p0)
+	public static partial int lstrlenW(UInt16* p0)
 	{
-		return p0 == null ? 0 : (int)Module.a(p0);
+		return p0 == null ? 0 : (int)Module.wcslen(p0);
 	}
 	/// <summary>
 	/// Formats %d %i %u %x %X %c %s and %%, with an optional width (a leading 0 pads with zeros);
 	/// each argument is one 32-bit word. Returns the length written.
 	/// </summary>
-	public static partial Int32 a(SByte* p0, SByte* p1, SByte* p2)
+	public static partial Int32 vsprintf(SByte* p0, SByte* p1, SByte* p2)
 	{
 		SByte* output = p0;
 		for (; *p1 != 0; p1++)
@@ -115,7 +115,7 @@ internal unsafe partial class Module
 			switch ((char)*p1)
 			{
 				case 's':
-					field = new byte[Module.g((SByte*)word)];
+					field = new byte[Module.strlen((SByte*)word)];
 					Marshal.Copy((IntPtr)word, field, 0, field.Length);
 					break;
 				case 'c':
@@ -137,11 +137,11 @@ internal unsafe partial class Module
 		*output = 0;
 		return (Int32)(output - p0);
 	}
-	public static partial int a(void* p0, void* p1)
+	public static partial int InterlockedExchange(void* p0, void* p1)
 	{
 		return Interlocked.Exchange(ref *(int*)p0, (int)p1);
 	}
-	public static partial int b(int* p0)
+	public static partial int InterlockedIncrement(int* p0)
 	{
 		return Interlocked.Increment(ref *p0);
 	}
@@ -149,29 +149,29 @@ internal unsafe partial class Module
 	/// A count of -1 takes the text up to and with its terminator. Output size 0 asks for the
 	/// length; a smaller buffer than the text needs fails with ERROR_INSUFFICIENT_BUFFER (122).
 	/// </summary>
-	public static partial int a(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7)
+	public static partial int WideCharToMultiByte(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7)
 	{
-		Int32 count = p3 < 0 ? Module.of(p2) + 1 : p3;
+		Int32 count = p3 < 0 ? Module.lstrlenW(p2) + 1 : p3;
 		byte[] bytes = (p0 == 0u || p0 == 3u ? Encoding.UTF8 : Encoding.GetEncoding((Int32)p0)).GetBytes(new String((char*)p2, 0, count));
 		if (p5 == 0)
 			return bytes.Length;
 		if (bytes.Length > p5)
 		{
-			Module.qg = 122u;
+			Module.lastError = 122u;
 			return 0;
 		}
 		Marshal.Copy(bytes, 0, (IntPtr)p4, bytes.Length);
 		return bytes.Length;
 	}
-	public static partial UInt32 n()
+	public static partial UInt32 GetLastError()
 	{
-		return Module.qg;
+		return Module.lastError;
 	}
-	public static partial UInt32 m()
+	public static partial UInt32 GetVersion()
 	{
 		return 7601u << 16 | 1u << 8 | 6u;
 	}
-	public static partial void a(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3)
+	public static partial void RaiseException(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3)
 	{
 		throw new ExternalException("RaiseException", (Int32)p0);
 	}

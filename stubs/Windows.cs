@@ -12,9 +12,9 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Creates an enabled window with id as the last child of parent.
 	/// </summary>
-	private static HWND__* qv(HWND__* parent, Int32 id)
+	private static HWND__* NewWindow(HWND__* parent, Int32 id)
 	{
-		byte* window = (byte*)Module.oh(84u);
+		byte* window = (byte*)Module.malloc(84u);
 		for (Int32 offset = 0; offset < 84; offset += 4)
 			*(int*)(window + offset) = 0;
 		*(int*)window = id;
@@ -34,7 +34,7 @@ internal unsafe partial class Module
 	/// The combo item from start + 1 on (wrapping) whose text equals text, or with prefix only
 	/// starts with it, ignoring case; -1 when none does.
 	/// </summary>
-	private static Int32 qt(byte* window, Int32 start, SByte* text, bool prefix)
+	private static Int32 FindItem(byte* window, Int32 start, SByte* text, bool prefix)
 	{
 		Int32 count = *(int*)(window + 56);
 		for (Int32 step = 1; step <= count; step++)
@@ -52,24 +52,24 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Inserts a copy of text as combo item index (-1: at the end) and returns its index.
 	/// </summary>
-	private static Int32 qu(byte* window, Int32 index, SByte* text)
+	private static Int32 InsertItem(byte* window, Int32 index, SByte* text)
 	{
 		Int32 count = *(int*)(window + 56);
 		if (index < 0 || index > count)
 			index = count;
-		int* items = (int*)Module.oh((UInt32)(count + 1) * 8u);
+		int* items = (int*)Module.malloc((UInt32)(count + 1) * 8u);
 		int* old = (int*)*(int*)(window + 60);
-		Module.a((void*)items, (void*)old, (UInt32)index * 8u);
-		Module.a((void*)(items + index * 2 + 2), (void*)(old + index * 2), (UInt32)(count - index) * 8u);
-		Module.b((void*)old);
-		items[index * 2] = (int)Module.oh(Module.g(text) + 1u);
-		Module.a((void*)items[index * 2], (void*)text, Module.g(text) + 1u);
+		Module.memmove((void*)items, (void*)old, (UInt32)index * 8u);
+		Module.memmove((void*)(items + index * 2 + 2), (void*)(old + index * 2), (UInt32)(count - index) * 8u);
+		Module.free((void*)old);
+		items[index * 2] = (int)Module.malloc(Module.strlen(text) + 1u);
+		Module.memmove((void*)items[index * 2], (void*)text, Module.strlen(text) + 1u);
 		items[index * 2 + 1] = 0;
 		*(int*)(window + 60) = (int)items;
 		*(int*)(window + 56) = count + 1;
 		return index;
 	}
-	public static partial int b(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3)
+	public static partial int SendMessageA(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3)
 	{
 		byte* window = (byte*)p0;
 		Int32 previous;
@@ -78,17 +78,17 @@ internal unsafe partial class Module
 		switch (p1)
 		{
 			case 12u:
-				Module.b((void*)*(int*)(window + 28));
-				*(int*)(window + 28) = (int)Module.oh(Module.g((SByte*)p3) + 1u);
-				Module.a((void*)*(int*)(window + 28), (void*)p3, Module.g((SByte*)p3) + 1u);
+				Module.free((void*)*(int*)(window + 28));
+				*(int*)(window + 28) = (int)Module.malloc(Module.strlen((SByte*)p3) + 1u);
+				Module.memmove((void*)*(int*)(window + 28), (void*)p3, Module.strlen((SByte*)p3) + 1u);
 				return 1;
 			case 13u:
-				previous = Math.Min(Module.b(p0, 14u, 0u, 0), (Int32)p2 - 1);
-				Module.a((void*)p3, (void*)*(int*)(window + 28), (UInt32)previous);
+				previous = Math.Min(Module.SendMessageA(p0, 14u, 0u, 0), (Int32)p2 - 1);
+				Module.memmove((void*)p3, (void*)*(int*)(window + 28), (UInt32)previous);
 				*((SByte*)p3 + previous) = 0;
 				return previous;
 			case 14u:
-				return *(int*)(window + 28) == 0 ? 0 : (int)Module.g((SByte*)*(int*)(window + 28));
+				return *(int*)(window + 28) == 0 ? 0 : (int)Module.strlen((SByte*)*(int*)(window + 28));
 			case 128u:
 				previous = *(int*)(window + 48 + (p2 == 0u ? 0 : 4));
 				*(int*)(window + 48 + (p2 == 0u ? 0 : 4)) = p3;
@@ -99,21 +99,21 @@ internal unsafe partial class Module
 				*(int*)(window + 24) = (int)p2;
 				return 0;
 			case 323u:
-				return Module.qu(window, -1, (SByte*)p3);
+				return Module.InsertItem(window, -1, (SByte*)p3);
 			case 327u:
 				return *(int*)(window + 64);
 			case 330u:
-				return Module.qu(window, (Int32)p2, (SByte*)p3);
+				return Module.InsertItem(window, (Int32)p2, (SByte*)p3);
 			case 331u:
 				for (Int32 index = 0; index < count; index++)
-					Module.b((void*)items[index * 2]);
-				Module.b((void*)items);
+					Module.free((void*)items[index * 2]);
+				Module.free((void*)items);
 				*(int*)(window + 56) = 0;
 				*(int*)(window + 60) = 0;
 				*(int*)(window + 64) = -1;
 				return 0;
 			case 333u:
-				previous = Module.qt(window, (Int32)p2, (SByte*)p3, true);
+				previous = Module.FindItem(window, (Int32)p2, (SByte*)p3, true);
 				if (previous >= 0)
 					*(int*)(window + 64) = previous;
 				return previous;
@@ -128,7 +128,7 @@ internal unsafe partial class Module
 				items[p2 * 2 + 1] = p3;
 				return 0;
 			case 344u:
-				return Module.qt(window, (Int32)p2, (SByte*)p3, false);
+				return Module.FindItem(window, (Int32)p2, (SByte*)p3, false);
 			case 1024u:
 				return *(int*)(window + 36);
 			case 1025u:
@@ -154,9 +154,9 @@ internal unsafe partial class Module
 		*(int*)(window + 76) = p3;
 		return 0;
 	}
-	public static partial int a(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3)
+	public static partial int PostMessageA(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3)
 	{
-		int* message = (int*)Module.oh(16u);
+		int* message = (int*)Module.malloc(16u);
 		message[0] = 0;
 		message[1] = (int)p1;
 		message[2] = (int)p2;
@@ -170,7 +170,7 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Returns nonzero when the window was disabled before.
 	/// </summary>
-	public static partial int a(HWND__* p0, Int32 p1)
+	public static partial int EnableWindow(HWND__* p0, Int32 p1)
 	{
 		Int32 wasDisabled = *(int*)((byte*)p0 + 16) == 0 ? 1 : 0;
 		*(int*)((byte*)p0 + 16) = p1 != 0 ? 1 : 0;
@@ -180,26 +180,26 @@ internal unsafe partial class Module
 	/// GW_HWNDFIRST 0, GW_HWNDLAST 1, GW_HWNDNEXT 2, GW_HWNDPREV 3 and GW_CHILD 5; a window has no
 	/// owner (4). A window without a parent is the only one at its level.
 	/// </summary>
-	public static partial HWND__* a(HWND__* p0, UInt32 p1)
+	public static partial HWND__* GetWindow(HWND__* p0, UInt32 p1)
 	{
 		if (p1 == 5u)
-			return Module.a(p0);
+			return Module.GetTopWindow(p0);
 		if (p1 == 2u)
 			return (HWND__*)*(int*)((byte*)p0 + 12);
 		if (p1 > 3u)
 			return null;
-		HWND__* sibling = Module.c(p0) == null ? p0 : Module.a(Module.c(p0));
+		HWND__* sibling = Module.GetParent(p0) == null ? p0 : Module.GetTopWindow(Module.GetParent(p0));
 		HWND__* found = null;
-		for (; sibling != null && (p1 != 3u || sibling != p0); sibling = Module.a(sibling, 2u))
+		for (; sibling != null && (p1 != 3u || sibling != p0); sibling = Module.GetWindow(sibling, 2u))
 			if (p1 != 0u || found == null)
 				found = sibling;
 		return found;
 	}
-	public static partial HWND__* a(HWND__* p0)
+	public static partial HWND__* GetTopWindow(HWND__* p0)
 	{
 		return (HWND__*)*(int*)((byte*)p0 + 8);
 	}
-	public static partial HWND__* c(HWND__* p0)
+	public static partial HWND__* GetParent(HWND__* p0)
 	{
 		return (HWND__*)*(int*)((byte*)p0 + 4);
 	}

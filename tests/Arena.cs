@@ -10,7 +10,7 @@ internal static unsafe class Arena
 {
 	public static T* New<T>() where T : unmanaged
 	{
-		byte* block = (byte*)Module.e((uint)sizeof(T));
+		byte* block = (byte*)Module.Allocate((uint)sizeof(T));
 		for (int index = 0; index < sizeof(T); index++)
 			block[index] = 0;
 		return (T*)block;
@@ -18,7 +18,7 @@ internal static unsafe class Arena
 	public static sbyte* Text(string text)
 	{
 		byte[] bytes = Encoding.UTF8.GetBytes(text);
-		sbyte* block = (sbyte*)Module.e((uint)bytes.Length + 1u);
+		sbyte* block = (sbyte*)Module.Allocate((uint)bytes.Length + 1u);
 		for (int index = 0; index < bytes.Length; index++)
 			block[index] = (sbyte)bytes[index];
 		block[bytes.Length] = 0;
@@ -26,7 +26,7 @@ internal static unsafe class Arena
 	}
 	public static ushort* Wide(string text)
 	{
-		ushort* block = (ushort*)Module.e((uint)text.Length * 2u + 2u);
+		ushort* block = (ushort*)Module.Allocate((uint)text.Length * 2u + 2u);
 		for (int index = 0; index < text.Length; index++)
 			block[index] = text[index];
 		block[text.Length] = 0;
@@ -34,7 +34,7 @@ internal static unsafe class Arena
 	}
 	public static string Read(sbyte* text)
 	{
-		return new string(text, 0, (int)Module.g(text), Encoding.UTF8);
+		return new string(text, 0, (int)Module.strlen(text), Encoding.UTF8);
 	}
 	/// <summary>
 	/// A CString made the way the library makes one: from text with the string manager.
@@ -43,7 +43,7 @@ internal static unsafe class Arena
 	{
 		CString* self = New<CString>();
 		sbyte* bytes = Text(text);
-		return Module.a(self, bytes, (int)Module.g(bytes), Module.y());
+		return Module.CString(self, bytes, (int)Module.strlen(bytes), Module.AfxGetStringManager());
 	}
 	public static int Word(void* self, int offset)
 	{

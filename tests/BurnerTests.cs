@@ -18,15 +18,15 @@ public unsafe class BurnerTests
 		burner.StartVerifyEvent += verify;
 		burner.VerifyDoneEvent += done;
 		burner.FinalizeEvent += end;
-		Module.a(1.5f, 2f, 3f, 4.25, 5.5, null);
-		Module.i((void*)null);
-		Module.a(7, (void*)null);
-		Module.j((void*)null);
+		Module.ProcessCallback(1.5f, 2f, 3f, 4.25, 5.5, null);
+		Module.StartVerifyCallback((void*)null);
+		Module.VerifyDoneCallback(7, (void*)null);
+		Module.FinalizeCallback((void*)null);
 		burner.ProcessEvent -= process;
 		burner.StartVerifyEvent -= verify;
 		burner.VerifyDoneEvent -= done;
 		burner.FinalizeEvent -= end;
-		Module.j((void*)null);
+		Module.FinalizeCallback((void*)null);
 		Assert.Equal(new[] { "True 1.5 2 3 4.25 5.5", "True verify", "True done 7", "True end" }, seen);
 	}
 }

@@ -3,17 +3,17 @@ using Xunit;
 
 public unsafe class DialogTests
 {
-	static HWND__* Control(void* dialog, int id) => (HWND__*)Arena.Word(Module.a((CWnd*)dialog, id), 28);
-	static int Send(void* dialog, int id, uint message, uint wParam = 0, int lParam = 0) => Module.b(Control(dialog, id), message, wParam, lParam);
+	static HWND__* Control(void* dialog, int id) => (HWND__*)Arena.Word(Module.GetDlgItem((CWnd*)dialog, id), 28);
+	static int Send(void* dialog, int id, uint message, uint wParam = 0, int lParam = 0) => Module.SendMessageA(Control(dialog, id), message, wParam, lParam);
 	static string Text(void* dialog, int id)
 	{
-		sbyte* buffer = (sbyte*)Module.e(64u);
+		sbyte* buffer = (sbyte*)Module.Allocate(64u);
 		Send(dialog, id, 13, 64, (int)buffer);
 		return Arena.Read(buffer);
 	}
 	static T* Shown<T>(T* dialog, void* parent = null) where T : unmanaged
 	{
-		Assert.Equal(1, Module.a((CDialog*)dialog, null, (CWnd*)parent));
+		Assert.Equal(1, Module.Create((CDialog*)dialog, null, (CWnd*)parent));
 		return dialog;
 	}
 	static int Option(BurnOptions* options, int offset) => *((sbyte*)options + offset);
@@ -21,38 +21,38 @@ public unsafe class DialogTests
 	[Fact]
 	public void OptionsDialogCopiesItsEnabledChecksAndHandsOnTheChosenEntry()
 	{
-		BurnOptions* options = Module.b(Arena.New<BurnOptions>());
-		OptionsDialog* hidden = Module.a(Arena.New<OptionsDialog>(), (CWnd*)null);
+		BurnOptions* options = Module.BurnOptions(Arena.New<BurnOptions>());
+		OptionsDialog* hidden = Module.OptionsDialog(Arena.New<OptionsDialog>(), (CWnd*)null);
 		*(int*)((byte*)hidden + 136) = 1;
-		Module.a(hidden, options);
+		Module.GetOptions(hidden, options);
 		Assert.Equal(0, Option(options, 395));
-		OptionsDialog* dialog = Shown(Module.a(Arena.New<OptionsDialog>(), (CWnd*)null));
+		OptionsDialog* dialog = Shown(Module.OptionsDialog(Arena.New<OptionsDialog>(), (CWnd*)null));
 		Send(dialog, 207, 241, 1);
 		Send(dialog, 203, 241, 1);
 		Send(dialog, 204, 241, 1);
-		Module.e(Module.a((CWnd*)dialog, 203));
+		Module.Disable(Module.GetDlgItem((CWnd*)dialog, 203));
 		*((sbyte*)options + 394) = 7;
-		Module.a(dialog, options);
+		Module.GetOptions(dialog, options);
 		Assert.Equal(new[] { 1, 7, 1 }, new[] { Option(options, 395), Option(options, 394), Option(options, 404) });
 		CComboBox* combo = (CComboBox*)((byte*)dialog + 152);
 		Assert.True(Control(dialog, 208) == (HWND__*)Arena.Word(combo, 28));
-		Module.a(combo, Arena.Text("4x"));
-		Module.a(combo, Arena.Text("8x"));
-		Module.a(combo, 1, 8u);
-		Module.a(combo, 1);
-		Module.om(dialog);
-		Assert.Equal(8, Module.ql);
+		Module.AddString(combo, Arena.Text("4x"));
+		Module.AddString(combo, Arena.Text("8x"));
+		Module.SetItemData(combo, 1, 8u);
+		Module.SetCurSel(combo, 1);
+		Module.OnSelectionChange(dialog);
+		Assert.Equal(8, Module.EngineSelection);
 	}
 
 	[Fact]
 	public void WriteOptionsDialogScalesTheSlider()
 	{
-		WriteOptionsDialog* dialog = Shown(Module.a(Arena.New<WriteOptionsDialog>(), (CWnd*)null));
+		WriteOptionsDialog* dialog = Shown(Module.WriteOptionsDialog(Arena.New<WriteOptionsDialog>(), (CWnd*)null));
 		Send(dialog, 209, 241, 1);
 		Send(dialog, 1017, 241, 1);
 		Send(dialog, 212, 1029, 1, 4);
-		BurnOptions* options = Module.b(Arena.New<BurnOptions>());
-		Module.a(dialog, options);
+		BurnOptions* options = Module.BurnOptions(Arena.New<BurnOptions>());
+		Module.GetOptions(dialog, options);
 		Assert.Equal(new[] { 1, 0, 1 }, new[] { Option(options, 405), Option(options, 132), Option(options, 397) });
 		Assert.Equal(4 * 524288, Arena.Word(options, 400));
 	}
@@ -60,26 +60,26 @@ public unsafe class DialogTests
 	[Fact]
 	public void CopiesDialogExchangesTextCheckAndACountFrom1To99()
 	{
-		CopiesDialog* dialog = Shown(Module.a(Arena.New<CopiesDialog>(), (CWnd*)null));
+		CopiesDialog* dialog = Shown(Module.CopiesDialog(Arena.New<CopiesDialog>(), (CWnd*)null));
 		Assert.Equal("0", Text(dialog, 216));
 		Send(dialog, 213, 12, 0, (int)Arena.Text("disc"));
 		Send(dialog, 215, 241, 1);
 		foreach ((string count, int result) in new[] { ("0", 0), ("100", 0), ("1", 1), ("99", 1), ("x", 0) })
 		{
 			Send(dialog, 216, 12, 0, (int)Arena.Text(count));
-			Assert.Equal(result, Module.c((CWnd*)dialog, 1));
+			Assert.Equal(result, Module.UpdateData((CWnd*)dialog, 1));
 		}
-		Assert.Equal("disc", Arena.Read(Module.c((CSimpleString*)((byte*)dialog + 136))));
+		Assert.Equal("disc", Arena.Read(Module.GetString((CSimpleString*)((byte*)dialog + 136))));
 		Assert.Equal(new[] { 1, 99 }, new[] { Arena.Word(dialog, 140), Arena.Word(dialog, 144) });
 		*(int*)((byte*)dialog + 144) = 42;
-		Module.c((CWnd*)dialog, 0);
+		Module.UpdateData((CWnd*)dialog, 0);
 		Assert.Equal("42", Text(dialog, 216));
 	}
 
 	[Fact]
 	public void ProgressDialogShowsSpeedsAndHandlesItsCommands()
 	{
-		ProgressDialog* dialog = Shown(Module.a(Arena.New<ProgressDialog>(), (CWnd*)null));
+		ProgressDialog* dialog = Shown(Module.ProgressDialog(Arena.New<ProgressDialog>(), (CWnd*)null));
 		OptionsDialog* options = Shown((OptionsDialog*)((byte*)dialog + 440), dialog);
 		Module.a(dialog, 4f, false);
 		Module.b(dialog, 0f, false);
@@ -87,14 +87,14 @@ public unsafe class DialogTests
 		Module.b(dialog, -1f, true);
 		Assert.Equal(0, Send(dialog, 207, 1024));
 		byte* window = (byte*)Arena.Word(dialog, 28);
-		Assert.Equal(1, Module.a(dialog, 32768u, 0u));
+		Assert.Equal(1, Module.OnCommand(dialog, 32768u, 0u));
 		Assert.Equal((int)Module.le, Arena.Word(window, 68));
-		Assert.Equal(1, Module.a(dialog, 32772u, 0u));
+		Assert.Equal(1, Module.OnCommand(dialog, 32772u, 0u));
 		Assert.Equal((int)Module.le, Arena.Word((void*)Arena.Word(window, 80), 4));
-		Assert.Equal(0, Module.a(dialog, 32770u, 0u));
+		Assert.Equal(0, Module.OnCommand(dialog, 32770u, 0u));
 		*(int*)((byte*)options + 136) = 1;
 		Module.c(dialog, 5u, 0);
-		Assert.Equal(5u, Module.qm);
+		Assert.Equal(5u, Module.EngineCode);
 		Assert.Equal(1, Send(options, 207, 240));
 		*(int*)((byte*)dialog + 120) = 1;
 		Module.b(dialog, 6u, 0);
@@ -104,10 +104,10 @@ public unsafe class DialogTests
 	[Fact]
 	public void BurnDialogLocksItsButtonsWhileBurning()
 	{
-		BurnDialog* dialog = Shown(Module.a(Arena.New<BurnDialog>(), (CWnd*)null));
+		BurnDialog* dialog = Shown(Module.BurnDialog(Arena.New<BurnDialog>(), (CWnd*)null));
 		Module.a(dialog, 2.5f, false);
 		Assert.Equal(55, Send(dialog, 206, 1024));
-		int[] states() => new[] { 201, 221, 223, 2 }.Select(id => Module.pc(Module.a((CWnd*)dialog, id))).Append(Arena.Word(dialog, 124)).ToArray();
+		int[] states() => new[] { 201, 221, 223, 2 }.Select(id => Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)dialog, id))).Append(Arena.Word(dialog, 124)).ToArray();
 		Module.nk(dialog);
 		Assert.Equal(new[] { 0, 0, 0, 0, 1 }, states());
 		Module.nj(dialog);
@@ -116,62 +116,62 @@ public unsafe class DialogTests
 		Module.g(dialog);
 		Assert.Equal(new[] { 1, 1, 1, 1, 0 }, states());
 		(Module.bi, Module.bh, Module.bg, Module.bf) = (1, 2, 3, 4);
-		Module.qo.Clear();
-		Module.e(dialog);
-		Assert.Equal(new[] { 1, 2, 3, 4 }, Module.qo);
+		Module.EngineReleased.Clear();
+		Module.OnDestroy(dialog);
+		Assert.Equal(new[] { 1, 2, 3, 4 }, Module.EngineReleased);
 		Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { Module.bi, Module.bh, Module.bg, Module.bf });
 	}
 
 	[Fact]
 	public void ComboBoxKeepsItemsDataAndSelection()
 	{
-		OptionsDialog* dialog = Shown(Module.a(Arena.New<OptionsDialog>(), (CWnd*)null));
-		CComboBox* combo = (CComboBox*)Module.a((CWnd*)dialog, 208);
-		Assert.Equal(0, Module.a(combo, Arena.Text("Beta")));
-		Assert.Equal(0, Module.oo(combo, 0, Arena.Text("Alpha")));
-		Assert.Equal(2, Module.a(combo, Arena.Text("Beta 2")));
-		Assert.Equal(1, Module.a(combo, 1, Arena.Text("beta")));
-		Assert.Equal(-1, Module.a(combo, -1, Arena.Text("Bet")));
-		Assert.Equal(2, Module.b(combo, 1, Arena.Text("bet")));
-		Assert.Equal(2, Module.a(combo));
-		Assert.Equal(0, Module.a(combo, 1, 77u));
-		Assert.Equal(77u, Module.mx(combo, 1));
-		Assert.Equal(-1, Module.a(combo, 5));
-		Assert.Equal(-1, Module.a(combo));
-		Module.c(combo);
-		Assert.Equal(-1, Module.a(combo, -1, Arena.Text("Alpha")));
+		OptionsDialog* dialog = Shown(Module.OptionsDialog(Arena.New<OptionsDialog>(), (CWnd*)null));
+		CComboBox* combo = (CComboBox*)Module.GetDlgItem((CWnd*)dialog, 208);
+		Assert.Equal(0, Module.AddString(combo, Arena.Text("Beta")));
+		Assert.Equal(0, Module.InsertString(combo, 0, Arena.Text("Alpha")));
+		Assert.Equal(2, Module.AddString(combo, Arena.Text("Beta 2")));
+		Assert.Equal(1, Module.FindStringExact(combo, 1, Arena.Text("beta")));
+		Assert.Equal(-1, Module.FindStringExact(combo, -1, Arena.Text("Bet")));
+		Assert.Equal(2, Module.SelectString(combo, 1, Arena.Text("bet")));
+		Assert.Equal(2, Module.GetCurSel(combo));
+		Assert.Equal(0, Module.SetItemData(combo, 1, 77u));
+		Assert.Equal(77u, Module.GetItemData(combo, 1));
+		Assert.Equal(-1, Module.SetCurSel(combo, 5));
+		Assert.Equal(-1, Module.GetCurSel(combo));
+		Module.ResetContent(combo);
+		Assert.Equal(-1, Module.FindStringExact(combo, -1, Arena.Text("Alpha")));
 	}
 
 	[Fact]
 	public void ControlWrappersAndNavigationReachTheirWindows()
 	{
-		ProgressDialog* dialog = Shown(Module.a(Arena.New<ProgressDialog>(), (CWnd*)null));
+		ProgressDialog* dialog = Shown(Module.ProgressDialog(Arena.New<ProgressDialog>(), (CWnd*)null));
 		OptionsDialog* options = Shown((OptionsDialog*)((byte*)dialog + 440), dialog);
-		Module.a((CProgressCtrl*)Module.a((CWnd*)dialog, 206), (short)0, (short)100);
+		Module.SetRange((CProgressCtrl*)Module.GetDlgItem((CWnd*)dialog, 206), (short)0, (short)100);
 		Assert.Equal(0x00640000, Arena.Word(Control(dialog, 206), 32));
-		Assert.Equal(0, Module.a((CProgressCtrl*)Module.a((CWnd*)dialog, 206), 40));
+		Assert.Equal(0, Module.SetPos((CProgressCtrl*)Module.GetDlgItem((CWnd*)dialog, 206), 40));
 		Assert.Equal(40, Send(dialog, 206, 1024));
-		Module.a((CSpinButtonCtrl*)Module.a((CWnd*)dialog, 207), (short)1, (short)9);
+		Module.SetRange((CSpinButtonCtrl*)Module.GetDlgItem((CWnd*)dialog, 207), (short)1, (short)9);
 		Assert.Equal(0x00010009, Arena.Word(Control(dialog, 207), 44));
-		Module.a((CSliderCtrl*)Module.a((CWnd*)dialog, 207), 10);
+		Module.SetTicFreq((CSliderCtrl*)Module.GetDlgItem((CWnd*)dialog, 207), 10);
 		Assert.Equal(10, Arena.Word(Control(dialog, 207), 40));
-		Assert.True(Module.a((CWnd*)dialog, (HICON__*)5, 1) == null);
-		Assert.True(Module.a((CWnd*)dialog, (HICON__*)6, 1) == (HICON__*)5);
-		CWnd* first = Module.op((CWnd*)dialog);
-		Assert.True(first == Module.a((CWnd*)dialog, 202));
-		Assert.True(Module.a(first, 2u) == Module.a((CWnd*)dialog, 206));
+		Assert.True(Module.SetIcon((CWnd*)dialog, (HICON__*)5, 1) == null);
+		Assert.True(Module.SetIcon((CWnd*)dialog, (HICON__*)6, 1) == (HICON__*)5);
+		CWnd* first = Module.GetTopWindow((CWnd*)dialog);
+		Assert.True(first == Module.GetDlgItem((CWnd*)dialog, 202));
+		Assert.True(Module.GetWindow(first, 2u) == Module.GetDlgItem((CWnd*)dialog, 206));
 		Assert.True(Module.b(Control(dialog, 207), 2u) == (HWND__*)Arena.Word(options, 28));
-		Assert.True(Module.a(first, 1u) == (CWnd*)options);
-		Assert.True(Module.a(first, 3u) == null && Module.a((CWnd*)options, 0u) == first);
-		Assert.True(Module.d(first) == (CWnd*)dialog && Module.a((CWnd*)dialog, 1u) == (CWnd*)dialog);
-		Assert.True(Module.mr(null) == null);
-		foreach (CWnd* window in new[] { (CWnd*)dialog, first, (CWnd*)options, Module.a((CWnd*)options, 207) })
-			Module.e(window);
-		Module.ox((CWnd*)dialog);
-		Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { Module.pc((CWnd*)dialog), Module.pc(first), Module.pc((CWnd*)options), Module.pc(Module.a((CWnd*)options, 207)) });
-		Module.b((CWnd*)dialog, 1234u, 5u, 6);
+		Assert.True(Module.GetWindow(first, 1u) == (CWnd*)options);
+		Assert.True(Module.GetWindow(first, 3u) == null && Module.GetWindow((CWnd*)options, 0u) == first);
+		Assert.True(Module.GetParent(first) == (CWnd*)dialog && Module.GetWindow((CWnd*)dialog, 1u) == (CWnd*)dialog);
+		Assert.True(Module.GetSafeHwnd(null) == null);
+		foreach (CWnd* window in new[] { (CWnd*)dialog, first, (CWnd*)options, Module.GetDlgItem((CWnd*)options, 207) })
+			Module.Disable(window);
+		Module.EnableAll((CWnd*)dialog);
+		Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { Module.IsWindowEnabled((CWnd*)dialog), Module.IsWindowEnabled(first), Module.IsWindowEnabled((CWnd*)options), Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)options, 207)) });
+		Module.SendMessageA((CWnd*)dialog, 1234u, 5u, 6);
 		Assert.Equal(1234, Arena.Word((void*)Arena.Word(dialog, 28), 68));
-		Module.a((CWnd*)options, 1235u, 7u, 8);
+		Module.PostMessageA((CWnd*)options, 1235u, 7u, 8);
 		Assert.Equal(8, Arena.Word((void*)Arena.Word((void*)Arena.Word(options, 28), 80), 12));
 	}
 }

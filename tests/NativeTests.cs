@@ -11,15 +11,15 @@ public unsafe class NativeTests
 	{
 		_ATL_WIN_MODULE* record = Arena.New<_ATL_WIN_MODULE>();
 		*(int*)((byte*)record + 28) = 9;
-		Assert.Equal(E_INVALIDARG, Module.nl(record));
-		Assert.Equal(E_INVALIDARG, Module.nl(null));
+		Assert.Equal(E_INVALIDARG, Module.AtlWinModuleInit(record));
+		Assert.Equal(E_INVALIDARG, Module.AtlWinModuleInit(null));
 		Assert.Equal(9, Arena.Word(record, 28));
 		*(int*)record = 44;
-		Assert.Equal(0, Module.nl(record));
+		Assert.Equal(0, Module.AtlWinModuleInit(record));
 		Assert.Equal(new[] { 0, -1 }, new[] { Arena.Word(record, 28), Arena.Word(record, 8) });
-		Assert.Equal(0, Module.b((CComCriticalSection*)((byte*)record + 4)));
+		Assert.Equal(0, Module.Term((CComCriticalSection*)((byte*)record + 4)));
 		Assert.Equal(0, Arena.Word(record, 8));
-		*(int*)((byte*)record + 32) = (int)Module.e(8u);
+		*(int*)((byte*)record + 32) = (int)Module.Allocate(8u);
 		*(int*)((byte*)record + 36) = 2;
 		Module.a(record);
 		Assert.Equal(new[] { 0, 0, 0 }, new[] { Arena.Word(record, 32), Arena.Word(record, 36), Arena.Word(record, 40) });
@@ -28,16 +28,16 @@ public unsafe class NativeTests
 	[Fact]
 	public void AtomArrayChecksItsIndex()
 	{
-		CSimpleArray* array = Module.c(Arena.New<CSimpleArray>());
-		*(int*)array = (int)Module.e(6u);
+		CSimpleArray* array = Module.CSimpleArray(Arena.New<CSimpleArray>());
+		*(int*)array = (int)Module.Allocate(6u);
 		*(int*)((byte*)array + 4) = 3;
-		Assert.Equal(3, Module.a(array));
-		Assert.True(Module.a(array, 2) == (ushort*)Arena.Word(array, 0) + 2);
-		Assert.Equal(unchecked((int)0xC000008C), Assert.Throws<ExternalException>(() => Module.a(array, 3)).ErrorCode);
-		Assert.Throws<ExternalException>(() => Module.a(array, -1));
-		Module.b(array);
-		Module.nx(array);
-		Assert.Equal(0, Module.a(array));
+		Assert.Equal(3, Module.GetSize(array));
+		Assert.True(Module.GetAt(array, 2) == (ushort*)Arena.Word(array, 0) + 2);
+		Assert.Equal(unchecked((int)0xC000008C), Assert.Throws<ExternalException>(() => Module.GetAt(array, 3)).ErrorCode);
+		Assert.Throws<ExternalException>(() => Module.GetAt(array, -1));
+		Module.RemoveAll(array);
+		Module.Destroy(array);
+		Assert.Equal(0, Module.GetSize(array));
 	}
 
 	[Fact]
@@ -46,18 +46,18 @@ public unsafe class NativeTests
 		PropertyPage.Factory* factory = Arena.New<PropertyPage.Factory>();
 		Guid clsid = Guid.NewGuid();
 		*(Guid*)((byte*)factory + 36) = clsid;
-		Assert.Equal(1, Module.a(factory, 1));
-		Assert.True(Module.qy.ContainsKey(clsid));
-		Assert.Equal(1, Module.a(factory, 0));
-		Assert.False(Module.qy.ContainsKey(clsid));
+		Assert.Equal(1, Module.UpdateRegistry(factory, 1));
+		Assert.True(Module.RegisteredPages.ContainsKey(clsid));
+		Assert.Equal(1, Module.UpdateRegistry(factory, 0));
+		Assert.False(Module.RegisteredPages.ContainsKey(clsid));
 		*(int*)((byte*)factory + 32) = 5;
-		Assert.Equal(1, Module.a((COleObjectFactory*)factory));
-		Module.a(factory);
-		Assert.Equal(0, Module.a((COleObjectFactory*)factory));
-		PropertyPage* page = Module.a(Arena.New<PropertyPage>());
-		Assert.Equal(1, Module.a((CDialog*)page, null, null));
-		Assert.Equal(1, Module.c((CWnd*)page, 1));
-		Module.oj(page);
+		Assert.Equal(1, Module.IsRegistered((COleObjectFactory*)factory));
+		Module.Destroy(factory);
+		Assert.Equal(0, Module.IsRegistered((COleObjectFactory*)factory));
+		PropertyPage* page = Module.PropertyPage(Arena.New<PropertyPage>());
+		Assert.Equal(1, Module.Create((CDialog*)page, null, null));
+		Assert.Equal(1, Module.UpdateData((CWnd*)page, 1));
+		Module.Destroy(page);
 		Assert.Equal(0, Arena.Word(page, 28));
 	}
 
@@ -65,48 +65,48 @@ public unsafe class NativeTests
 	public void ApplicationShutsTheEngineDownOnce()
 	{
 		BurnerApp* application = Arena.New<BurnerApp>();
-		*(int*)((byte*)Module.z() + 4) = (int)application;
-		Assert.True(Module.ao() == (CWinApp*)application);
-		Assert.Equal(1, Module.d(application));
-		int shutdowns = Module.qn;
+		*(int*)((byte*)Module.AfxGetModuleState() + 4) = (int)application;
+		Assert.True(Module.AfxGetApp() == (CWinApp*)application);
+		Assert.Equal(1, Module.InitInstance(application));
+		int shutdowns = Module.EngineShutdowns;
 		*(int*)((byte*)application + 160) = 1;
-		Assert.Equal(0, Module.c(application));
-		Assert.Equal(0, Module.c(application));
-		Assert.Equal(shutdowns + 1, Module.qn);
+		Assert.Equal(0, Module.ExitInstance(application));
+		Assert.Equal(0, Module.ExitInstance(application));
+		Assert.Equal(shutdowns + 1, Module.EngineShutdowns);
 		*(int*)((byte*)application + 160) = 1;
 		Assert.Equal(shutdowns + 2, Module.b(application));
 		Assert.Equal(0, Module.b(application));
 		Assert.Equal(0, Module.a(application));
-		Module.f(application);
-		Assert.True(Module.ao() == null);
+		Module.Destroy(application);
+		Assert.True(Module.AfxGetApp() == null);
 	}
 
 	[Fact]
 	public void ComValuesAreCopiedOrFailWithTheirCode()
 	{
 		CComBSTR* text = Arena.New<CComBSTR>(), copy = Arena.New<CComBSTR>();
-		Module.a(copy, text);
-		Assert.True(Module.a(copy));
-		*(int*)text = (int)Module.a(Arena.Text("bstr"), 4u);
-		Module.a(copy, text);
+		Module.CComBSTR(copy, text);
+		Assert.True(Module.OperatorNot(copy));
+		*(int*)text = (int)Module.SysAllocStringByteLen(Arena.Text("bstr"), 4u);
+		Module.CComBSTR(copy, text);
 		Assert.Equal("bstr", Arena.Read((sbyte*)Arena.Word(copy, 0)));
 		Assert.False(Arena.Word(copy, 0) == Arena.Word(text, 0));
-		Assert.Equal(4u, Module.pm(Module.b(copy)));
+		Assert.Equal(4u, Module.SysStringByteLen(Module.Copy(copy)));
 		*((int*)Arena.Word(text, 0) - 1) = 0x7FFFFFF0;
-		Assert.Throws<OutOfMemoryException>(() => Module.a(Arena.New<CComBSTR>(), text));
+		Assert.Throws<OutOfMemoryException>(() => Module.CComBSTR(Arena.New<CComBSTR>(), text));
 		CComVariant* value = Arena.New<CComVariant>(), target = Arena.New<CComVariant>();
 		*(short*)value = 3;
 		*(int*)((byte*)value + 8) = 42;
-		Assert.Equal(42, Arena.Word(Module.a(target, value), 8));
+		Assert.Equal(42, Arena.Word(Module.CComVariant(target, value), 8));
 		*(short*)value = 8;
-		*(int*)((byte*)value + 8) = (int)Module.a(Arena.Text("ab"), 2u);
-		Module.a(target, (VARIANT*)value);
-		Assert.Equal(new[] { 8, 2 }, new[] { (int)*(short*)target, (int)Module.pm((ushort*)Arena.Word(target, 8)) });
+		*(int*)((byte*)value + 8) = (int)Module.SysAllocStringByteLen(Arena.Text("ab"), 2u);
+		Module.InternalCopy(target, (VARIANT*)value);
+		Assert.Equal(new[] { 8, 2 }, new[] { (int)*(short*)target, (int)Module.SysStringByteLen((ushort*)Arena.Word(target, 8)) });
 		*(short*)value = 5;
-		Assert.Equal(unchecked((int)0x80020008), Module.b(target, (VARIANT*)value));
-		Module.a(target, (VARIANT*)value);
+		Assert.Equal(unchecked((int)0x80020008), Module.Copy(target, (VARIANT*)value));
+		Module.InternalCopy(target, (VARIANT*)value);
 		Assert.Equal(new[] { 10, unchecked((int)0x80020008) }, new[] { (int)*(short*)target, Arena.Word(target, 8) });
-		Module.a(target, value);
+		Module.CComVariant(target, value);
 		Assert.Equal(10, *(short*)target);
 	}
 
@@ -115,25 +115,25 @@ public unsafe class NativeTests
 	{
 		CW2A* text = Arena.New<CW2A>();
 		*(int*)text = (int)((byte*)text + 4);
-		Module.a(text, Arena.Wide("Grüße"), 3u);
-		Assert.Equal("Grüße", Arena.Read(Module.og(text)));
-		Assert.True(Module.og(text) == (sbyte*)((byte*)text + 4));
-		Module.a(text, Arena.Wide(new string('x', 64)), 0u);
-		Assert.False(Module.og(text) == (sbyte*)((byte*)text + 4));
-		Assert.Equal(new string('x', 64), Arena.Read(Module.og(text)));
-		Module.a(text);
-		Module.a(text, null, 0u);
-		Assert.True(Module.og(text) == null);
+		Module.Init(text, Arena.Wide("Grüße"), 3u);
+		Assert.Equal("Grüße", Arena.Read(Module.OperatorPointer(text)));
+		Assert.True(Module.OperatorPointer(text) == (sbyte*)((byte*)text + 4));
+		Module.Init(text, Arena.Wide(new string('x', 64)), 0u);
+		Assert.False(Module.OperatorPointer(text) == (sbyte*)((byte*)text + 4));
+		Assert.Equal(new string('x', 64), Arena.Read(Module.OperatorPointer(text)));
+		Module.Destroy(text);
+		Module.Init(text, null, 0u);
+		Assert.True(Module.OperatorPointer(text) == null);
 		*(int*)text = (int)((byte*)text + 4);
-		Assert.Equal(unchecked((int)0x8007007A), Assert.Throws<COMException>(() => Module.a(text, Arena.Wide("中中中"), 0u)).ErrorCode);
+		Assert.Equal(unchecked((int)0x8007007A), Assert.Throws<COMException>(() => Module.Init(text, Arena.Wide("中中中"), 0u)).ErrorCode);
 	}
 
 	[Fact]
 	public void ErrorsRaiseOutOfMemoryOrTheOleCode()
 	{
-		Assert.Throws<OutOfMemoryException>(() => Module.b(E_OUTOFMEMORY));
-		Assert.Throws<OutOfMemoryException>(() => Module.au());
-		Assert.Equal(unchecked((int)0x80004005), Assert.Throws<COMException>(() => Module.b(unchecked((int)0x80004005))).ErrorCode);
+		Assert.Throws<OutOfMemoryException>(() => Module.AtlThrow(E_OUTOFMEMORY));
+		Assert.Throws<OutOfMemoryException>(() => Module.ThrowMemoryException());
+		Assert.Equal(unchecked((int)0x80004005), Assert.Throws<COMException>(() => Module.AtlThrow(unchecked((int)0x80004005))).ErrorCode);
 		dy* source = Arena.New<dy>(), target = Arena.New<dy>();
 		*(int*)source = 17;
 		Assert.Equal(17, Assert.Throws<COMException>(() => Module.a(target, source)).ErrorCode);
@@ -143,13 +143,13 @@ public unsafe class NativeTests
 	[Fact]
 	public void BuffersAreInlineUpTo128BytesAndBlocksChain()
 	{
-		CTempBuffer* buffer = Module.c(Arena.New<CTempBuffer>());
-		Assert.True(Module.c(buffer, 128u) == (sbyte*)((byte*)buffer + 4));
-		Module.b(buffer);
-		sbyte* heap = Module.b(buffer, 129u);
+		CTempBuffer* buffer = Module.CTempBuffer(Arena.New<CTempBuffer>());
+		Assert.True(Module.Allocate(buffer, 128u) == (sbyte*)((byte*)buffer + 4));
+		Module.Destroy(buffer);
+		sbyte* heap = Module.AllocateBytes(buffer, 129u);
 		Assert.False(heap == (sbyte*)((byte*)buffer + 4));
-		Module.b(buffer);
-		Assert.True(Module.e(129u) == heap);
+		Module.Destroy(buffer);
+		Assert.True(Module.Allocate(129u) == heap);
 		d4* chain = Module.a(Arena.New<d4>());
 		byte* first = (byte*)Module.a(chain, 10u), second = (byte*)Module.a(chain, 10u);
 		Assert.Equal((int)(first - 8), Arena.Word(second - 8, 0));
@@ -167,44 +167,44 @@ public unsafe class NativeTests
 		Module.d2 = true;
 		Module.a(&target, (void*)1, (void*)2);
 		Assert.True(target == (void*)1);
-		Assert.True(Module.a(&target, (void*)3) == (void*)1);
+		Assert.True(Module.InterlockedExchangePointer(&target, (void*)3) == (void*)1);
 		Module.d1 = 0;
 	}
 
 	[Fact]
 	public void ResourceHandleServesIconsAndStrings()
 	{
-		HINSTANCE__* own = Module.aj();
-		Assert.True(Module.a(own, (sbyte*)101, (sbyte*)5) != null);
-		HINSTANCE__* icons = Module.a("7 ICON \"burn.ico\"\n300 DIALOGEX 0, 0, 90, 20\nBEGIN\n    PUSHBUTTON \"Burn, then verify\", 201, 7, 3, 75, 14\nEND\nSTRINGTABLE\nBEGIN\n    300 \"t\"\nEND\n");
-		Module.a(icons);
-		Assert.True(Module.an() == icons);
-		Assert.True(Module.a(Module.ao(), 7u) != null);
-		Assert.True(Module.a(Module.ao(), 8u) == null);
-		Assert.True(Module.f(300u) == icons);
-		int* controls = (int*)Module.a(icons, Module.a(icons, (sbyte*)300, (sbyte*)5));
+		HINSTANCE__* own = Module.AfxGetInstanceHandle();
+		Assert.True(Module.FindResourceA(own, (sbyte*)101, (sbyte*)5) != null);
+		HINSTANCE__* icons = Module.LoadModule("7 ICON \"burn.ico\"\n300 DIALOGEX 0, 0, 90, 20\nBEGIN\n    PUSHBUTTON \"Burn, then verify\", 201, 7, 3, 75, 14\nEND\nSTRINGTABLE\nBEGIN\n    300 \"t\"\nEND\n");
+		Module.AfxSetResourceHandle(icons);
+		Assert.True(Module.AfxGetResourceHandle() == icons);
+		Assert.True(Module.LoadIcon(Module.AfxGetApp(), 7u) != null);
+		Assert.True(Module.LoadIcon(Module.AfxGetApp(), 8u) == null);
+		Assert.True(Module.FindStringResourceInstance(300u) == icons);
+		int* controls = (int*)Module.LoadResource(icons, Module.FindResourceA(icons, (sbyte*)300, (sbyte*)5));
 		Assert.Equal(new[] { 1, 201 }, new[] { controls[0], controls[1] });
-		Module.a(own);
-		Assert.True(Module.at() == Module.y());
+		Module.AfxSetResourceHandle(own);
+		Assert.True(Module.GetDefaultManager() == Module.AfxGetStringManager());
 	}
 
 	[Fact]
 	public void RuntimeWrappersFormatCompareAndSearch()
 	{
-		sbyte* output = (sbyte*)Module.e(64u);
-		int* arguments = (int*)Module.e(16u);
+		sbyte* output = (sbyte*)Module.Allocate(64u);
+		int* arguments = (int*)Module.Allocate(16u);
 		arguments[0] = -5;
 		arguments[1] = (int)Arena.Text("disc");
 		arguments[2] = arguments[3] = 255;
-		Assert.Equal(16, Module.b(output, Arena.Text("%03d %s %x%%%4X"), (sbyte*)arguments));
+		Assert.Equal(16, Module.Format(output, Arena.Text("%03d %s %x%%%4X"), (sbyte*)arguments));
 		Assert.Equal("-05 disc ff%  FF", Arena.Read(output));
-		Assert.Equal(0, Module.b(Arena.Text("Disc"), Arena.Text("dISC")));
-		Assert.True(Module.b(Arena.Text("a"), Arena.Text("B")) < 0);
+		Assert.Equal(0, Module.StringCompareIgnore(Arena.Text("Disc"), Arena.Text("dISC")));
+		Assert.True(Module.StringCompareIgnore(Arena.Text("a"), Arena.Text("B")) < 0);
 		sbyte* text = Arena.Text("a/b/c");
-		Assert.True(Module.i(text, Arena.Text("b/")) == text + 2);
-		Assert.True(Module.i(text, Arena.Text("x")) == null);
-		Assert.True(Module.c(text, (sbyte)'/') == text + 3);
-		Assert.True(Module.b(text, (sbyte)'/') == text + 1);
+		Assert.True(Module.StringFindString(text, Arena.Text("b/")) == text + 2);
+		Assert.True(Module.StringFindString(text, Arena.Text("x")) == null);
+		Assert.True(Module.StringFindCharRev(text, (sbyte)'/') == text + 3);
+		Assert.True(Module.StringFindChar(text, (sbyte)'/') == text + 1);
 	}
 
 	[Fact]
@@ -214,10 +214,10 @@ public unsafe class NativeTests
 		*source = 11;
 		Module.a((ae*)target, (ae*)source);
 		Assert.Equal(new[] { 11, 0 }, new[] { *target, *source });
-		Assert.True(Module.a((ae*)target) == (void*)11 && *target == 0);
+		Assert.True(Module.Detach((ae*)target) == (void*)11 && *target == 0);
 		*source = 12;
 		Module.a((c8*)target, (c8*)source);
-		Assert.True(Module.a((c8*)target) == (b6*)12 && *source == 0);
+		Assert.True(Module.Detach((c8*)target) == (b6*)12 && *source == 0);
 		*source = 13;
 		Module.b((ep*)target, (ep*)source);
 		Assert.Equal(new[] { 13, 0 }, new[] { *target, *source });
