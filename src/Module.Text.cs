@@ -12,16 +12,16 @@ internal unsafe partial class Module
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CStringData* Allocate(IAtlStringMgr* p0, Int32 p1, Int32 p2);
+	public static partial CStringData* Allocate(IAtlStringMgr* self, Int32 length, Int32 charSize);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void Free(IAtlStringMgr* p0, CStringData* p1);
+	public static partial void Free(IAtlStringMgr* self, CStringData* data);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CStringData* Reallocate(IAtlStringMgr* p0, CStringData* p1, Int32 p2, Int32 p3);
+	public static partial CStringData* Reallocate(IAtlStringMgr* self, CStringData* old, Int32 newLength, Int32 charSize);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CStringData* GetNilString(IAtlStringMgr* p0);
+	public static partial CStringData* GetNilString(IAtlStringMgr* self);
 	/// <summary>
 	/// A locked block (see IsLocked) is copied into a new block of its manager; any other gains a
 	/// reference and is shared.

@@ -14,7 +14,7 @@ internal unsafe partial class Module
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* memmove(void* p0, void* p1, UInt32 p2);
+	public static partial void* memmove(void* dest, void* src, UInt32 count);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(int* p0, Int32 p1);
@@ -32,7 +32,7 @@ internal unsafe partial class Module
 	public extern static int a(a2* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void AfxThrowOleException(int p0);
+	public static partial void AfxThrowOleException(int result);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial void AfxThrowMemoryException();
@@ -41,25 +41,25 @@ internal unsafe partial class Module
 	public extern static UInt32 b(HINSTANCE__* p0, HRSRC__* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* LockResource(void* p0);
+	public static partial void* LockResource(void* data);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* LoadResource(HINSTANCE__* p0, HRSRC__* p1);
+	public static partial void* LoadResource(HINSTANCE__* instance, HRSRC__* resource);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HRSRC__* FindResourceA(HINSTANCE__* p0, SByte* p1, SByte* p2);
+	public static partial HRSRC__* FindResourceA(HINSTANCE__* instance, SByte* name, SByte* type);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int InterlockedIncrement(int* p0);
+	public static partial int InterlockedIncrement(int* target);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(int* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void OnDestroy(CWnd* p0);
+	public static partial void OnDestroy(CWnd* self);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void EngineNotify(UInt32 p0);
+	public static partial void EngineNotify(UInt32 code);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(CWnd* p0, di* p1);
@@ -68,55 +68,55 @@ internal unsafe partial class Module
 	public extern static int pe(CWnd* p0, di* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int UpdateData(CWnd* p0, Int32 p1);
+	public static partial int UpdateData(CWnd* self, Int32 save);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial byte* strstr(byte* p0, byte* p1);
+	public static partial byte* strstr(byte* text, byte* search);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void OperatorDelete(void* p0);
+	public static partial void OperatorDelete(void* memory);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* OperatorNew(UInt32 p0);
+	public static partial void* OperatorNew(UInt32 size);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial AFX_MODULE_STATE* AfxGetModuleState();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int SendMessageA(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3);
+	public static partial int SendMessageA(HWND__* hWnd, UInt32 msg, UInt32 wParam, Int32 lParam);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int PostMessageA(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3);
+	public static partial int PostMessageA(HWND__* hWnd, UInt32 msg, UInt32 wParam, Int32 lParam);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int Default(CWnd* p0);
+	public static partial int Default(CWnd* self);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HICON__* LoadIconA(HINSTANCE__* p0, SByte* p1);
+	public static partial HICON__* LoadIconA(HINSTANCE__* instance, SByte* name);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt32 strlen(SByte* p0);
+	public static partial UInt32 strlen(SByte* text);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HINSTANCE__* AfxFindStringResourceHandle(UInt32 p0);
+	public static partial HINSTANCE__* AfxFindStringResourceHandle(UInt32 id);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial IAtlStringMgr* AfxGetStringManager();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int _stricmp(SByte* p0, SByte* p1);
+	public static partial int _stricmp(SByte* string1, SByte* string2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial Int32 vsprintf(SByte* p0, SByte* p1, SByte* p2);
+	public static partial Int32 vsprintf(SByte* buffer, SByte* formatString, SByte* arguments);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int WideCharToMultiByte(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7);
+	public static partial int WideCharToMultiByte(UInt32 codePage, UInt32 flags, UInt16* wideText, Int32 wideCount, SByte* multiByteText, Int32 multiByteSize, SByte* defaultChar, Int32* usedDefaultChar);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CWnd* GetDlgItem(CWnd* p0, Int32 p1);
+	public static partial CWnd* GetDlgItem(CWnd* self, Int32 id);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void DDX_Check(CDataExchange* p0, Int32 p1, Int32* p2);
+	public static partial void DDX_Check(CDataExchange* exchange, Int32 id, Int32* field);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(aq* p0);
@@ -128,7 +128,7 @@ internal unsafe partial class Module
 	public extern static void a(void* p0, t* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int InterlockedExchange(void* p0, void* p1);
+	public static partial int InterlockedExchange(void* target, void* value);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int x();
@@ -143,7 +143,7 @@ internal unsafe partial class Module
 	public extern static void c(CDialog* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int EnableWindow(HWND__* p0, Int32 p1);
+	public static partial int EnableWindow(HWND__* hWnd, Int32 enable);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(aq* p0);
@@ -156,7 +156,7 @@ internal unsafe partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CDialog* CDialog(CDialog* p0, UInt32 p1, CWnd* p2);
+	public static partial CDialog* CDialog(CDialog* self, UInt32 templateId, CWnd* parent);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(CWnd* p0, Int32 p1, SByte* p2);
@@ -165,7 +165,7 @@ internal unsafe partial class Module
 	public extern static UInt32 w();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial cb EngineRelease(Int32 p0, Int32 p1);
+	public static partial cb EngineRelease(Int32 first, Int32 second);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(CDialog* p0);
@@ -177,7 +177,7 @@ internal unsafe partial class Module
 	public extern static int mw(BurnOptions* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int EngineSelect(Int32 p0);
+	public static partial int EngineSelect(Int32 itemData);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(SByte p0);
@@ -201,7 +201,7 @@ internal unsafe partial class Module
 	public extern static int u();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int EnableWindow(CWnd* p0, Int32 p1);
+	public static partial int EnableWindow(CWnd* self, Int32 enable);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int e(SByte* p0);
@@ -228,7 +228,7 @@ internal unsafe partial class Module
 	public extern static void a(CWnd* p0, CString* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int IsWindowEnabled(CWnd* p0);
+	public static partial int IsWindowEnabled(CWnd* self);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(eh* p0, int* p1, SByte p2);
@@ -253,26 +253,26 @@ internal unsafe partial class Module
 	public extern static UInt32 d(SByte* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial byte* strrchr(byte* p0, UInt32 p1);
+	public static partial byte* strrchr(byte* text, UInt32 character);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial byte* strchr(byte* p0, UInt32 p1);
+	public static partial byte* strchr(byte* text, UInt32 character);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int strcmp(byte* p0, byte* p1);
+	public static partial int strcmp(byte* string1, byte* string2);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int c(SByte p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void Destroy(CWinApp* p0);
+	public static partial void Destroy(CWinApp* self);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static CWinApp* a(CWinApp* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int InitInstance(z* p0);
+	public static partial int InitInstance(z* self);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial int EngineShutdown();
@@ -284,7 +284,7 @@ internal unsafe partial class Module
 	public extern static int a(GUID* p0, UInt16 p1, UInt16 p2, UInt32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int ExitInstance(z* p0);
+	public static partial int ExitInstance(z* self);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(HINSTANCE__* p0, GUID* p1, SByte* p2, SByte* p3);
@@ -296,13 +296,13 @@ internal unsafe partial class Module
 	public extern static void p();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial byte* strncpy(byte* p0, byte* p1, UInt32 p2);
+	public static partial byte* strncpy(byte* dest, byte* src, UInt32 count);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void* malloc(UInt32 p0);
+	public static partial void* malloc(UInt32 byteCount);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void free(void* p0);
+	public static partial void free(void* memory);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int o();
@@ -311,16 +311,16 @@ internal unsafe partial class Module
 	public extern static int a(UInt32 p0, UInt32 p1, SByte* p2, Int32 p3, UInt16* p4, Int32 p5);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void RaiseException(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3);
+	public static partial void RaiseException(UInt32 code, UInt32 flags, UInt32 argumentCount, UInt32* arguments);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial UInt32 GetLastError();
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void InitializeCriticalSection(CRITICAL_SECTION* p0);
+	public static partial void InitializeCriticalSection(CRITICAL_SECTION* section);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void DeleteCriticalSection(CRITICAL_SECTION* p0);
+	public static partial void DeleteCriticalSection(CRITICAL_SECTION* section);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static partial UInt32 GetVersion();
@@ -329,7 +329,7 @@ internal unsafe partial class Module
 	public extern static int f(SByte* p0, SByte* p1);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int lstrlenW(UInt16* p0);
+	public static partial int lstrlenW(UInt16* text);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static UInt16* nn(UInt16* p0, UInt16* p1);
@@ -344,7 +344,7 @@ internal unsafe partial class Module
 	public extern static SByte* pk(SByte* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt32 wcslen(UInt16* p0);
+	public static partial UInt32 wcslen(UInt16* text);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(a8* p0);
@@ -426,7 +426,7 @@ internal unsafe partial class Module
 	public extern static int a(void* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int Create(CDialog* p0, void* p1, CWnd* p2);
+	public static partial int Create(CDialog* self, void* templateName, CWnd* parent);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static SByte a(CString* p0, SByte p1, SByte p2);
@@ -532,23 +532,23 @@ internal unsafe partial class Module
 	public extern static COleObjectFactory* a(COleObjectFactory* p0, GUID* p1, cp* p2, Int32 p3, SByte* p4);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void Destroy(COleObjectFactory* p0);
+	public static partial void Destroy(COleObjectFactory* self);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial COlePropertyPage* COlePropertyPage(COlePropertyPage* p0, UInt32 p1, UInt32 p2);
+	public static partial COlePropertyPage* COlePropertyPage(COlePropertyPage* self, UInt32 templateId, UInt32 captionId);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void DDP_PostProcessing(CDataExchange* p0);
+	public static partial void DDP_PostProcessing(CDataExchange* exchange);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int AfxOleUnregisterClass(GUID* p0, SByte* p1);
+	public static partial int AfxOleUnregisterClass(GUID* clsid, SByte* progId);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int AfxOleRegisterPropertyPageClass(HINSTANCE__* p0, GUID* p1, UInt32 p2);
+	public static partial int AfxOleRegisterPropertyPageClass(HINSTANCE__* instance, GUID* clsid, UInt32 typeNameId);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void Destroy(COlePropertyPage* p0);
+	public static partial void Destroy(COlePropertyPage* self);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b();
@@ -560,21 +560,21 @@ internal unsafe partial class Module
 	public extern static void my(CComboBox* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HWND__* GetParent(HWND__* p0);
+	public static partial HWND__* GetParent(HWND__* hWnd);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CWnd* FromHandle(HWND__* p0);
+	public static partial CWnd* FromHandle(HWND__* hWnd);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial CWnd* CWnd(CWnd* p0);
+	public static partial CWnd* CWnd(CWnd* self);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static w* a(w* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void DDX_Control(CDataExchange* p0, Int32 p1, CWnd* p2);
+	public static partial void DDX_Control(CDataExchange* exchange, Int32 id, CWnd* wnd);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void b(br* p0);
@@ -586,34 +586,34 @@ internal unsafe partial class Module
 	public extern static void a(br* p0);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void DDX_Slider(CDataExchange* p0, Int32 p1, Int32* p2);
+	public static partial void DDX_Slider(CDataExchange* exchange, Int32 id, Int32* field);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static void a(CSliderCtrl* p0, Int32 p1, Int32 p2, Int32 p3);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void DDV_MinMaxInt(CDataExchange* p0, Int32 p1, Int32 p2, Int32 p3);
+	public static partial void DDV_MinMaxInt(CDataExchange* exchange, Int32 value, Int32 minimum, Int32 maximum);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void DDX_Text(CDataExchange* p0, Int32 p1, Int32* p2);
+	public static partial void DDX_Text(CDataExchange* exchange, Int32 id, Int32* field);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial void DDX_Text(CDataExchange* p0, Int32 p1, CString* p2);
+	public static partial void DDX_Text(CDataExchange* exchange, Int32 id, CString* field);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HWND__* GetWindow(HWND__* p0, UInt32 p1);
+	public static partial HWND__* GetWindow(HWND__* hWnd, UInt32 command);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial HWND__* GetTopWindow(HWND__* p0);
+	public static partial HWND__* GetTopWindow(HWND__* hWnd);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt32 SysStringByteLen(UInt16* p0);
+	public static partial UInt32 SysStringByteLen(UInt16* text);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial UInt16* SysAllocStringByteLen(SByte* p0, UInt32 p1);
+	public static partial UInt16* SysAllocStringByteLen(SByte* text, UInt32 length);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static partial int VariantCopy(VARIANT* p0, VARIANT* p1);
+	public static partial int VariantCopy(VARIANT* target, VARIANT* source);
 	[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public extern static int a(HWND__* p0, SByte* p1, Int32 p2);

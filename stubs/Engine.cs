@@ -14,14 +14,14 @@ internal unsafe partial class Module
 	public static UInt32 EngineCode;
 	public static Int32 EngineShutdowns;
 	public static readonly List<Int32> EngineReleased = new List<Int32>();
-	public static partial int EngineSelect(Int32 p0)
+	public static partial int EngineSelect(Int32 itemData)
 	{
-		Module.EngineSelection = p0;
+		Module.EngineSelection = itemData;
 		return 0;
 	}
-	public static partial void EngineNotify(UInt32 p0)
+	public static partial void EngineNotify(UInt32 code)
 	{
-		Module.EngineCode = p0;
+		Module.EngineCode = code;
 	}
 	/// <summary>
 	/// Returns the number of shutdowns, this one included.
@@ -30,10 +30,10 @@ internal unsafe partial class Module
 	{
 		return ++Module.EngineShutdowns;
 	}
-	public static partial cb EngineRelease(Int32 p0, Int32 p1)
+	public static partial cb EngineRelease(Int32 first, Int32 second)
 	{
-		Module.EngineReleased.Add(p0);
-		Module.EngineReleased.Add(p1);
+		Module.EngineReleased.Add(first);
+		Module.EngineReleased.Add(second);
 		return default(cb);
 	}
 }

@@ -15,7 +15,7 @@ internal unsafe partial class Module
 	private static Int32 arenaNext;
 	private static readonly object arenaLock = new object();
 	private const Int32 ArenaBase = 0x10000000, ArenaSize = 256 << 20;
-	public static partial void* malloc(UInt32 p0)
+	public static partial void* malloc(UInt32 byteCount)
 	{
 		lock (arenaLock)
 		{
@@ -26,7 +26,7 @@ internal unsafe partial class Module
 				*(int*)ArenaBase = 0;
 				arenaNext = ArenaBase + 8;
 			}
-			UInt32 size = ((p0 == 0u ? 1u : p0) + 7u) & ~7u;
+			UInt32 size = ((byteCount == 0u ? 1u : byteCount) + 7u) & ~7u;
 			int* link = (int*)ArenaBase;
 			while (*link != 0)
 			{
@@ -46,33 +46,33 @@ internal unsafe partial class Module
 			return block + 8;
 		}
 	}
-	public static partial void free(void* p0)
+	public static partial void free(void* memory)
 	{
-		if (p0 == null)
+		if (memory == null)
 			return;
 		lock (arenaLock)
 		{
-			*(int*)((byte*)p0 - 4) = *(int*)ArenaBase;
-			*(int*)ArenaBase = (int)((byte*)p0 - 8);
+			*(int*)((byte*)memory - 4) = *(int*)ArenaBase;
+			*(int*)ArenaBase = (int)((byte*)memory - 8);
 		}
 	}
-	public static partial void* OperatorNew(UInt32 p0)
+	public static partial void* OperatorNew(UInt32 size)
 	{
-		return Module.malloc(p0);
+		return Module.malloc(size);
 	}
-	public static partial void OperatorDelete(void* p0)
+	public static partial void OperatorDelete(void* memory)
 	{
-		Module.free(p0);
+		Module.free(memory);
 	}
-	public static partial void* memmove(void* p0, void* p1, UInt32 p2)
+	public static partial void* memmove(void* dest, void* src, UInt32 count)
 	{
-		byte* target = (byte*)p0, source = (byte*)p1;
+		byte* target = (byte*)dest, source = (byte*)src;
 		if (target < source)
-			for (UInt32 index = 0; index < p2; index++)
+			for (UInt32 index = 0; index < count; index++)
 				target[index] = source[index];
 		else
-			for (UInt32 index = p2; index-- > 0u;)
+			for (UInt32 index = count; index-- > 0u;)
 				target[index] = source[index];
-		return p0;
+		return dest;
 	}
 }

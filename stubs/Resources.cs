@@ -117,40 +117,40 @@ internal unsafe partial class Module
 		resource[3] = (int)Module.malloc(size);
 		return resource + 4;
 	}
-	public static partial HRSRC__* FindResourceA(HINSTANCE__* p0, SByte* p1, SByte* p2)
+	public static partial HRSRC__* FindResourceA(HINSTANCE__* instance, SByte* name, SByte* type)
 	{
-		for (Int32 index = 0; index < *(int*)((byte*)p0 + 4); index++)
+		for (Int32 index = 0; index < *(int*)((byte*)instance + 4); index++)
 		{
-			int* resource = (int*)((byte*)p0 + 8 + index * 16);
-			if (resource[0] == (int)p2 && resource[1] == (int)p1)
+			int* resource = (int*)((byte*)instance + 8 + index * 16);
+			if (resource[0] == (int)type && resource[1] == (int)name)
 				return (HRSRC__*)resource;
 		}
 		Module.lastError = 1814u;
 		return null;
 	}
-	public static partial void* LoadResource(HINSTANCE__* p0, HRSRC__* p1)
+	public static partial void* LoadResource(HINSTANCE__* instance, HRSRC__* resource)
 	{
-		return (void*)*(int*)((byte*)p1 + 12);
+		return (void*)*(int*)((byte*)resource + 12);
 	}
-	public static partial void* LockResource(void* p0)
+	public static partial void* LockResource(void* data)
 	{
-		return p0;
+		return data;
 	}
 	/// <summary>
 	/// The handle of an icon is its resource entry.
 	/// </summary>
-	public static partial HICON__* LoadIconA(HINSTANCE__* p0, SByte* p1)
+	public static partial HICON__* LoadIconA(HINSTANCE__* instance, SByte* name)
 	{
-		return (HICON__*)Module.FindResourceA(p0, p1, (SByte*)14);
+		return (HICON__*)Module.FindResourceA(instance, name, (SByte*)14);
 	}
 	/// <summary>
 	/// The module that holds string id: the resource handle first, then the chain in load order.
 	/// </summary>
-	public static partial HINSTANCE__* AfxFindStringResourceHandle(UInt32 p0)
+	public static partial HINSTANCE__* AfxFindStringResourceHandle(UInt32 id)
 	{
 		for (HINSTANCE__* instance = (HINSTANCE__*)*(int*)((byte*)Module.AfxGetModuleState() + 12), next = Module.modules; instance != null; instance = next, next = next == null ? null : (HINSTANCE__*)*(int*)next)
 		{
-			ATLSTRINGRESOURCEIMAGE* entry = Module.AtlGetStringResourceImage(instance, p0);
+			ATLSTRINGRESOURCEIMAGE* entry = Module.AtlGetStringResourceImage(instance, id);
 			if (entry != null && *(UInt16*)entry != 0)
 				return instance;
 		}

@@ -15,104 +15,104 @@ internal unsafe partial class Module
 	/// The last error that a stand-in set, as GetLastError reports it.
 	/// </summary>
 	private static UInt32 lastError;
-	public static partial byte* strncpy(byte* p0, byte* p1, UInt32 p2)
+	public static partial byte* strncpy(byte* dest, byte* src, UInt32 count)
 	{
 		UInt32 index = 0;
-		for (; index < p2 && p1[index] != 0; index++)
-			p0[index] = p1[index];
-		for (; index < p2; index++)
-			p0[index] = 0;
-		return p0;
+		for (; index < count && src[index] != 0; index++)
+			dest[index] = src[index];
+		for (; index < count; index++)
+			dest[index] = 0;
+		return dest;
 	}
-	public static partial byte* strchr(byte* p0, UInt32 p1)
+	public static partial byte* strchr(byte* text, UInt32 character)
 	{
-		for (; *p0 != (byte)p1; p0++)
-			if (*p0 == 0)
+		for (; *text != (byte)character; text++)
+			if (*text == 0)
 				return null;
-		return p0;
+		return text;
 	}
-	public static partial byte* strrchr(byte* p0, UInt32 p1)
+	public static partial byte* strrchr(byte* text, UInt32 character)
 	{
 		byte* found = null;
-		for (; ; p0++)
+		for (; ; text++)
 		{
-			if (*p0 == (byte)p1)
-				found = p0;
-			if (*p0 == 0)
+			if (*text == (byte)character)
+				found = text;
+			if (*text == 0)
 				return found;
 		}
 	}
-	public static partial byte* strstr(byte* p0, byte* p1)
+	public static partial byte* strstr(byte* text, byte* search)
 	{
-		for (; ; p0++)
+		for (; ; text++)
 		{
 			UInt32 index = 0;
-			while (p1[index] != 0 && p0[index] == p1[index])
+			while (search[index] != 0 && text[index] == search[index])
 				index++;
-			if (p1[index] == 0)
-				return p0;
-			if (*p0 == 0)
+			if (search[index] == 0)
+				return text;
+			if (*text == 0)
 				return null;
 		}
 	}
-	public static partial int strcmp(byte* p0, byte* p1)
+	public static partial int strcmp(byte* string1, byte* string2)
 	{
-		for (; *p0 != 0 && *p0 == *p1; p0++)
-			p1++;
-		return *p0 - *p1;
+		for (; *string1 != 0 && *string1 == *string2; string1++)
+			string2++;
+		return *string1 - *string2;
 	}
-	public static partial int _stricmp(SByte* p0, SByte* p1)
+	public static partial int _stricmp(SByte* string1, SByte* string2)
 	{
-		for (; ; p0++, p1++)
+		for (; ; string1++, string2++)
 		{
-			Int32 first = Char.ToLowerInvariant((char)(byte)*p0), second = Char.ToLowerInvariant((char)(byte)*p1);
+			Int32 first = Char.ToLowerInvariant((char)(byte)*string1), second = Char.ToLowerInvariant((char)(byte)*string2);
 			if (first != second || first == 0)
 				return first - second;
 		}
 	}
-	public static partial UInt32 strlen(SByte* p0)
+	public static partial UInt32 strlen(SByte* text)
 	{
 		UInt32 length = 0;
-		while (p0[length] != 0)
+		while (text[length] != 0)
 			length++;
 		return length;
 	}
-	public static partial UInt32 wcslen(UInt16* p0)
+	public static partial UInt32 wcslen(UInt16* text)
 	{
 		UInt32 length = 0;
-		while (p0[length] != 0)
+		while (text[length] != 0)
 			length++;
 		return length;
 	}
 	/// <summary>
 	/// Null counts as length 0.
 	/// </summary>
-	public static partial int lstrlenW(UInt16* p0)
+	public static partial int lstrlenW(UInt16* text)
 	{
-		return p0 == null ? 0 : (int)Module.wcslen(p0);
+		return text == null ? 0 : (int)Module.wcslen(text);
 	}
 	/// <summary>
 	/// Formats %d %i %u %x %X %c %s and %%, with an optional width (a leading 0 pads with zeros);
 	/// each argument is one 32-bit word. Returns the length written.
 	/// </summary>
-	public static partial Int32 vsprintf(SByte* p0, SByte* p1, SByte* p2)
+	public static partial Int32 vsprintf(SByte* buffer, SByte* formatString, SByte* arguments)
 	{
-		SByte* output = p0;
-		for (; *p1 != 0; p1++)
+		SByte* output = buffer;
+		for (; *formatString != 0; formatString++)
 		{
-			if (*p1 != '%' || *++p1 == '%')
+			if (*formatString != '%' || *++formatString == '%')
 			{
-				*output++ = *p1;
+				*output++ = *formatString;
 				continue;
 			}
-			bool zero = *p1 == '0';
+			bool zero = *formatString == '0';
 			Int32 width = 0;
-			for (; *p1 >= '0' && *p1 <= '9'; p1++)
-				width = width * 10 + (*p1 - '0');
-			Int32 word = *(Int32*)p2;
-			p2 += 4;
+			for (; *formatString >= '0' && *formatString <= '9'; formatString++)
+				width = width * 10 + (*formatString - '0');
+			Int32 word = *(Int32*)arguments;
+			arguments += 4;
 			byte[] field;
-			switch ((char)*p1)
+			switch ((char)*formatString)
 			{
 				case 's':
 					field = new byte[Module.strlen((SByte*)word)];
@@ -122,8 +122,8 @@ internal unsafe partial class Module
 					field = new byte[] { (byte)word };
 					break;
 				default:
-					String format = *p1 == 'x' || *p1 == 'X' ? ((char)*p1).ToString() : null;
-					field = Encoding.ASCII.GetBytes(*p1 == 'd' || *p1 == 'i' ? word.ToString() : ((UInt32)word).ToString(format));
+					String format = *formatString == 'x' || *formatString == 'X' ? ((char)*formatString).ToString() : null;
+					field = Encoding.ASCII.GetBytes(*formatString == 'd' || *formatString == 'i' ? word.ToString() : ((UInt32)word).ToString(format));
 					break;
 			}
 			Int32 sign = zero && field.Length != 0 && field[0] == '-' ? 1 : 0;
@@ -135,32 +135,32 @@ internal unsafe partial class Module
 				*output++ = (SByte)field[index];
 		}
 		*output = 0;
-		return (Int32)(output - p0);
+		return (Int32)(output - buffer);
 	}
-	public static partial int InterlockedExchange(void* p0, void* p1)
+	public static partial int InterlockedExchange(void* target, void* value)
 	{
-		return Interlocked.Exchange(ref *(int*)p0, (int)p1);
+		return Interlocked.Exchange(ref *(int*)target, (int)value);
 	}
-	public static partial int InterlockedIncrement(int* p0)
+	public static partial int InterlockedIncrement(int* target)
 	{
-		return Interlocked.Increment(ref *p0);
+		return Interlocked.Increment(ref *target);
 	}
 	/// <summary>
 	/// A count of -1 takes the text up to and with its terminator. Output size 0 asks for the
 	/// length; a smaller buffer than the text needs fails with ERROR_INSUFFICIENT_BUFFER (122).
 	/// </summary>
-	public static partial int WideCharToMultiByte(UInt32 p0, UInt32 p1, UInt16* p2, Int32 p3, SByte* p4, Int32 p5, SByte* p6, Int32* p7)
+	public static partial int WideCharToMultiByte(UInt32 codePage, UInt32 flags, UInt16* wideText, Int32 wideCount, SByte* multiByteText, Int32 multiByteSize, SByte* defaultChar, Int32* usedDefaultChar)
 	{
-		Int32 count = p3 < 0 ? Module.lstrlenW(p2) + 1 : p3;
-		byte[] bytes = (p0 == 0u || p0 == 3u ? Encoding.UTF8 : Encoding.GetEncoding((Int32)p0)).GetBytes(new String((char*)p2, 0, count));
-		if (p5 == 0)
+		Int32 count = wideCount < 0 ? Module.lstrlenW(wideText) + 1 : wideCount;
+		byte[] bytes = (codePage == 0u || codePage == 3u ? Encoding.UTF8 : Encoding.GetEncoding((Int32)codePage)).GetBytes(new String((char*)wideText, 0, count));
+		if (multiByteSize == 0)
 			return bytes.Length;
-		if (bytes.Length > p5)
+		if (bytes.Length > multiByteSize)
 		{
 			Module.lastError = 122u;
 			return 0;
 		}
-		Marshal.Copy(bytes, 0, (IntPtr)p4, bytes.Length);
+		Marshal.Copy(bytes, 0, (IntPtr)multiByteText, bytes.Length);
 		return bytes.Length;
 	}
 	public static partial UInt32 GetLastError()
@@ -171,8 +171,8 @@ internal unsafe partial class Module
 	{
 		return 7601u << 16 | 1u << 8 | 6u;
 	}
-	public static partial void RaiseException(UInt32 p0, UInt32 p1, UInt32 p2, UInt32* p3)
+	public static partial void RaiseException(UInt32 code, UInt32 flags, UInt32 argumentCount, UInt32* arguments)
 	{
-		throw new ExternalException("RaiseException", (Int32)p0);
+		throw new ExternalException("RaiseException", (Int32)code);
 	}
 }

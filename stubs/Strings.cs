@@ -19,31 +19,31 @@ internal unsafe partial class Module
 		}
 		return Module.stringManager;
 	}
-	public static partial CStringData* Allocate(IAtlStringMgr* p0, Int32 p1, Int32 p2)
+	public static partial CStringData* Allocate(IAtlStringMgr* self, Int32 length, Int32 charSize)
 	{
-		CStringData* data = (CStringData*)Module.malloc((UInt32)(16 + (p1 + 1) * p2));
-		*(int*)data = (int)p0;
+		CStringData* data = (CStringData*)Module.malloc((UInt32)(16 + (length + 1) * charSize));
+		*(int*)data = (int)self;
 		*(int*)((byte*)data + 4) = 0;
-		*(int*)((byte*)data + 8) = p1;
+		*(int*)((byte*)data + 8) = length;
 		*(int*)((byte*)data + 12) = 1;
 		*((byte*)data + 16) = 0;
 		return data;
 	}
-	public static partial void Free(IAtlStringMgr* p0, CStringData* p1)
+	public static partial void Free(IAtlStringMgr* self, CStringData* data)
 	{
-		Module.free((void*)p1);
+		Module.free((void*)data);
 	}
-	public static partial CStringData* Reallocate(IAtlStringMgr* p0, CStringData* p1, Int32 p2, Int32 p3)
+	public static partial CStringData* Reallocate(IAtlStringMgr* self, CStringData* old, Int32 newLength, Int32 charSize)
 	{
-		CStringData* data = Module.Allocate(p0, p2, p3);
-		Int32 length = *(int*)((byte*)p1 + 4);
-		Module.memmove(Module.Data(data), Module.Data(p1), (UInt32)((length + 1) * p3));
+		CStringData* data = Module.Allocate(self, newLength, charSize);
+		Int32 length = *(int*)((byte*)old + 4);
+		Module.memmove(Module.Data(data), Module.Data(old), (UInt32)((length + 1) * charSize));
 		*(int*)((byte*)data + 4) = length;
-		*(int*)((byte*)data + 12) = *(int*)((byte*)p1 + 12);
-		Module.Free(p0, p1);
+		*(int*)((byte*)data + 12) = *(int*)((byte*)old + 12);
+		Module.Free(self, old);
 		return data;
 	}
-	public static partial CStringData* GetNilString(IAtlStringMgr* p0)
+	public static partial CStringData* GetNilString(IAtlStringMgr* self)
 	{
 		Module.AddRef(Module.nilString);
 		return Module.nilString;

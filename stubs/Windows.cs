@@ -69,41 +69,41 @@ internal unsafe partial class Module
 		*(int*)(window + 56) = count + 1;
 		return index;
 	}
-	public static partial int SendMessageA(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3)
+	public static partial int SendMessageA(HWND__* hWnd, UInt32 msg, UInt32 wParam, Int32 lParam)
 	{
-		byte* window = (byte*)p0;
+		byte* window = (byte*)hWnd;
 		Int32 previous;
 		Int32 count = *(int*)(window + 56);
 		int* items = (int*)*(int*)(window + 60);
-		switch (p1)
+		switch (msg)
 		{
 			case 12u:
 				Module.free((void*)*(int*)(window + 28));
-				*(int*)(window + 28) = (int)Module.malloc(Module.strlen((SByte*)p3) + 1u);
-				Module.memmove((void*)*(int*)(window + 28), (void*)p3, Module.strlen((SByte*)p3) + 1u);
+				*(int*)(window + 28) = (int)Module.malloc(Module.strlen((SByte*)lParam) + 1u);
+				Module.memmove((void*)*(int*)(window + 28), (void*)lParam, Module.strlen((SByte*)lParam) + 1u);
 				return 1;
 			case 13u:
-				previous = Math.Min(Module.SendMessageA(p0, 14u, 0u, 0), (Int32)p2 - 1);
-				Module.memmove((void*)p3, (void*)*(int*)(window + 28), (UInt32)previous);
-				*((SByte*)p3 + previous) = 0;
+				previous = Math.Min(Module.SendMessageA(hWnd, 14u, 0u, 0), (Int32)wParam - 1);
+				Module.memmove((void*)lParam, (void*)*(int*)(window + 28), (UInt32)previous);
+				*((SByte*)lParam + previous) = 0;
 				return previous;
 			case 14u:
 				return *(int*)(window + 28) == 0 ? 0 : (int)Module.strlen((SByte*)*(int*)(window + 28));
 			case 128u:
-				previous = *(int*)(window + 48 + (p2 == 0u ? 0 : 4));
-				*(int*)(window + 48 + (p2 == 0u ? 0 : 4)) = p3;
+				previous = *(int*)(window + 48 + (wParam == 0u ? 0 : 4));
+				*(int*)(window + 48 + (wParam == 0u ? 0 : 4)) = lParam;
 				return previous;
 			case 240u:
 				return *(int*)(window + 24);
 			case 241u:
-				*(int*)(window + 24) = (int)p2;
+				*(int*)(window + 24) = (int)wParam;
 				return 0;
 			case 323u:
-				return Module.InsertItem(window, -1, (SByte*)p3);
+				return Module.InsertItem(window, -1, (SByte*)lParam);
 			case 327u:
 				return *(int*)(window + 64);
 			case 330u:
-				return Module.InsertItem(window, (Int32)p2, (SByte*)p3);
+				return Module.InsertItem(window, (Int32)wParam, (SByte*)lParam);
 			case 331u:
 				for (Int32 index = 0; index < count; index++)
 					Module.free((void*)items[index * 2]);
@@ -113,55 +113,55 @@ internal unsafe partial class Module
 				*(int*)(window + 64) = -1;
 				return 0;
 			case 333u:
-				previous = Module.FindItem(window, (Int32)p2, (SByte*)p3, true);
+				previous = Module.FindItem(window, (Int32)wParam, (SByte*)lParam, true);
 				if (previous >= 0)
 					*(int*)(window + 64) = previous;
 				return previous;
 			case 334u:
-				*(int*)(window + 64) = p2 < (UInt32)count ? (int)p2 : -1;
+				*(int*)(window + 64) = wParam < (UInt32)count ? (int)wParam : -1;
 				return *(int*)(window + 64);
 			case 336u:
-				return p2 < (UInt32)count ? items[p2 * 2 + 1] : -1;
+				return wParam < (UInt32)count ? items[wParam * 2 + 1] : -1;
 			case 337u:
-				if (p2 >= (UInt32)count)
+				if (wParam >= (UInt32)count)
 					return -1;
-				items[p2 * 2 + 1] = p3;
+				items[wParam * 2 + 1] = lParam;
 				return 0;
 			case 344u:
-				return Module.FindItem(window, (Int32)p2, (SByte*)p3, false);
+				return Module.FindItem(window, (Int32)wParam, (SByte*)lParam, false);
 			case 1024u:
 				return *(int*)(window + 36);
 			case 1025u:
 				previous = *(int*)(window + 32);
-				*(int*)(window + 32) = p3;
+				*(int*)(window + 32) = lParam;
 				return previous;
 			case 1026u:
 				previous = *(int*)(window + 36);
-				*(int*)(window + 36) = (int)p2;
+				*(int*)(window + 36) = (int)wParam;
 				return previous;
 			case 1029u:
-				*(int*)(window + 36) = p3;
+				*(int*)(window + 36) = lParam;
 				return 0;
 			case 1044u:
-				*(int*)(window + 40) = (int)p2;
+				*(int*)(window + 40) = (int)wParam;
 				return 0;
 			case 1125u:
-				*(int*)(window + 44) = p3;
+				*(int*)(window + 44) = lParam;
 				return 0;
 		}
-		*(int*)(window + 68) = (int)p1;
-		*(int*)(window + 72) = (int)p2;
-		*(int*)(window + 76) = p3;
+		*(int*)(window + 68) = (int)msg;
+		*(int*)(window + 72) = (int)wParam;
+		*(int*)(window + 76) = lParam;
 		return 0;
 	}
-	public static partial int PostMessageA(HWND__* p0, UInt32 p1, UInt32 p2, Int32 p3)
+	public static partial int PostMessageA(HWND__* hWnd, UInt32 msg, UInt32 wParam, Int32 lParam)
 	{
 		int* message = (int*)Module.malloc(16u);
 		message[0] = 0;
-		message[1] = (int)p1;
-		message[2] = (int)p2;
-		message[3] = p3;
-		int* link = (int*)((byte*)p0 + 80);
+		message[1] = (int)msg;
+		message[2] = (int)wParam;
+		message[3] = lParam;
+		int* link = (int*)((byte*)hWnd + 80);
 		while (*link != 0)
 			link = (int*)*link;
 		*link = (int)message;
@@ -170,37 +170,37 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Returns nonzero when the window was disabled before.
 	/// </summary>
-	public static partial int EnableWindow(HWND__* p0, Int32 p1)
+	public static partial int EnableWindow(HWND__* hWnd, Int32 enable)
 	{
-		Int32 wasDisabled = *(int*)((byte*)p0 + 16) == 0 ? 1 : 0;
-		*(int*)((byte*)p0 + 16) = p1 != 0 ? 1 : 0;
+		Int32 wasDisabled = *(int*)((byte*)hWnd + 16) == 0 ? 1 : 0;
+		*(int*)((byte*)hWnd + 16) = enable != 0 ? 1 : 0;
 		return wasDisabled;
 	}
 	/// <summary>
 	/// GW_HWNDFIRST 0, GW_HWNDLAST 1, GW_HWNDNEXT 2, GW_HWNDPREV 3 and GW_CHILD 5; a window has no
 	/// owner (4). A window without a parent is the only one at its level.
 	/// </summary>
-	public static partial HWND__* GetWindow(HWND__* p0, UInt32 p1)
+	public static partial HWND__* GetWindow(HWND__* hWnd, UInt32 command)
 	{
-		if (p1 == 5u)
-			return Module.GetTopWindow(p0);
-		if (p1 == 2u)
-			return (HWND__*)*(int*)((byte*)p0 + 12);
-		if (p1 > 3u)
+		if (command == 5u)
+			return Module.GetTopWindow(hWnd);
+		if (command == 2u)
+			return (HWND__*)*(int*)((byte*)hWnd + 12);
+		if (command > 3u)
 			return null;
-		HWND__* sibling = Module.GetParent(p0) == null ? p0 : Module.GetTopWindow(Module.GetParent(p0));
+		HWND__* sibling = Module.GetParent(hWnd) == null ? hWnd : Module.GetTopWindow(Module.GetParent(hWnd));
 		HWND__* found = null;
-		for (; sibling != null && (p1 != 3u || sibling != p0); sibling = Module.GetWindow(sibling, 2u))
-			if (p1 != 0u || found == null)
+		for (; sibling != null && (command != 3u || sibling != hWnd); sibling = Module.GetWindow(sibling, 2u))
+			if (command != 0u || found == null)
 				found = sibling;
 		return found;
 	}
-	public static partial HWND__* GetTopWindow(HWND__* p0)
+	public static partial HWND__* GetTopWindow(HWND__* hWnd)
 	{
-		return (HWND__*)*(int*)((byte*)p0 + 8);
+		return (HWND__*)*(int*)((byte*)hWnd + 8);
 	}
-	public static partial HWND__* GetParent(HWND__* p0)
+	public static partial HWND__* GetParent(HWND__* hWnd)
 	{
-		return (HWND__*)*(int*)((byte*)p0 + 4);
+		return (HWND__*)*(int*)((byte*)hWnd + 4);
 	}
 }
