@@ -1256,11 +1256,11 @@ internal unsafe partial class Module
 		Module.bf = 0;
 		Module.OnDestroy((CWnd*)self);
 	}
-	public static void nj(BurnDialog* self)
+	public static void UnlockButtons(BurnDialog* self)
 	{
 		Module.EnableButtons(self, true);
 	}
-	public static void nk(BurnDialog* self)
+	public static void LockButtons(BurnDialog* self)
 	{
 		Module.EnableButtons(self, false);
 	}
@@ -1292,7 +1292,7 @@ internal unsafe partial class Module
 	/// <summary>
 	/// Returns EngineShutdown's result, or 0 when the flag was already clear.
 	/// </summary>
-	public static Int32 b(BurnerApp* self)
+	public static Int32 ShutdownEngine(BurnerApp* self)
 	{
 		Int32 result = 0;
 		if (*(int*)((byte*)self + 160) != 0)
@@ -1302,7 +1302,7 @@ internal unsafe partial class Module
 		}
 		return result;
 	}
-	public static Int32 a(BurnerApp* self)
+	public static Int32 IsEngineActive(BurnerApp* self)
 	{
 		return *(int*)((byte*)self + 160);
 	}

@@ -108,11 +108,11 @@ public unsafe class DialogTests
 		Module.a(dialog, 2.5f, false);
 		Assert.Equal(55, Send(dialog, 206, 1024));
 		int[] states() => new[] { 201, 221, 223, 2 }.Select(id => Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)dialog, id))).Append(Arena.Word(dialog, 124)).ToArray();
-		Module.nk(dialog);
+		Module.LockButtons(dialog);
 		Assert.Equal(new[] { 0, 0, 0, 0, 1 }, states());
-		Module.nj(dialog);
+		Module.UnlockButtons(dialog);
 		Assert.Equal(new[] { 1, 1, 1, 1, 0 }, states());
-		Module.nk(dialog);
+		Module.LockButtons(dialog);
 		Module.g(dialog);
 		Assert.Equal(new[] { 1, 1, 1, 1, 0 }, states());
 		(Module.bi, Module.bh, Module.bg, Module.bf) = (1, 2, 3, 4);

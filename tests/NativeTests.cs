@@ -74,9 +74,9 @@ public unsafe class NativeTests
 		Assert.Equal(0, Module.ExitInstance(application));
 		Assert.Equal(shutdowns + 1, Module.EngineShutdowns);
 		*(int*)((byte*)application + 160) = 1;
-		Assert.Equal(shutdowns + 2, Module.b(application));
-		Assert.Equal(0, Module.b(application));
-		Assert.Equal(0, Module.a(application));
+		Assert.Equal(shutdowns + 2, Module.ShutdownEngine(application));
+		Assert.Equal(0, Module.ShutdownEngine(application));
+		Assert.Equal(0, Module.IsEngineActive(application));
 		Module.Destroy(application);
 		Assert.True(Module.AfxGetApp() == null);
 	}
