@@ -78,7 +78,7 @@ internal unsafe partial class Module
 		SByte* buffer = Module.GetBuffer(self, length);
 		if (offset <= (UInt32)oldLength)
 			text = buffer + offset;
-		Module.memmove((void*)buffer, (void*)text, (UInt32)length);
+		Module.memmove(buffer, text, (UInt32)length);
 		*(int*)((byte*)Module.GetData(self) + 4) = length;
 		buffer[length] = 0;
 	}
@@ -92,7 +92,7 @@ internal unsafe partial class Module
 		SByte* buffer = Module.GetBuffer(self, oldLength + length);
 		if (offset <= (UInt32)oldLength)
 			text = buffer + offset;
-		Module.memmove((void*)(buffer + oldLength), (void*)text, (UInt32)length);
+		Module.memmove(buffer + oldLength, text, (UInt32)length);
 		*(int*)((byte*)Module.GetData(self) + 4) = oldLength + length;
 		buffer[oldLength + length] = 0;
 	}
@@ -156,7 +156,7 @@ internal unsafe partial class Module
 		if (self != other)
 			return Module.Assign(self, Module.Myptr(other) + position, length);
 		SByte* data = Module.Myptr(self);
-		Module.memmove((void*)data, (void*)(data + position), length);
+		Module.memmove(data, data + position, length);
 		*(int*)((byte*)self + 20) = (int)length;
 		data[length] = 0;
 		return self;
@@ -179,7 +179,7 @@ internal unsafe partial class Module
 			*(int*)((byte*)self + 24) = (int)count;
 		}
 		SByte* data = Module.Myptr(self);
-		Module.memmove((void*)data, (void*)text, count);
+		Module.memmove(data, text, count);
 		*(int*)((byte*)self + 20) = (int)count;
 		data[count] = 0;
 		return self;

@@ -632,7 +632,7 @@ internal unsafe partial class Module
 	}
 	public static SByte* Move(SByte* destination, SByte* source, UInt32 count)
 	{
-		return (SByte*)Module.memmove((void*)destination, (void*)source, count);
+		return (SByte*)Module.memmove(destination, source, count);
 	}
 	[SpecialName]
 	public static cw* a(cw* self, cw* other)
@@ -811,7 +811,7 @@ internal unsafe partial class Module
 	}
 	public static void Deallocate(CharAllocator* self, SByte* buffer, UInt32 count)
 	{
-		Module.OperatorDelete((void*)buffer);
+		Module.OperatorDelete(buffer);
 	}
 	public static UInt32 MaxSize(StdString* self)
 	{
@@ -1075,7 +1075,7 @@ internal unsafe partial class Module
 	}
 	public static void CopyCharsOverlapped(SByte* destination, SByte* source, Int32 count)
 	{
-		Module.memmove((void*)destination, (void*)source, (UInt32)count);
+		Module.memmove(destination, source, (UInt32)count);
 	}
 	public static void AddRef(CStringData* self)
 	{
@@ -1185,7 +1185,7 @@ internal unsafe partial class Module
 		if (found == null)
 			index = -1;
 		else
-			index = (Int32)((int)found - *(int*)self);
+			index = (int)found - *(int*)self;
 		return index;
 	}
 	[SpecialName]
@@ -1391,7 +1391,7 @@ internal unsafe partial class Module
 	/// </summary>
 	public static UInt16* Move(UInt16* destination, UInt16* source, UInt32 count)
 	{
-		return (UInt16*)Module.memmove((void*)destination, (void*)source, count << 1);
+		return (UInt16*)Module.memmove(destination, source, count << 1);
 	}
 	public static void Assign(UInt16* target, UInt16* source)
 	{
@@ -1403,7 +1403,7 @@ internal unsafe partial class Module
 	}
 	public static UInt16* Copy(UInt16* destination, UInt16* source, UInt32 count)
 	{
-		return (UInt16*)Module.memmove((void*)destination, (void*)source, count << 1);
+		return (UInt16*)Module.memmove(destination, source, count << 1);
 	}
 	public static UInt32 Length(SByte* text)
 	{
@@ -1764,7 +1764,7 @@ internal unsafe partial class Module
 	}
 	public static void Deallocate(WCharAllocator* self, UInt16* buffer, UInt32 count)
 	{
-		Module.OperatorDelete((void*)buffer);
+		Module.OperatorDelete(buffer);
 	}
 	public static UInt32 MaxSize(StdWString* self)
 	{

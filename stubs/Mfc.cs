@@ -65,7 +65,7 @@ internal unsafe partial class Module
 		*(int*)((byte*)data + 8) = 0;
 		((delegate*<CWnd*, CDataExchange*, void>)exchange)(self, data);
 		Int32 result = *(int*)((byte*)data + 8) == 0 ? 1 : 0;
-		Module.free((void*)data);
+		Module.free(data);
 		return result;
 	}
 	/// <summary>
@@ -164,7 +164,7 @@ internal unsafe partial class Module
 				text[index] = index < digits.Length ? (SByte)digits[index] : (SByte)0;
 			Module.SendMessageA(control, 12u, 0u, (int)text);
 		}
-		Module.free((void*)text);
+		Module.free(text);
 	}
 	public static partial void DDX_Text(CDataExchange* exchange, Int32 id, CString* field)
 	{

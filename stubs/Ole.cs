@@ -55,7 +55,7 @@ internal unsafe partial class Module
 			return null;
 		*(UInt32*)block = length;
 		if (text != null)
-			Module.memmove((void*)(block + 4), (void*)text, length);
+			Module.memmove(block + 4, text, length);
 		*(UInt16*)(block + 4 + length) = 0;
 		*(block + 5 + length) = 0;
 		return (UInt16*)(block + 4);

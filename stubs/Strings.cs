@@ -31,7 +31,7 @@ internal unsafe partial class Module
 	}
 	public static partial void Free(IAtlStringMgr* self, CStringData* data)
 	{
-		Module.free((void*)data);
+		Module.free(data);
 	}
 	public static partial CStringData* Reallocate(IAtlStringMgr* self, CStringData* old, Int32 newLength, Int32 charSize)
 	{

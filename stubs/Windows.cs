@@ -59,11 +59,11 @@ internal unsafe partial class Module
 			index = count;
 		int* items = (int*)Module.malloc((UInt32)(count + 1) * 8u);
 		int* old = (int*)*(int*)(window + 60);
-		Module.memmove((void*)items, (void*)old, (UInt32)index * 8u);
-		Module.memmove((void*)(items + index * 2 + 2), (void*)(old + index * 2), (UInt32)(count - index) * 8u);
-		Module.free((void*)old);
+		Module.memmove(items, old, (UInt32)index * 8u);
+		Module.memmove(items + index * 2 + 2, old + index * 2, (UInt32)(count - index) * 8u);
+		Module.free(old);
 		items[index * 2] = (int)Module.malloc(Module.strlen(text) + 1u);
-		Module.memmove((void*)items[index * 2], (void*)text, Module.strlen(text) + 1u);
+		Module.memmove((void*)items[index * 2], text, Module.strlen(text) + 1u);
 		items[index * 2 + 1] = 0;
 		*(int*)(window + 60) = (int)items;
 		*(int*)(window + 56) = count + 1;
@@ -107,7 +107,7 @@ internal unsafe partial class Module
 			case 331u:
 				for (Int32 index = 0; index < count; index++)
 					Module.free((void*)items[index * 2]);
-				Module.free((void*)items);
+				Module.free(items);
 				*(int*)(window + 56) = 0;
 				*(int*)(window + 60) = 0;
 				*(int*)(window + 64) = -1;
