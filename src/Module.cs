@@ -1341,7 +1341,7 @@ internal unsafe partial class Module
 	/// </summary>
 	public static void a(_ATL_WIN_MODULE* self)
 	{
-		_ATL_WIN_MODULE* array = (_ATL_WIN_MODULE*)((byte*)self + 32);
+		CSimpleArray* array = (CSimpleArray*)((byte*)self + 32);
 		UInt32 data = (UInt32)(*(int*)array);
 		if (data != 0u)
 		{
@@ -1447,15 +1447,11 @@ internal unsafe partial class Module
 		string text = "";
 		if (*(int*)((byte*)self + 20) != 0)
 		{
-			UInt32 length;
-			IntPtr pointer;
 			if (8u <= (UInt32)(*(int*)((byte*)self + 24)))
 				address = *(int*)((byte*)self + 4);
 			else
 				address = (int)((byte*)self + 4);
-			pointer = new IntPtr(address);
-			length = (UInt32)(*(int*)((byte*)self + 20));
-			text = Marshal.PtrToStringUni(pointer, (Int32)length);
+			text = Marshal.PtrToStringUni(new IntPtr(address), *(int*)((byte*)self + 20));
 		}
 		return text;
 	}
@@ -2228,10 +2224,10 @@ internal unsafe partial class Module
 	{
 		Module.DDX_Text(exchange, 213, (CString*)((byte*)self + 136));
 		Module.DDX_Check(exchange, 215, (int*)((byte*)self + 140));
-		CopiesDialog* count = (CopiesDialog*)((byte*)self + 144);
-		Module.DDX_Text(exchange, 216, (int*)count);
+		int* count = (int*)((byte*)self + 144);
+		Module.DDX_Text(exchange, 216, count);
 		// The count at offset 144 is checked against the range 1 to 99.
-		Module.DDV_MinMaxInt(exchange, *(int*)count, 1, 99);
+		Module.DDV_MinMaxInt(exchange, *count, 1, 99);
 	}
 	public static void SetRange(CSpinButtonCtrl* self, short lower, short upper)
 	{
