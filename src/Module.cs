@@ -1381,7 +1381,7 @@ internal unsafe partial class Module
 	{
 		if (self == null)
 			return -2147024809;
-		if (*(int*)self != 44)
+		if (*(int*)self != sizeof(_ATL_WIN_MODULE))
 			return -2147024809;
 		*(int*)((byte*)self + 28) = 0;
 		return Module.Init((CComCriticalSection*)((byte*)self + 4));

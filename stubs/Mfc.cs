@@ -30,7 +30,7 @@ internal unsafe partial class Module
 			return null;
 		if (*(int*)((byte*)hWnd + 20) == 0)
 		{
-			CWnd* wnd = Module.CWnd((CWnd*)Module.malloc(32u));
+			CWnd* wnd = Module.CWnd((CWnd*)Module.malloc((UInt32)sizeof(CWnd)));
 			*(int*)((byte*)wnd + 28) = (int)hWnd;
 			*(int*)((byte*)hWnd + 20) = (int)wnd;
 		}
@@ -59,7 +59,7 @@ internal unsafe partial class Module
 		IntPtr exchange;
 		if (!Module.dataExchanges.TryGetValue((int)self, out exchange))
 			return 1;
-		CDataExchange* data = (CDataExchange*)Module.malloc(12u);
+		CDataExchange* data = (CDataExchange*)Module.malloc((UInt32)sizeof(CDataExchange));
 		*(int*)data = save;
 		*(int*)((byte*)data + 4) = (int)self;
 		*(int*)((byte*)data + 8) = 0;

@@ -13,13 +13,13 @@ internal unsafe partial class Module
 	/// </summary>
 	public static partial void InitializeCriticalSection(CRITICAL_SECTION* section)
 	{
-		for (Int32 offset = 0; offset < 24; offset += 4)
+		for (Int32 offset = 0; offset < sizeof(CRITICAL_SECTION); offset += 4)
 			*(int*)((byte*)section + offset) = 0;
 		*(int*)((byte*)section + 4) = -1;
 	}
 	public static partial void DeleteCriticalSection(CRITICAL_SECTION* section)
 	{
-		for (Int32 offset = 0; offset < 24; offset += 4)
+		for (Int32 offset = 0; offset < sizeof(CRITICAL_SECTION); offset += 4)
 			*(int*)((byte*)section + offset) = 0;
 	}
 	/// <summary>

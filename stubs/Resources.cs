@@ -22,7 +22,7 @@ internal unsafe partial class Module
 	{
 		if (Module.moduleState == null)
 		{
-			Module.moduleState = (AFX_MODULE_STATE*)Module.malloc(16u);
+			Module.moduleState = (AFX_MODULE_STATE*)Module.malloc((UInt32)sizeof(AFX_MODULE_STATE));
 			*(int*)Module.moduleState = 0;
 			*(int*)((byte*)Module.moduleState + 4) = 0;
 			using (StreamReader reader = new StreamReader(typeof(Module).Assembly.GetManifestResourceStream("Burner.rc")))

@@ -14,7 +14,7 @@ internal unsafe partial class Module
 	{
 		if (Module.stringManager == null)
 		{
-			Module.stringManager = (IAtlStringMgr*)Module.malloc(4u);
+			Module.stringManager = (IAtlStringMgr*)Module.malloc((UInt32)sizeof(IAtlStringMgr));
 			Module.nilString = Module.Allocate(Module.stringManager, 0, 1);
 		}
 		return Module.stringManager;

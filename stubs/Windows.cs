@@ -14,8 +14,8 @@ internal unsafe partial class Module
 	/// </summary>
 	private static HWND__* NewWindow(HWND__* parent, Int32 id)
 	{
-		byte* window = (byte*)Module.malloc(84u);
-		for (Int32 offset = 0; offset < 84; offset += 4)
+		byte* window = (byte*)Module.malloc((UInt32)sizeof(HWND__));
+		for (Int32 offset = 0; offset < sizeof(HWND__); offset += 4)
 			*(int*)(window + offset) = 0;
 		*(int*)window = id;
 		*(int*)(window + 4) = (int)parent;
