@@ -14,10 +14,11 @@ internal unsafe partial class Module
 	/// </summary>
 	public static Int32 bi, bh, bg, bf;
 	/// <summary>
-	/// Bit 0 of d1 marks d2 as computed; d2 holds the top bit of GetVersion() (not NT).
+	/// Bit 0 of VersionFlags marks IsWin9x as computed; IsWin9x holds the top bit of GetVersion() (not
+	/// NT).
 	/// </summary>
-	public static UInt32 d1;
-	public static bool d2;
+	public static UInt32 VersionFlags;
+	public static bool IsWin9x;
 	/// <summary>
 	/// Enables or disables controls 201, 221, 223 and 2; the flag at 124 is set while they are
 	/// disabled.

@@ -718,7 +718,7 @@ internal unsafe partial class Module
 		return 0;
 	}
 	/// <summary>
-	/// Null text is taken as length 0, so g is never called with null.
+	/// Null text is taken as length 0, so strlen is never called with null.
 	/// </summary>
 	public static CString* OperatorAppend(CString* self, SByte* text)
 	{
@@ -1562,7 +1562,7 @@ internal unsafe partial class Module
 		return self;
 	}
 	/// <summary>
-	/// Same empty inline state first. g requires text to be non-null here, unlike the helpers that
+	/// Same empty inline state first. strlen requires text to be non-null here, unlike the helpers that
 	/// map null to length 0.
 	/// </summary>
 	[SpecialName]
@@ -1909,15 +1909,15 @@ internal unsafe partial class Module
 	/// </summary>
 	public static void a(void** target, void* whenSet, void* whenClear)
 	{
-		// Bit 0 of d1 marks d2 as computed. After the first call, later changes in GetVersion() are not
-		// seen.
-		if ((Module.d1 & 1u) == 0u)
+		// Bit 0 of VersionFlags marks IsWin9x as computed. After the first call, later changes in
+		// GetVersion() are not seen.
+		if ((Module.VersionFlags & 1u) == 0u)
 		{
-			Module.d1 |= 1u;
-			Module.d2 = (Module.GetVersion() >> 31 & 1u) != 0u;
+			Module.VersionFlags |= 1u;
+			Module.IsWin9x = (Module.GetVersion() >> 31 & 1u) != 0u;
 		}
 		void* chosen;
-		if (Module.d2)
+		if (Module.IsWin9x)
 			chosen = whenSet;
 		else
 			chosen = whenClear;
@@ -2152,7 +2152,8 @@ internal unsafe partial class Module
 		Module.DDX_Control(exchange, 208, (CWnd*)((byte*)self + 152));
 	}
 	/// <summary>
-	/// The result of message 327 is the index for message 336, and that result is passed on to e.
+	/// The result of message 327 is the index for message 336, and that result is passed on to
+	/// EngineSelect.
 	/// </summary>
 	public static void OnSelectionChange(OptionsDialog* self)
 	{

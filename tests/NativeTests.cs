@@ -160,15 +160,15 @@ public unsafe class NativeTests
 	public void PlatformChoiceIsComputedOnce()
 	{
 		void* target = null;
-		Module.d1 = 0;
+		Module.VersionFlags = 0;
 		Module.a(&target, (void*)1, (void*)2);
 		Assert.True(target == (void*)2);
-		Assert.Equal(1u, Module.d1 & 1u);
-		Module.d2 = true;
+		Assert.Equal(1u, Module.VersionFlags & 1u);
+		Module.IsWin9x = true;
 		Module.a(&target, (void*)1, (void*)2);
 		Assert.True(target == (void*)1);
 		Assert.True(Module.InterlockedExchangePointer(&target, (void*)3) == (void*)1);
-		Module.d1 = 0;
+		Module.VersionFlags = 0;
 	}
 
 	[Fact]
