@@ -15,7 +15,7 @@ internal static unsafe class Program
 		burner.VerifyDoneEvent += (sender, e) => Console.WriteLine($"verify done: {e.Result}");
 		burner.FinalizeEvent += (sender, e) => Console.WriteLine("finished");
 
-		OptionsDialog* dialog = Module.OptionsDialog((OptionsDialog*)Module.Allocate((UInt32)sizeof(OptionsDialog)), (CWnd*)null);
+		OptionsDialog* dialog = Module.OptionsDialog((OptionsDialog*)Module.Allocate((UInt32)sizeof(OptionsDialog)), null);
 		Module.Create((CDialog*)dialog, null, null);
 		foreach (Int32 id in new[] { 207, 204 })
 			Module.SendMessageA((HWND__*)*(int*)((byte*)Module.GetDlgItem((CWnd*)dialog, id) + 28), 241u, 1u, 0);
@@ -25,8 +25,8 @@ internal static unsafe class Program
 
 		Module.ProcessCallback(25f, 100f, 4f, 120.5, 360.0, null);
 		Module.ProcessCallback(100f, 100f, 4f, 481.25, 0.0, null);
-		Module.StartVerifyCallback((void*)null);
-		Module.VerifyDoneCallback(0, (void*)null);
-		Module.FinalizeCallback((void*)null);
+		Module.StartVerifyCallback(null);
+		Module.VerifyDoneCallback(0, null);
+		Module.FinalizeCallback(null);
 	}
 }

@@ -19,14 +19,14 @@ public unsafe class BurnerTests
 		burner.VerifyDoneEvent += done;
 		burner.FinalizeEvent += end;
 		Module.ProcessCallback(1.5f, 2f, 3f, 4.25, 5.5, null);
-		Module.StartVerifyCallback((void*)null);
-		Module.VerifyDoneCallback(7, (void*)null);
-		Module.FinalizeCallback((void*)null);
+		Module.StartVerifyCallback(null);
+		Module.VerifyDoneCallback(7, null);
+		Module.FinalizeCallback(null);
 		burner.ProcessEvent -= process;
 		burner.StartVerifyEvent -= verify;
 		burner.VerifyDoneEvent -= done;
 		burner.FinalizeEvent -= end;
-		Module.FinalizeCallback((void*)null);
+		Module.FinalizeCallback(null);
 		Assert.Equal(new[] { "True 1.5 2 3 4.25 5.5", "True verify", "True done 7", "True end" }, seen);
 	}
 }

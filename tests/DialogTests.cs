@@ -22,11 +22,11 @@ public unsafe class DialogTests
 	public void OptionsDialogCopiesItsEnabledChecksAndHandsOnTheChosenEntry()
 	{
 		BurnOptions* options = Module.BurnOptions(Arena.New<BurnOptions>());
-		OptionsDialog* hidden = Module.OptionsDialog(Arena.New<OptionsDialog>(), (CWnd*)null);
+		OptionsDialog* hidden = Module.OptionsDialog(Arena.New<OptionsDialog>(), null);
 		*(int*)((byte*)hidden + 136) = 1;
 		Module.GetOptions(hidden, options);
 		Assert.Equal(0, Option(options, 395));
-		OptionsDialog* dialog = Shown(Module.OptionsDialog(Arena.New<OptionsDialog>(), (CWnd*)null));
+		OptionsDialog* dialog = Shown(Module.OptionsDialog(Arena.New<OptionsDialog>(), null));
 		Send(dialog, 207, 241, 1);
 		Send(dialog, 203, 241, 1);
 		Send(dialog, 204, 241, 1);
@@ -47,7 +47,7 @@ public unsafe class DialogTests
 	[Fact]
 	public void WriteOptionsDialogScalesTheSlider()
 	{
-		WriteOptionsDialog* dialog = Shown(Module.WriteOptionsDialog(Arena.New<WriteOptionsDialog>(), (CWnd*)null));
+		WriteOptionsDialog* dialog = Shown(Module.WriteOptionsDialog(Arena.New<WriteOptionsDialog>(), null));
 		Send(dialog, 209, 241, 1);
 		Send(dialog, 1017, 241, 1);
 		Send(dialog, 212, 1029, 1, 4);
@@ -60,7 +60,7 @@ public unsafe class DialogTests
 	[Fact]
 	public void CopiesDialogExchangesTextCheckAndACountFrom1To99()
 	{
-		CopiesDialog* dialog = Shown(Module.CopiesDialog(Arena.New<CopiesDialog>(), (CWnd*)null));
+		CopiesDialog* dialog = Shown(Module.CopiesDialog(Arena.New<CopiesDialog>(), null));
 		Assert.Equal("0", Text(dialog, 216));
 		Send(dialog, 213, 12, 0, (int)Arena.Text("disc"));
 		Send(dialog, 215, 241, 1);
@@ -79,7 +79,7 @@ public unsafe class DialogTests
 	[Fact]
 	public void ProgressDialogShowsSpeedsAndHandlesItsCommands()
 	{
-		ProgressDialog* dialog = Shown(Module.ProgressDialog(Arena.New<ProgressDialog>(), (CWnd*)null));
+		ProgressDialog* dialog = Shown(Module.ProgressDialog(Arena.New<ProgressDialog>(), null));
 		OptionsDialog* options = Shown((OptionsDialog*)((byte*)dialog + 440), dialog);
 		Module.a(dialog, 4f, false);
 		Module.b(dialog, 0f, false);
@@ -104,7 +104,7 @@ public unsafe class DialogTests
 	[Fact]
 	public void BurnDialogLocksItsButtonsWhileBurning()
 	{
-		BurnDialog* dialog = Shown(Module.BurnDialog(Arena.New<BurnDialog>(), (CWnd*)null));
+		BurnDialog* dialog = Shown(Module.BurnDialog(Arena.New<BurnDialog>(), null));
 		Module.a(dialog, 2.5f, false);
 		Assert.Equal(55, Send(dialog, 206, 1024));
 		int[] states() => new[] { 201, 221, 223, 2 }.Select(id => Module.IsWindowEnabled(Module.GetDlgItem((CWnd*)dialog, id))).Append(Arena.Word(dialog, 124)).ToArray();
@@ -125,7 +125,7 @@ public unsafe class DialogTests
 	[Fact]
 	public void ComboBoxKeepsItemsDataAndSelection()
 	{
-		OptionsDialog* dialog = Shown(Module.OptionsDialog(Arena.New<OptionsDialog>(), (CWnd*)null));
+		OptionsDialog* dialog = Shown(Module.OptionsDialog(Arena.New<OptionsDialog>(), null));
 		CComboBox* combo = (CComboBox*)Module.GetDlgItem((CWnd*)dialog, 208);
 		Assert.Equal(0, Module.AddString(combo, Arena.Text("Beta")));
 		Assert.Equal(0, Module.InsertString(combo, 0, Arena.Text("Alpha")));
@@ -145,7 +145,7 @@ public unsafe class DialogTests
 	[Fact]
 	public void ControlWrappersAndNavigationReachTheirWindows()
 	{
-		ProgressDialog* dialog = Shown(Module.ProgressDialog(Arena.New<ProgressDialog>(), (CWnd*)null));
+		ProgressDialog* dialog = Shown(Module.ProgressDialog(Arena.New<ProgressDialog>(), null));
 		OptionsDialog* options = Shown((OptionsDialog*)((byte*)dialog + 440), dialog);
 		Module.SetRange((CProgressCtrl*)Module.GetDlgItem((CWnd*)dialog, 206), (short)0, (short)100);
 		Assert.Equal(0x00640000, Arena.Word(Control(dialog, 206), 32));
